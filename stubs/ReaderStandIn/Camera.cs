@@ -165,7 +165,7 @@ namespace ReaderStandIn
 				w.WriteAttributeString("height", (r.Image == null ? 0 : r.Image.Height).ToString(ci));
 				w.WriteStartElement("g");
 				w.WriteAttributeString("stroke", "#00ff00");
-				ResultPoint[] pts = r.Code == null || r.Code.ResultPoints == null ? new ResultPoint[0] : r.Code.ResultPoints;
+				ResultPoint[] pts = Corners(r);
 				for (int i = 0; i < pts.Length && pts.Length > 1; i++)
 				{
 					ResultPoint a = pts[i], b = pts[(i + 1) % pts.Length];
@@ -195,10 +195,20 @@ namespace ReaderStandIn
 			return sb.ToString();
 		}
 
-		/// <summary>The bounding box of the code's points.</summary>
+		/// <summary>The code's corner points; for three finder points (bottom left, top left, top right) the
+		/// fourth corner completes the parallelogram.</summary>
+		static ResultPoint[] Corners(Read r)
+		{
+			ResultPoint[] pts = r.Code == null || r.Code.ResultPoints == null ? new ResultPoint[0] : r.Code.ResultPoints;
+			if (pts.Length == 3 || (pts.Length == 4 && r.Code.BarcodeFormat == BarcodeFormat.QR_CODE))
+				pts = new[] { pts[0], pts[1], pts[2], new ResultPoint(pts[2].X + pts[0].X - pts[1].X, pts[2].Y + pts[0].Y - pts[1].Y) };
+			return pts;
+		}
+
+		/// <summary>The bounding box of the code's corner points.</summary>
 		public static RectangleF Box(Read r)
 		{
-			ResultPoint[] pts = r.Code.ResultPoints;
+			ResultPoint[] pts = Corners(r);
 			if (pts == null || pts.Length == 0)
 				return RectangleF.Empty;
 			float x0 = pts.Min(p => p.X), y0 = pts.Min(p => p.Y);

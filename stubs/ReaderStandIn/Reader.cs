@@ -40,7 +40,17 @@ namespace ReaderStandIn
 			while ((m = mLink.Read()) != null)
 			{
 				mLog.Add(DateTime.Now.ToString("HH:mm:ss.fff", CultureInfo.InvariantCulture) + " " + m.Method + " " + m.Path);
-				if (!Handle(m))
+				bool go;
+				try
+				{
+					go = Handle(m);
+				}
+				catch (Exception e) when (!(e is IOException))
+				{
+					Respond(400, e.Message);
+					go = true;
+				}
+				if (!go)
 					return;
 			}
 		}
@@ -122,13 +132,13 @@ namespace ReaderStandIn
 					Acquire(uploaded);
 					return true;
 				case "GET /snapshot.img":
-					if (mLast == null) Respond(404, "no image yet"); else Respond(200, Camera.EncodeImage(mLast.Image, mSettings.Main));
+					if (mLast == null || mLast.Image == null) Respond(404, "no image yet"); else Respond(200, Camera.EncodeImage(mLast.Image, mSettings.Main));
 					return true;
 				case "GET /snapshot.svg":
 					if (mLast == null) Respond(404, "no image yet"); else Respond(200, Camera.Svg(mLast));
 					return true;
 				case "GET /live.img":
-					Bitmap frame = mLast != null ? mLast.Image : mCamera.Peek();
+					Bitmap frame = mLast != null && mLast.Image != null ? mLast.Image : mCamera.Peek();
 					if (frame == null) { Respond(404, "no image"); return true; }
 					Respond(200, Camera.Encode(frame, false, Int(mSettings.Main.Value("/Graphic/Livestream quality")),
 						Int(mSettings.Main.Value("/Graphic/Livestream size"))));

@@ -79,6 +79,7 @@ namespace ReaderStandIn
 		{
 			StringBuilder sb = new StringBuilder();
 			XmlWriterSettings ws = new XmlWriterSettings();
+			ws.OmitXmlDeclaration = true;
 			ws.Indent = true;
 			ws.NewLineHandling = NewLineHandling.Entitize;
 			using (XmlWriter w = XmlWriter.Create(new StringWriter(sb), ws))
