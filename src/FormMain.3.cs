@@ -9,7 +9,6 @@ using TD.SandBar;
 using Microsoft.Win32;
 
 using Cognex.GalnoRia.DataMan.UIBase.Controls;
-using SyncClasses = Cognex.GalnoRia.DataMan.UIBase.StreamSyncClasses;
 using Cognex.GalnoRia.DataMan.UIBase;
 using Cognex.GalnoRia.DataMan.Business;
 using Cognex.GalnoRia.DataMan.DataObjects;

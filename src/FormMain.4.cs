@@ -10,7 +10,6 @@ using Cognex.GalnoRia.DataMan.Business;
 using Cognex.GalnoRia.DataMan.DataObjects;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 using Cognex.GalnoRia.DataMan.Utils;
-using Cognex.GalnoRia.DataMan.Utils.BrandPacks;
 using Cognex.GalnoRia.DataMan.UIBase;
 using Cognex.GalnoRia.DataMan.UIBase.Controls;
 using Cognex.GalnoRia.DataMan.UI.Panes;

@@ -6,13 +6,11 @@ using Cognex.GalnoRia.DataMan.UI.Panes;
 using Cognex.GalnoRia.DataMan.UI.Resources;
 using Cognex.GalnoRia.DataMan.UIBase;
 using Cognex.GalnoRia.DataMan.Utils;
-using SHDocVw;
 using TD.SandBar;
 namespace Cognex.GalnoRia.DataMan.UI
 {
 	public partial class FormMain : Form, IOleClientSite, IDocHostUIHandler, IOleDocumentSite, IDocHostShowUI
 	{
-		private bool viewMenuMode;
 
 		/// <summary>
 		/// Applies the live-mode colour to navigation. Tree nodes take the colour, and toolbar and

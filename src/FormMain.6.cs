@@ -8,21 +8,11 @@ using System.Text.RegularExpressions;
 using System.Net.NetworkInformation;
 
 using Cognex.GalnoRia.DataMan.DataObjects;
-using Cognex.GalnoRia.DataMan.DataObjects.Resources;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 using Cognex.GalnoRia.DataMan.Utils;
 using Cognex.GalnoRia.DataMan.Business;
 using Cognex.GalnoRia.DataMan.UI.Panes;
 using Cognex.GalnoRia.DataMan.UI.Resources;
-using Cognex.GalnoRia.DataMan.UI.DialogBoxes;
-using Cognex.GalnoRia.DataMan.UI.DialogBoxes.SelectFirmwareDialogs;
-using Cognex.GalnoRia.DataMan.UI.DialogBoxes.SystemInformationDialogs;
-using Cognex.GalnoRia.DataMan.UI.DialogBoxes.AdvancedSetting;
-using Cognex.GalnoRia.DataMan.UI.BarCodeGenerator;
-using Cognex.GalnoRia.DataMan.UI.Controls.PinkieOverrides;
-using Cognex.GalnoRia.DataMan.BusinessObjects;
-using Cognex.GalnoRia.DataMan.BusinessObjects.Communication;
-using Cognex.GalnoRia.DataMan.DataAccessObjects;
 
 using TD.SandBar;
 
@@ -30,7 +20,6 @@ using AxSHDocVw;
 using System.Runtime;
 
 using PinkieControls;
-using Cognex.GalnoRia.DataMan.UI.MenuItems;
 
 
 namespace Cognex.GalnoRia.DataMan.UI

@@ -13,7 +13,6 @@ using Cognex.GalnoRia.DataMan.UI.Panes;
 using Cognex.GalnoRia.DataMan.UI.Resources;
 using System.IO;
 using System.Threading;
-using Cognex.GalnoRia.DataMan.DataObjects.Parameters.ParameterVisiblities;
 
 
 namespace Cognex.GalnoRia.DataMan.UI

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Cognex.GalnoRia.DataMan.UI.Resources;
 using Cognex.GalnoRia.DataMan.UI.Panes;
-using Cognex.GalnoRia.DataMan.UI.IT.Panes;
 using Cognex.GalnoRia.DataMan.UIBase;
 using Cognex.GalnoRia.DataMan.DataObjects;
 using Cognex.GalnoRia.DataMan.Business;

@@ -7,7 +7,6 @@ namespace Cognex.GalnoRia.DataMan.UI
     using System.Drawing;
     using System.Windows.Forms;
     using AxSHDocVw;
-    using SHDocVw;
     using TD.SandBar;
 
     public partial class FormMain : System.Windows.Forms.Form, IOleClientSite, IDocHostUIHandler, IOleDocumentSite, IDocHostShowUI

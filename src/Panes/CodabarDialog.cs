@@ -3,7 +3,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes {
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using System.Diagnostics;
 
 	using System.Text;
 

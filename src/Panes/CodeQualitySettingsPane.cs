@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 using Cognex.GalnoRia.DataMan.DataObjects;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
-using Cognex.GalnoRia.DataMan.Messages;
 using Cognex.GalnoRia.DataMan.UI.Resources;
 using Cognex.GalnoRia.DataMan.UIBase;
 using Cognex.GalnoRia.DataMan.UI;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Cognex.GalnoRia.DataMan.UI.Resources;
 using Cognex.GalnoRia.DataMan.DataObjects;
 using Cognex.GalnoRia.DataMan.UIBase;
-using Cognex.GalnoRia.DataMan.UI.DataObjects;
 
 
 namespace Cognex.GalnoRia.DataMan.UI.Panes

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Cognex.GalnoRia.DataMan.DataObjects;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
-using Cognex.GalnoRia.DataMan.ErrorHandling;
 using Cognex.GalnoRia.DataMan.Utils;
 using Cognex.GalnoRia.DataMan.UIBase;
 using Cognex.GalnoRia.DataMan.UI.Resources;

@@ -3,13 +3,10 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Cognex.GalnoRia.DataMan.Interfaces;
 using Cognex.GalnoRia.DataMan.Utils;
-using Cognex.GalnoRia.DataMan.UIBase.ColorControl;
 using Cognex.GalnoRia.DataMan.UI;
 using Cognex.GalnoRia.DataMan.UI.Resources;
 using Cognex.GalnoRia.DataMan.UIBase;
-using Cognex.GalnoRia.DataMan.UI.Commands;
 using Cognex.GalnoRia.DataMan.DataObjects;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 

@@ -4,13 +4,9 @@ using System.Collections;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using Cognex.GalnoRia.DataMan.Communicator;
 using Cognex.GalnoRia.DataMan.Utils;
-using Cognex.GalnoRia.DataMan.Utils.ProgressBars;
-using Cognex.GalnoRia.DataMan.UI.PinkieControls.ProgressBars;
 using Cognex.GalnoRia.DataMan.DataObjects;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
-using Cognex.GalnoRia.DataMan.UI.PinkieControls;
 using Cognex.GalnoRia.DataMan.UIBase.Controls;
 using Cognex.GalnoRia.DataMan.UIBase;
 

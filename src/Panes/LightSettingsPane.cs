@@ -6,11 +6,9 @@ using System.Windows.Forms;
 using System.Threading;
 using Cognex.GalnoRia.DataMan.DataObjects;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
-using Cognex.GalnoRia.DataMan.DataObjects.Layout;
 using Cognex.GalnoRia.DataMan.UIBase;
 using Cognex.GalnoRia.DataMan.UI.Resources;
 using Cognex.GalnoRia.DataMan.Utils;
-using Cognex.GalnoRia.DataMan.Business.Hardware;
 
 namespace Cognex.GalnoRia.DataMan.UI.Panes
 {

@@ -3,14 +3,13 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Cognex.GalnoRia.DataMan.UIBase;
 using Cognex.GalnoRia.DataMan.UIBase.Controls;
-using Cognex.GalnoRia.DataMan.Business.Reader;
 namespace Cognex.GalnoRia.DataMan.UI.Panes
 {
 	/// <summary>
 	/// Pane showing the code image, overall grades and detailed metric results; its caption and
 	/// menu name come from localized resources.
 	/// </summary>
-	public class MarkQualityPane : Cognex.GalnoRia.DataMan.UIBase.PaneBase
+	public class MarkQualityPane : PaneBase
 	{
 		private Cognex.GalnoRia.DataMan.UIBase.Controls.Viewer viewer;
 		private System.Windows.Forms.Label labelISO15415;

@@ -10,9 +10,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes {
 	using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 	using Cognex.GalnoRia.DataMan.UIBase;
 	using Cognex.GalnoRia.DataMan.UI.Resources;
-	using Cognex.GalnoRia.DataMan.UI.Interfaces;
-	using Cognex.GalnoRia.DataMan.UI.InfoControls;
-	using Cognex.GalnoRia.DataMan.BusinessLogic;
 
 	/// <summary>
 	/// Settings pane that binds four code-parsing parameters of one symbology to its controls; Init

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using Cognex.GalnoRia.DataMan.UI.Panes;
 using Cognex.GalnoRia.DataMan.UIBase;
-using Cognex.GalnoRia.DataMan.UIBase.ElementViews;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 using System.Windows.Forms;
 using Cognex.GalnoRia.DataMan.UI.Resources;

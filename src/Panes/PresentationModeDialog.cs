@@ -3,13 +3,11 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using SandBar;
 using Cognex.GalnoRia.DataMan.UIBase;
 using Cognex.GalnoRia.DataMan.Utils;
 using Cognex.GalnoRia.DataMan.DataObjects;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 using Cognex.GalnoRia.DataMan.UI.Resources;
-using Cognex.GalnoRia.DataMan.UI.Styles;
 
 namespace Cognex.GalnoRia.DataMan.UI.Panes
 {

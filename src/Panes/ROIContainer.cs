@@ -10,7 +10,6 @@ using Cognex.GalnoRia.DataMan.Business;
 using Cognex.GalnoRia.DataMan.DataObjects;
 using Cognex.GalnoRia.DataMan.UI.Resources ;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
-using Cognex.GalnoRia.DataMan.UI.Utils;
 
 namespace Cognex.GalnoRia.DataMan.UI.Panes {
 	public class ROIContainer : System.Windows.Forms.UserControl {

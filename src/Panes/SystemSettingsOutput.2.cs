@@ -2,16 +2,9 @@ using System;
 using System.Windows.Forms;
 using Cognex.GalnoRia.DataMan.Business;
 using Cognex.GalnoRia.DataMan.DataObjects;
-using Cognex.GalnoRia.DataMan.DataObjects.Containers;
-using Cognex.GalnoRia.DataMan.DataObjects.Containers.Transformation;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 using Cognex.GalnoRia.DataMan.UIBase;
-using Cognex.GalnoRia.DataMan.UIBase.EventArgsImpl;
-using Cognex.GalnoRia.DataMan.UIBase.Events;
-using Cognex.GalnoRia.DataMan.UIBase.Panes;
-using Cognex.GalnoRia.DataMan.UIBase.ScrollWheelNS;
 using Cognex.GalnoRia.DataMan.Utils;
-using Cognex.GalnoRia.DataMan.UI.Events;
 
 namespace Cognex.GalnoRia.DataMan.UI.Panes
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using Cognex.GalnoRia.DataMan.DataObjects;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
-using Cognex.GalnoRia.DataMan.RemoteCommunication.Clients;
 
 namespace Cognex.GalnoRia.DataMan.UI.Panes
 {

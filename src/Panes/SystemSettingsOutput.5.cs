@@ -1,17 +1,7 @@
 using System.Windows.Forms;
 using Cognex.GalnoRia.DataMan.DataObjects;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
-using Cognex.GalnoRia.DataMan.UI.Workers;
-using Cognex.GalnoRia.DataMan.UI.Managers;
-using Cognex.GalnoRia.DataMan.UI.Managers.UndoRedo;
 using Cognex.GalnoRia.DataMan.Business;
-using Cognex.GalnoRia.CfgTools.Panes;
-using Cognex.GalnoRia.CfgTools.PresentationDataObjects;
-using Cognex.GalnoRia.CfgTools.PresentationDataObjects.OutputGroup;
-using Cognex.GalnoRia.CfgTools.PresentationDataObjects.AccessLevels;
-using Cognex.GalnoRia.CfgTools.ClientNetworkSupport;
-using Cognex.GalnoRia.Utils;
-using Cognex.GalnoRia.DataMan.Exceptions;
 
 
 namespace Cognex.GalnoRia.DataMan.UI.Panes

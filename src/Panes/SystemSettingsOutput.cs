@@ -6,12 +6,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
 
-using Cognex.GalnoRia.DataMan.FixedWidget;
 using Cognex.GalnoRia.DataMan.DataObjects;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 using Cognex.GalnoRia.DataMan.UI;
 using Cognex.GalnoRia.DataMan.UIBase;
-using Cognex.GalnoRia.DataMan.UI.Dialogs;
 using Cognex.GalnoRia.DataMan.UI.Resources;
 
 #endregion

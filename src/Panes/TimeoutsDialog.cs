@@ -7,7 +7,6 @@ using Cognex.GalnoRia.DataMan.UI.Resources;
 using Cognex.GalnoRia.DataMan.UIBase;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 using Cognex.GalnoRia.DataMan.DataObjects;
-using Cognex.GalnoRia.DataMan.UIBusiness;
 using Cognex.GalnoRia.DataMan.Utils;
 
 
