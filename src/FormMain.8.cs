@@ -43,7 +43,7 @@ namespace Cognex.GalnoRia.DataMan.UI
 				if( mManager.AnyParameterChanges )
 				{
 					DialogResult		result;
-					ApplyWorker			applyWorker;
+					ManagerBase.ApplyWorker			applyWorker;
 
 					result = MessageBox.Show( this, UIResources.GetString( "MessageBoxApplySettings" ), UIResources.GetString( "MessageBoxApplySettingsCaption" ), MessageBoxButtons.YesNoCancel );
 					if( result == DialogResult.Yes )
@@ -138,7 +138,7 @@ namespace Cognex.GalnoRia.DataMan.UI
 					openupdatefirmwaredialogonlyoncestartingwithcorrectfirmwarefolder = false;
 					mCurFirmwareFolder = Path.GetDirectoryName( openFileDialog.FileName );
 					firmwareUpdateCompleted = false;
-					FirmwareUpdateWorker firmwareUpdateWorker = mManager.GetFirmwareUpdateWorker( openFileDialog.FileName );
+					ManagerBase.FirmwareUpdateWorker firmwareUpdateWorker = mManager.GetFirmwareUpdateWorker( openFileDialog.FileName );
 					lastFirmwareUpdateWorker = firmwareUpdateWorker;
 					// Handlers are added every time an update starts. The dialog's Cancelled
 					// handler is removed only on cancel, so after a completed or failed update it
@@ -276,7 +276,7 @@ namespace Cognex.GalnoRia.DataMan.UI
 						// so later checkbox toggles send again.
 						mManager.AutoTransmitParameterChanges = true;
 					}
-					ImageUploadWorker imageUploadWorker = mManager.GetImageUploadWorker( openFileDialog.FileName );
+					ManagerBase.ImageUploadWorker imageUploadWorker = mManager.GetImageUploadWorker( openFileDialog.FileName );
 					lastImageUploadWorker = imageUploadWorker;
 					imageUploadWorker.ProgressChanged += new Cognex.GalnoRia.DataMan.DataObjects.ProgressReportHandler( this.imageUploadWorker_ProgressChanged );
 					imageUploadWorker.Completed += new EventHandler( this.imageUploadWorker_Completed );
@@ -441,7 +441,7 @@ namespace Cognex.GalnoRia.DataMan.UI
 				if( openFileDialog.ShowDialog( this ) == DialogResult.OK )
 				{
 					mCurConfigFoler = Path.GetDirectoryName( openFileDialog.FileName );
-					OpenConfigWorker	openConfigWorker		; 
+					ManagerBase.OpenConfigWorker	openConfigWorker		; 
 
 					openConfigWorker	= mManager.GetOpenConfigWorker( openFileDialog.FileName )	;
 										
