@@ -319,6 +319,9 @@ namespace Cognex.GalnoRia.DataMan.UI
             LoadStoredFormState();
 
 			this.connectionPane.Manager = mManager;
+			// show-connect=true shows the connection options (connection type, packet size, TCP/IP).
+			if (mShowConnect)
+				this.connectionPane.AddSecret();
 
             SetVersionString();
 
@@ -345,6 +348,7 @@ namespace Cognex.GalnoRia.DataMan.UI
 
 			connectionPane.ConnectClicked += new EventHandler(connectionPane_ConnectClicked);
 			connectionPane.ConnectFailed += new EventHandler(connectionPane_ConnectFailed);
+			Microsoft.Win32.SystemEvents.PowerModeChanged += new Microsoft.Win32.PowerModeChangedEventHandler(SystemEvents_PowerModeChanged);
 
             object urlFlags = null;
             object referer = "";

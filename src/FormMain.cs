@@ -680,6 +680,8 @@ namespace Cognex.GalnoRia.DataMan.UI {
             // connect/disconnect handler. Invoking b therefore acts like clicking that pane's
             // button. The pane must be created first, since the handler is bound to that instance.
             b += new System.EventHandler(this.connectionPane.buttonConnectDisconnect_Click);
+            // A reconnect asked for after a firmware or licence upload clicks that button.
+            this.ConnectionWanted += b;
 
             // Code to hide code quality toolbar in a way that
             // items don't show a right-click menu.

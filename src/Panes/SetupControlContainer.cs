@@ -34,8 +34,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 		private System.ComponentModel.Container components = null;
 		private System.Windows.Forms.GroupBox groupBox1;
 		private System.Windows.Forms.Label labelName;
-        private SetupStandard setupStandard;
-        private SetupAdvanced setupAdvanced;
+        private LightSettingsBasic setupStandard;
+        private LightSettingsAdvanced setupAdvanced;
         private System.Windows.Forms.CheckBox checkBoxEnabled;
         private ManagerBase mManager;
         private ViewState mViewState = ViewState.Standard;
@@ -97,8 +97,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 		private void InitializeComponent()
 		{
             this.panelBack = new System.Windows.Forms.Panel();
-            this.setupAdvanced = new Cognex.GalnoRia.DataMan.UI.Panes.SetupAdvanced();
-            this.setupStandard = new Cognex.GalnoRia.DataMan.UI.Panes.SetupStandard();
+            this.setupAdvanced = new Cognex.GalnoRia.DataMan.UI.Panes.LightSettingsAdvanced();
+            this.setupStandard = new Cognex.GalnoRia.DataMan.UI.Panes.LightSettingsBasic();
             this.panelSetupName = new System.Windows.Forms.Panel();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.checkBoxEnabled = new System.Windows.Forms.CheckBox();
