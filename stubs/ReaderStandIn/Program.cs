@@ -39,6 +39,8 @@ namespace ReaderStandIn
 			Reader reader = new Reader(settings, new Camera(images), state);
 
 			TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+			// A restart on the same port must not wait for the closed links of the last run.
+			listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
 			listener.Start();
 			Console.WriteLine("ReaderStandIn listening on 127.0.0.1:" + port);
 			while (true)
