@@ -1,6 +1,7 @@
 using System;
-using System.Globalization;
+using System.Text.RegularExpressions;
 using System.Xml;
+using Cognex.GalnoRia.DataMan.UI.Resources;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 
 namespace Cognex.GalnoRia.DataMan.DataObjects
@@ -82,7 +83,17 @@ namespace Cognex.GalnoRia.DataMan.DataObjects
 		/// </summary>
 		public string NameTranslated
 		{
-			get { return mName; }
+			get
+			{
+				if (mName == null)
+				{
+					return null;
+				}
+				// The resource key is the name's letters and digits, e.g. "Setup-A 1" gives "SetupA1".
+				string key = Regex.Replace(mName, "[^A-Za-z0-9]", "");
+				string translated = (key.Length == 0) ? null : UIResources.GetString(key);
+				return (translated == null) ? mName : translated;
+			}
 		}
 
 		/// <summary>
