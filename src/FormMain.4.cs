@@ -10,7 +10,6 @@ using Cognex.GalnoRia.DataMan.Business;
 using Cognex.GalnoRia.DataMan.DataObjects;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 using Cognex.GalnoRia.DataMan.Utils;
-using Cognex.GalnoRia.DataMan.Utils.BrandPacks;
 using Cognex.GalnoRia.DataMan.UIBase;
 using Cognex.GalnoRia.DataMan.UIBase.Controls;
 using Cognex.GalnoRia.DataMan.UI.Panes;
@@ -319,6 +318,9 @@ namespace Cognex.GalnoRia.DataMan.UI
             LoadStoredFormState();
 
 			this.connectionPane.Manager = mManager;
+			// show-connect=true shows the connection options (connection type, packet size, TCP/IP).
+			if (mShowConnect)
+				this.connectionPane.AddSecret();
 
             SetVersionString();
 
@@ -345,6 +347,7 @@ namespace Cognex.GalnoRia.DataMan.UI
 
 			connectionPane.ConnectClicked += new EventHandler(connectionPane_ConnectClicked);
 			connectionPane.ConnectFailed += new EventHandler(connectionPane_ConnectFailed);
+			Microsoft.Win32.SystemEvents.PowerModeChanged += new Microsoft.Win32.PowerModeChangedEventHandler(SystemEvents_PowerModeChanged);
 
             object urlFlags = null;
             object referer = "";
