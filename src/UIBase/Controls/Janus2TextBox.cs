@@ -26,11 +26,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase.Controls
 		{
 			mParameter = parameter;
 			mLabel = label;
-			// A length of 0 means the description gives none.
-			if (mParameter.Length > 0)
-			{
-				MaxLength = mParameter.Length;
-			}
+			MaxLength = mParameter.Length;
 			Text = mParameter.Value;
 			mParameter.ValueChanged += new ParameterValueChangedHandler(Parameter_ValueChanged);
 			mBound = true;
