@@ -193,7 +193,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelSysOutput.Location = new System.Drawing.Point(4, 8);
 			this.labelSysOutput.Name = "labelSysOutput";
-			this.labelSysOutput.Size = new System.Drawing.Size(160, 24);
+			this.labelSysOutput.Size = new System.Drawing.Size(192, 24);
 			this.labelSysOutput.TabIndex = 0;
 			this.labelSysOutput.Text = "Output";
 			this.labelSysOutput.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -202,7 +202,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelSysResForExtIllu.Location = new System.Drawing.Point(4, 32);
 			this.labelSysResForExtIllu.Name = "labelSysResForExtIllu";
-			this.labelSysResForExtIllu.Size = new System.Drawing.Size(160, 24);
+			this.labelSysResForExtIllu.Size = new System.Drawing.Size(192, 24);
 			this.labelSysResForExtIllu.TabIndex = 1;
 			this.labelSysResForExtIllu.Text = "Reserved for external illumination";
 			this.labelSysResForExtIllu.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -211,7 +211,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelSysEvents.Location = new System.Drawing.Point(4, 56);
 			this.labelSysEvents.Name = "labelSysEvents";
-			this.labelSysEvents.Size = new System.Drawing.Size(160, 24);
+			this.labelSysEvents.Size = new System.Drawing.Size(192, 24);
 			this.labelSysEvents.TabIndex = 2;
 			this.labelSysEvents.Text = "Events";
 			this.labelSysEvents.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -220,7 +220,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelSysRead.Location = new System.Drawing.Point(4, 80);
 			this.labelSysRead.Name = "labelSysRead";
-			this.labelSysRead.Size = new System.Drawing.Size(160, 24);
+			this.labelSysRead.Size = new System.Drawing.Size(192, 24);
 			this.labelSysRead.TabIndex = 3;
 			this.labelSysRead.Text = "Read";
 			this.labelSysRead.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -229,7 +229,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelSysNoRead.Location = new System.Drawing.Point(4, 104);
 			this.labelSysNoRead.Name = "labelSysNoRead";
-			this.labelSysNoRead.Size = new System.Drawing.Size(160, 24);
+			this.labelSysNoRead.Size = new System.Drawing.Size(192, 24);
 			this.labelSysNoRead.TabIndex = 4;
 			this.labelSysNoRead.Text = "No read";
 			this.labelSysNoRead.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -238,7 +238,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelSysValidationFailure.Location = new System.Drawing.Point(4, 128);
 			this.labelSysValidationFailure.Name = "labelSysValidationFailure";
-			this.labelSysValidationFailure.Size = new System.Drawing.Size(160, 24);
+			this.labelSysValidationFailure.Size = new System.Drawing.Size(192, 24);
 			this.labelSysValidationFailure.TabIndex = 5;
 			this.labelSysValidationFailure.Text = "Validation failure";
 			this.labelSysValidationFailure.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -247,7 +247,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelSysTriggerOverrun.Location = new System.Drawing.Point(4, 152);
 			this.labelSysTriggerOverrun.Name = "labelSysTriggerOverrun";
-			this.labelSysTriggerOverrun.Size = new System.Drawing.Size(160, 24);
+			this.labelSysTriggerOverrun.Size = new System.Drawing.Size(192, 24);
 			this.labelSysTriggerOverrun.TabIndex = 6;
 			this.labelSysTriggerOverrun.Text = "Trigger overrun";
 			this.labelSysTriggerOverrun.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -256,7 +256,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelSysBufferOverflow.Location = new System.Drawing.Point(4, 176);
 			this.labelSysBufferOverflow.Name = "labelSysBufferOverflow";
-			this.labelSysBufferOverflow.Size = new System.Drawing.Size(160, 24);
+			this.labelSysBufferOverflow.Size = new System.Drawing.Size(192, 24);
 			this.labelSysBufferOverflow.TabIndex = 7;
 			this.labelSysBufferOverflow.Text = "Buffer overflow";
 			this.labelSysBufferOverflow.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -265,7 +265,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelSysVerificationFailure.Location = new System.Drawing.Point(4, 200);
 			this.labelSysVerificationFailure.Name = "labelSysVerificationFailure";
-			this.labelSysVerificationFailure.Size = new System.Drawing.Size(160, 24);
+			this.labelSysVerificationFailure.Size = new System.Drawing.Size(192, 24);
 			this.labelSysVerificationFailure.TabIndex = 8;
 			this.labelSysVerificationFailure.Text = "Verification failure";
 			this.labelSysVerificationFailure.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -274,7 +274,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelSysAction.Location = new System.Drawing.Point(4, 224);
 			this.labelSysAction.Name = "labelSysAction";
-			this.labelSysAction.Size = new System.Drawing.Size(160, 24);
+			this.labelSysAction.Size = new System.Drawing.Size(192, 24);
 			this.labelSysAction.TabIndex = 9;
 			this.labelSysAction.Text = "Action";
 			this.labelSysAction.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -283,7 +283,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelSysOpen.Location = new System.Drawing.Point(4, 248);
 			this.labelSysOpen.Name = "labelSysOpen";
-			this.labelSysOpen.Size = new System.Drawing.Size(160, 24);
+			this.labelSysOpen.Size = new System.Drawing.Size(192, 24);
 			this.labelSysOpen.TabIndex = 10;
 			this.labelSysOpen.Text = "Open";
 			this.labelSysOpen.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -292,7 +292,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelSysClosed.Location = new System.Drawing.Point(4, 272);
 			this.labelSysClosed.Name = "labelSysClosed";
-			this.labelSysClosed.Size = new System.Drawing.Size(160, 24);
+			this.labelSysClosed.Size = new System.Drawing.Size(192, 24);
 			this.labelSysClosed.TabIndex = 11;
 			this.labelSysClosed.Text = "Closed";
 			this.labelSysClosed.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -301,7 +301,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelSysPulseWidth.Location = new System.Drawing.Point(4, 296);
 			this.labelSysPulseWidth.Name = "labelSysPulseWidth";
-			this.labelSysPulseWidth.Size = new System.Drawing.Size(160, 24);
+			this.labelSysPulseWidth.Size = new System.Drawing.Size(192, 24);
 			this.labelSysPulseWidth.TabIndex = 12;
 			this.labelSysPulseWidth.Text = "Pulse width";
 			this.labelSysPulseWidth.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -309,9 +309,9 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// panelOut0
 			// 
 			this.panelOut0.Controls.Add(this.groupBoxOut0);
-			this.panelOut0.Location = new System.Drawing.Point(168, 0);
+			this.panelOut0.Location = new System.Drawing.Point(200, 0);
 			this.panelOut0.Name = "panelOut0";
-			this.panelOut0.Size = new System.Drawing.Size(36, 324);
+			this.panelOut0.Size = new System.Drawing.Size(32, 324);
 			this.panelOut0.TabIndex = 13;
 			// 
 			// groupBoxOut0
@@ -331,7 +331,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			this.groupBoxOut0.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.groupBoxOut0.Location = new System.Drawing.Point(0, 0);
 			this.groupBoxOut0.Name = "groupBoxOut0";
-			this.groupBoxOut0.Size = new System.Drawing.Size(36, 324);
+			this.groupBoxOut0.Size = new System.Drawing.Size(32, 324);
 			this.groupBoxOut0.TabIndex = 0;
 			this.groupBoxOut0.TabStop = false;
 			// 
@@ -339,14 +339,14 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelOut0.Location = new System.Drawing.Point(2, 8);
 			this.labelOut0.Name = "labelOut0";
-			this.labelOut0.Size = new System.Drawing.Size(32, 24);
+			this.labelOut0.Size = new System.Drawing.Size(28, 24);
 			this.labelOut0.TabIndex = 0;
 			this.labelOut0.Text = "0";
 			this.labelOut0.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// checkBoxOut0_ResForExtIllu
 			// 
-			this.checkBoxOut0_ResForExtIllu.Location = new System.Drawing.Point(11, 32);
+			this.checkBoxOut0_ResForExtIllu.Location = new System.Drawing.Point(8, 32);
 			this.checkBoxOut0_ResForExtIllu.Name = "checkBoxOut0_ResForExtIllu";
 			this.checkBoxOut0_ResForExtIllu.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut0_ResForExtIllu.TabIndex = 1;
@@ -354,7 +354,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut0_Read
 			// 
-			this.checkBoxOut0_Read.Location = new System.Drawing.Point(11, 80);
+			this.checkBoxOut0_Read.Location = new System.Drawing.Point(8, 80);
 			this.checkBoxOut0_Read.Name = "checkBoxOut0_Read";
 			this.checkBoxOut0_Read.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut0_Read.TabIndex = 2;
@@ -362,7 +362,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut0_NoRead
 			// 
-			this.checkBoxOut0_NoRead.Location = new System.Drawing.Point(11, 104);
+			this.checkBoxOut0_NoRead.Location = new System.Drawing.Point(8, 104);
 			this.checkBoxOut0_NoRead.Name = "checkBoxOut0_NoRead";
 			this.checkBoxOut0_NoRead.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut0_NoRead.TabIndex = 3;
@@ -370,7 +370,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut0_ValidationFailure
 			// 
-			this.checkBoxOut0_ValidationFailure.Location = new System.Drawing.Point(11, 128);
+			this.checkBoxOut0_ValidationFailure.Location = new System.Drawing.Point(8, 128);
 			this.checkBoxOut0_ValidationFailure.Name = "checkBoxOut0_ValidationFailure";
 			this.checkBoxOut0_ValidationFailure.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut0_ValidationFailure.TabIndex = 4;
@@ -378,7 +378,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut0_TriggerOverrun
 			// 
-			this.checkBoxOut0_TriggerOverrun.Location = new System.Drawing.Point(11, 152);
+			this.checkBoxOut0_TriggerOverrun.Location = new System.Drawing.Point(8, 152);
 			this.checkBoxOut0_TriggerOverrun.Name = "checkBoxOut0_TriggerOverrun";
 			this.checkBoxOut0_TriggerOverrun.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut0_TriggerOverrun.TabIndex = 5;
@@ -386,7 +386,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut0_BufferOverflow
 			// 
-			this.checkBoxOut0_BufferOverflow.Location = new System.Drawing.Point(11, 176);
+			this.checkBoxOut0_BufferOverflow.Location = new System.Drawing.Point(8, 176);
 			this.checkBoxOut0_BufferOverflow.Name = "checkBoxOut0_BufferOverflow";
 			this.checkBoxOut0_BufferOverflow.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut0_BufferOverflow.TabIndex = 6;
@@ -394,7 +394,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut0_VerificationFailure
 			// 
-			this.checkBoxOut0_VerificationFailure.Location = new System.Drawing.Point(11, 200);
+			this.checkBoxOut0_VerificationFailure.Location = new System.Drawing.Point(8, 200);
 			this.checkBoxOut0_VerificationFailure.Name = "checkBoxOut0_VerificationFailure";
 			this.checkBoxOut0_VerificationFailure.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut0_VerificationFailure.TabIndex = 7;
@@ -402,7 +402,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// radioButtonOut0_Open
 			// 
-			this.radioButtonOut0_Open.Location = new System.Drawing.Point(11, 248);
+			this.radioButtonOut0_Open.Location = new System.Drawing.Point(8, 248);
 			this.radioButtonOut0_Open.Name = "radioButtonOut0_Open";
 			this.radioButtonOut0_Open.Size = new System.Drawing.Size(16, 24);
 			this.radioButtonOut0_Open.TabIndex = 8;
@@ -410,7 +410,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// radioButtonOut0_Closed
 			// 
-			this.radioButtonOut0_Closed.Location = new System.Drawing.Point(11, 272);
+			this.radioButtonOut0_Closed.Location = new System.Drawing.Point(8, 272);
 			this.radioButtonOut0_Closed.Name = "radioButtonOut0_Closed";
 			this.radioButtonOut0_Closed.Size = new System.Drawing.Size(16, 24);
 			this.radioButtonOut0_Closed.TabIndex = 9;
@@ -419,7 +419,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.textBoxOut0_PulseWidth.Location = new System.Drawing.Point(2, 298);
 			this.textBoxOut0_PulseWidth.Name = "textBoxOut0_PulseWidth";
-			this.textBoxOut0_PulseWidth.Size = new System.Drawing.Size(32, 20);
+			this.textBoxOut0_PulseWidth.Size = new System.Drawing.Size(28, 20);
 			this.textBoxOut0_PulseWidth.TabIndex = 10;
 			this.textBoxOut0_PulseWidth.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxOut0_PulseWidth_KeyDown);
 			this.textBoxOut0_PulseWidth.Leave += new System.EventHandler(this.textBoxOut0_PulseWidth_Leave);
@@ -427,9 +427,9 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// panelOut1
 			// 
 			this.panelOut1.Controls.Add(this.groupBoxOut1);
-			this.panelOut1.Location = new System.Drawing.Point(204, 0);
+			this.panelOut1.Location = new System.Drawing.Point(232, 0);
 			this.panelOut1.Name = "panelOut1";
-			this.panelOut1.Size = new System.Drawing.Size(36, 324);
+			this.panelOut1.Size = new System.Drawing.Size(32, 324);
 			this.panelOut1.TabIndex = 14;
 			// 
 			// groupBoxOut1
@@ -449,7 +449,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			this.groupBoxOut1.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.groupBoxOut1.Location = new System.Drawing.Point(0, 0);
 			this.groupBoxOut1.Name = "groupBoxOut1";
-			this.groupBoxOut1.Size = new System.Drawing.Size(36, 324);
+			this.groupBoxOut1.Size = new System.Drawing.Size(32, 324);
 			this.groupBoxOut1.TabIndex = 0;
 			this.groupBoxOut1.TabStop = false;
 			// 
@@ -457,14 +457,14 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelOut1.Location = new System.Drawing.Point(2, 8);
 			this.labelOut1.Name = "labelOut1";
-			this.labelOut1.Size = new System.Drawing.Size(32, 24);
+			this.labelOut1.Size = new System.Drawing.Size(28, 24);
 			this.labelOut1.TabIndex = 0;
 			this.labelOut1.Text = "1";
 			this.labelOut1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// checkBoxOut1_ResForExtIllu
 			// 
-			this.checkBoxOut1_ResForExtIllu.Location = new System.Drawing.Point(11, 32);
+			this.checkBoxOut1_ResForExtIllu.Location = new System.Drawing.Point(8, 32);
 			this.checkBoxOut1_ResForExtIllu.Name = "checkBoxOut1_ResForExtIllu";
 			this.checkBoxOut1_ResForExtIllu.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut1_ResForExtIllu.TabIndex = 1;
@@ -472,7 +472,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut1_Read
 			// 
-			this.checkBoxOut1_Read.Location = new System.Drawing.Point(11, 80);
+			this.checkBoxOut1_Read.Location = new System.Drawing.Point(8, 80);
 			this.checkBoxOut1_Read.Name = "checkBoxOut1_Read";
 			this.checkBoxOut1_Read.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut1_Read.TabIndex = 2;
@@ -480,7 +480,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut1_NoRead
 			// 
-			this.checkBoxOut1_NoRead.Location = new System.Drawing.Point(11, 104);
+			this.checkBoxOut1_NoRead.Location = new System.Drawing.Point(8, 104);
 			this.checkBoxOut1_NoRead.Name = "checkBoxOut1_NoRead";
 			this.checkBoxOut1_NoRead.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut1_NoRead.TabIndex = 3;
@@ -488,7 +488,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut1_ValidationFailure
 			// 
-			this.checkBoxOut1_ValidationFailure.Location = new System.Drawing.Point(11, 128);
+			this.checkBoxOut1_ValidationFailure.Location = new System.Drawing.Point(8, 128);
 			this.checkBoxOut1_ValidationFailure.Name = "checkBoxOut1_ValidationFailure";
 			this.checkBoxOut1_ValidationFailure.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut1_ValidationFailure.TabIndex = 4;
@@ -496,7 +496,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut1_TriggerOverrun
 			// 
-			this.checkBoxOut1_TriggerOverrun.Location = new System.Drawing.Point(11, 152);
+			this.checkBoxOut1_TriggerOverrun.Location = new System.Drawing.Point(8, 152);
 			this.checkBoxOut1_TriggerOverrun.Name = "checkBoxOut1_TriggerOverrun";
 			this.checkBoxOut1_TriggerOverrun.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut1_TriggerOverrun.TabIndex = 5;
@@ -504,7 +504,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut1_BufferOverflow
 			// 
-			this.checkBoxOut1_BufferOverflow.Location = new System.Drawing.Point(11, 176);
+			this.checkBoxOut1_BufferOverflow.Location = new System.Drawing.Point(8, 176);
 			this.checkBoxOut1_BufferOverflow.Name = "checkBoxOut1_BufferOverflow";
 			this.checkBoxOut1_BufferOverflow.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut1_BufferOverflow.TabIndex = 6;
@@ -512,7 +512,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut1_VerificationFailure
 			// 
-			this.checkBoxOut1_VerificationFailure.Location = new System.Drawing.Point(11, 200);
+			this.checkBoxOut1_VerificationFailure.Location = new System.Drawing.Point(8, 200);
 			this.checkBoxOut1_VerificationFailure.Name = "checkBoxOut1_VerificationFailure";
 			this.checkBoxOut1_VerificationFailure.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut1_VerificationFailure.TabIndex = 7;
@@ -520,7 +520,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// radioButtonOut1_Open
 			// 
-			this.radioButtonOut1_Open.Location = new System.Drawing.Point(11, 248);
+			this.radioButtonOut1_Open.Location = new System.Drawing.Point(8, 248);
 			this.radioButtonOut1_Open.Name = "radioButtonOut1_Open";
 			this.radioButtonOut1_Open.Size = new System.Drawing.Size(16, 24);
 			this.radioButtonOut1_Open.TabIndex = 8;
@@ -528,7 +528,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// radioButtonOut1_Closed
 			// 
-			this.radioButtonOut1_Closed.Location = new System.Drawing.Point(11, 272);
+			this.radioButtonOut1_Closed.Location = new System.Drawing.Point(8, 272);
 			this.radioButtonOut1_Closed.Name = "radioButtonOut1_Closed";
 			this.radioButtonOut1_Closed.Size = new System.Drawing.Size(16, 24);
 			this.radioButtonOut1_Closed.TabIndex = 9;
@@ -537,7 +537,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.textBoxOut1_PulseWidth.Location = new System.Drawing.Point(2, 298);
 			this.textBoxOut1_PulseWidth.Name = "textBoxOut1_PulseWidth";
-			this.textBoxOut1_PulseWidth.Size = new System.Drawing.Size(32, 20);
+			this.textBoxOut1_PulseWidth.Size = new System.Drawing.Size(28, 20);
 			this.textBoxOut1_PulseWidth.TabIndex = 10;
 			this.textBoxOut1_PulseWidth.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxOut1_PulseWidth_KeyDown);
 			this.textBoxOut1_PulseWidth.Leave += new System.EventHandler(this.textBoxOut1_PulseWidth_Leave);
@@ -545,9 +545,9 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// panelOut2
 			// 
 			this.panelOut2.Controls.Add(this.groupBoxOut2);
-			this.panelOut2.Location = new System.Drawing.Point(240, 0);
+			this.panelOut2.Location = new System.Drawing.Point(264, 0);
 			this.panelOut2.Name = "panelOut2";
-			this.panelOut2.Size = new System.Drawing.Size(36, 324);
+			this.panelOut2.Size = new System.Drawing.Size(32, 324);
 			this.panelOut2.TabIndex = 15;
 			// 
 			// groupBoxOut2
@@ -567,7 +567,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			this.groupBoxOut2.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.groupBoxOut2.Location = new System.Drawing.Point(0, 0);
 			this.groupBoxOut2.Name = "groupBoxOut2";
-			this.groupBoxOut2.Size = new System.Drawing.Size(36, 324);
+			this.groupBoxOut2.Size = new System.Drawing.Size(32, 324);
 			this.groupBoxOut2.TabIndex = 0;
 			this.groupBoxOut2.TabStop = false;
 			// 
@@ -575,14 +575,14 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelOut2.Location = new System.Drawing.Point(2, 8);
 			this.labelOut2.Name = "labelOut2";
-			this.labelOut2.Size = new System.Drawing.Size(32, 24);
+			this.labelOut2.Size = new System.Drawing.Size(28, 24);
 			this.labelOut2.TabIndex = 0;
 			this.labelOut2.Text = "2";
 			this.labelOut2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// checkBoxOut2_ResForExtIllu
 			// 
-			this.checkBoxOut2_ResForExtIllu.Location = new System.Drawing.Point(11, 32);
+			this.checkBoxOut2_ResForExtIllu.Location = new System.Drawing.Point(8, 32);
 			this.checkBoxOut2_ResForExtIllu.Name = "checkBoxOut2_ResForExtIllu";
 			this.checkBoxOut2_ResForExtIllu.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut2_ResForExtIllu.TabIndex = 1;
@@ -590,7 +590,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut2_Read
 			// 
-			this.checkBoxOut2_Read.Location = new System.Drawing.Point(11, 80);
+			this.checkBoxOut2_Read.Location = new System.Drawing.Point(8, 80);
 			this.checkBoxOut2_Read.Name = "checkBoxOut2_Read";
 			this.checkBoxOut2_Read.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut2_Read.TabIndex = 2;
@@ -598,7 +598,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut2_NoRead
 			// 
-			this.checkBoxOut2_NoRead.Location = new System.Drawing.Point(11, 104);
+			this.checkBoxOut2_NoRead.Location = new System.Drawing.Point(8, 104);
 			this.checkBoxOut2_NoRead.Name = "checkBoxOut2_NoRead";
 			this.checkBoxOut2_NoRead.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut2_NoRead.TabIndex = 3;
@@ -606,7 +606,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut2_ValidationFailure
 			// 
-			this.checkBoxOut2_ValidationFailure.Location = new System.Drawing.Point(11, 128);
+			this.checkBoxOut2_ValidationFailure.Location = new System.Drawing.Point(8, 128);
 			this.checkBoxOut2_ValidationFailure.Name = "checkBoxOut2_ValidationFailure";
 			this.checkBoxOut2_ValidationFailure.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut2_ValidationFailure.TabIndex = 4;
@@ -614,7 +614,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut2_TriggerOverrun
 			// 
-			this.checkBoxOut2_TriggerOverrun.Location = new System.Drawing.Point(11, 152);
+			this.checkBoxOut2_TriggerOverrun.Location = new System.Drawing.Point(8, 152);
 			this.checkBoxOut2_TriggerOverrun.Name = "checkBoxOut2_TriggerOverrun";
 			this.checkBoxOut2_TriggerOverrun.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut2_TriggerOverrun.TabIndex = 5;
@@ -622,7 +622,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut2_BufferOverflow
 			// 
-			this.checkBoxOut2_BufferOverflow.Location = new System.Drawing.Point(11, 176);
+			this.checkBoxOut2_BufferOverflow.Location = new System.Drawing.Point(8, 176);
 			this.checkBoxOut2_BufferOverflow.Name = "checkBoxOut2_BufferOverflow";
 			this.checkBoxOut2_BufferOverflow.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut2_BufferOverflow.TabIndex = 6;
@@ -630,7 +630,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut2_VerificationFailure
 			// 
-			this.checkBoxOut2_VerificationFailure.Location = new System.Drawing.Point(11, 200);
+			this.checkBoxOut2_VerificationFailure.Location = new System.Drawing.Point(8, 200);
 			this.checkBoxOut2_VerificationFailure.Name = "checkBoxOut2_VerificationFailure";
 			this.checkBoxOut2_VerificationFailure.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut2_VerificationFailure.TabIndex = 7;
@@ -638,7 +638,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// radioButtonOut2_Open
 			// 
-			this.radioButtonOut2_Open.Location = new System.Drawing.Point(11, 248);
+			this.radioButtonOut2_Open.Location = new System.Drawing.Point(8, 248);
 			this.radioButtonOut2_Open.Name = "radioButtonOut2_Open";
 			this.radioButtonOut2_Open.Size = new System.Drawing.Size(16, 24);
 			this.radioButtonOut2_Open.TabIndex = 8;
@@ -646,7 +646,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// radioButtonOut2_Closed
 			// 
-			this.radioButtonOut2_Closed.Location = new System.Drawing.Point(11, 272);
+			this.radioButtonOut2_Closed.Location = new System.Drawing.Point(8, 272);
 			this.radioButtonOut2_Closed.Name = "radioButtonOut2_Closed";
 			this.radioButtonOut2_Closed.Size = new System.Drawing.Size(16, 24);
 			this.radioButtonOut2_Closed.TabIndex = 9;
@@ -655,7 +655,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.textBoxOut2_PulseWidth.Location = new System.Drawing.Point(2, 298);
 			this.textBoxOut2_PulseWidth.Name = "textBoxOut2_PulseWidth";
-			this.textBoxOut2_PulseWidth.Size = new System.Drawing.Size(32, 20);
+			this.textBoxOut2_PulseWidth.Size = new System.Drawing.Size(28, 20);
 			this.textBoxOut2_PulseWidth.TabIndex = 10;
 			this.textBoxOut2_PulseWidth.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxOut2_PulseWidth_KeyDown);
 			this.textBoxOut2_PulseWidth.Leave += new System.EventHandler(this.textBoxOut2_PulseWidth_Leave);
@@ -663,9 +663,9 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// panelOut3
 			// 
 			this.panelOut3.Controls.Add(this.groupBoxOut3);
-			this.panelOut3.Location = new System.Drawing.Point(276, 0);
+			this.panelOut3.Location = new System.Drawing.Point(296, 0);
 			this.panelOut3.Name = "panelOut3";
-			this.panelOut3.Size = new System.Drawing.Size(36, 324);
+			this.panelOut3.Size = new System.Drawing.Size(32, 324);
 			this.panelOut3.TabIndex = 16;
 			// 
 			// groupBoxOut3
@@ -685,7 +685,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			this.groupBoxOut3.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.groupBoxOut3.Location = new System.Drawing.Point(0, 0);
 			this.groupBoxOut3.Name = "groupBoxOut3";
-			this.groupBoxOut3.Size = new System.Drawing.Size(36, 324);
+			this.groupBoxOut3.Size = new System.Drawing.Size(32, 324);
 			this.groupBoxOut3.TabIndex = 0;
 			this.groupBoxOut3.TabStop = false;
 			// 
@@ -693,14 +693,14 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelOut3.Location = new System.Drawing.Point(2, 8);
 			this.labelOut3.Name = "labelOut3";
-			this.labelOut3.Size = new System.Drawing.Size(32, 24);
+			this.labelOut3.Size = new System.Drawing.Size(28, 24);
 			this.labelOut3.TabIndex = 0;
 			this.labelOut3.Text = "3";
 			this.labelOut3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// checkBoxOut3_ResForExtIllu
 			// 
-			this.checkBoxOut3_ResForExtIllu.Location = new System.Drawing.Point(11, 32);
+			this.checkBoxOut3_ResForExtIllu.Location = new System.Drawing.Point(8, 32);
 			this.checkBoxOut3_ResForExtIllu.Name = "checkBoxOut3_ResForExtIllu";
 			this.checkBoxOut3_ResForExtIllu.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut3_ResForExtIllu.TabIndex = 1;
@@ -708,7 +708,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut3_Read
 			// 
-			this.checkBoxOut3_Read.Location = new System.Drawing.Point(11, 80);
+			this.checkBoxOut3_Read.Location = new System.Drawing.Point(8, 80);
 			this.checkBoxOut3_Read.Name = "checkBoxOut3_Read";
 			this.checkBoxOut3_Read.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut3_Read.TabIndex = 2;
@@ -716,7 +716,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut3_NoRead
 			// 
-			this.checkBoxOut3_NoRead.Location = new System.Drawing.Point(11, 104);
+			this.checkBoxOut3_NoRead.Location = new System.Drawing.Point(8, 104);
 			this.checkBoxOut3_NoRead.Name = "checkBoxOut3_NoRead";
 			this.checkBoxOut3_NoRead.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut3_NoRead.TabIndex = 3;
@@ -724,7 +724,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut3_ValidationFailure
 			// 
-			this.checkBoxOut3_ValidationFailure.Location = new System.Drawing.Point(11, 128);
+			this.checkBoxOut3_ValidationFailure.Location = new System.Drawing.Point(8, 128);
 			this.checkBoxOut3_ValidationFailure.Name = "checkBoxOut3_ValidationFailure";
 			this.checkBoxOut3_ValidationFailure.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut3_ValidationFailure.TabIndex = 4;
@@ -732,7 +732,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut3_TriggerOverrun
 			// 
-			this.checkBoxOut3_TriggerOverrun.Location = new System.Drawing.Point(11, 152);
+			this.checkBoxOut3_TriggerOverrun.Location = new System.Drawing.Point(8, 152);
 			this.checkBoxOut3_TriggerOverrun.Name = "checkBoxOut3_TriggerOverrun";
 			this.checkBoxOut3_TriggerOverrun.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut3_TriggerOverrun.TabIndex = 5;
@@ -740,7 +740,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut3_BufferOverflow
 			// 
-			this.checkBoxOut3_BufferOverflow.Location = new System.Drawing.Point(11, 176);
+			this.checkBoxOut3_BufferOverflow.Location = new System.Drawing.Point(8, 176);
 			this.checkBoxOut3_BufferOverflow.Name = "checkBoxOut3_BufferOverflow";
 			this.checkBoxOut3_BufferOverflow.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut3_BufferOverflow.TabIndex = 6;
@@ -748,7 +748,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut3_VerificationFailure
 			// 
-			this.checkBoxOut3_VerificationFailure.Location = new System.Drawing.Point(11, 200);
+			this.checkBoxOut3_VerificationFailure.Location = new System.Drawing.Point(8, 200);
 			this.checkBoxOut3_VerificationFailure.Name = "checkBoxOut3_VerificationFailure";
 			this.checkBoxOut3_VerificationFailure.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut3_VerificationFailure.TabIndex = 7;
@@ -756,7 +756,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// radioButtonOut3_Open
 			// 
-			this.radioButtonOut3_Open.Location = new System.Drawing.Point(11, 248);
+			this.radioButtonOut3_Open.Location = new System.Drawing.Point(8, 248);
 			this.radioButtonOut3_Open.Name = "radioButtonOut3_Open";
 			this.radioButtonOut3_Open.Size = new System.Drawing.Size(16, 24);
 			this.radioButtonOut3_Open.TabIndex = 8;
@@ -764,7 +764,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// radioButtonOut3_Closed
 			// 
-			this.radioButtonOut3_Closed.Location = new System.Drawing.Point(11, 272);
+			this.radioButtonOut3_Closed.Location = new System.Drawing.Point(8, 272);
 			this.radioButtonOut3_Closed.Name = "radioButtonOut3_Closed";
 			this.radioButtonOut3_Closed.Size = new System.Drawing.Size(16, 24);
 			this.radioButtonOut3_Closed.TabIndex = 9;
@@ -773,7 +773,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.textBoxOut3_PulseWidth.Location = new System.Drawing.Point(2, 298);
 			this.textBoxOut3_PulseWidth.Name = "textBoxOut3_PulseWidth";
-			this.textBoxOut3_PulseWidth.Size = new System.Drawing.Size(32, 20);
+			this.textBoxOut3_PulseWidth.Size = new System.Drawing.Size(28, 20);
 			this.textBoxOut3_PulseWidth.TabIndex = 10;
 			this.textBoxOut3_PulseWidth.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxOut3_PulseWidth_KeyDown);
 			this.textBoxOut3_PulseWidth.Leave += new System.EventHandler(this.textBoxOut3_PulseWidth_Leave);
@@ -781,9 +781,9 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// panelOut4
 			// 
 			this.panelOut4.Controls.Add(this.groupBox1);
-			this.panelOut4.Location = new System.Drawing.Point(312, 0);
+			this.panelOut4.Location = new System.Drawing.Point(328, 0);
 			this.panelOut4.Name = "panelOut4";
-			this.panelOut4.Size = new System.Drawing.Size(36, 324);
+			this.panelOut4.Size = new System.Drawing.Size(32, 324);
 			this.panelOut4.TabIndex = 17;
 			// 
 			// groupBox1
@@ -803,7 +803,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			this.groupBox1.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.groupBox1.Location = new System.Drawing.Point(0, 0);
 			this.groupBox1.Name = "groupBox1";
-			this.groupBox1.Size = new System.Drawing.Size(36, 324);
+			this.groupBox1.Size = new System.Drawing.Size(32, 324);
 			this.groupBox1.TabIndex = 0;
 			this.groupBox1.TabStop = false;
 			// 
@@ -811,14 +811,14 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelOut4.Location = new System.Drawing.Point(2, 8);
 			this.labelOut4.Name = "labelOut4";
-			this.labelOut4.Size = new System.Drawing.Size(32, 24);
+			this.labelOut4.Size = new System.Drawing.Size(28, 24);
 			this.labelOut4.TabIndex = 0;
 			this.labelOut4.Text = "4";
 			this.labelOut4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// checkBoxOut4_ResForExtIllu
 			// 
-			this.checkBoxOut4_ResForExtIllu.Location = new System.Drawing.Point(11, 32);
+			this.checkBoxOut4_ResForExtIllu.Location = new System.Drawing.Point(8, 32);
 			this.checkBoxOut4_ResForExtIllu.Name = "checkBoxOut4_ResForExtIllu";
 			this.checkBoxOut4_ResForExtIllu.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut4_ResForExtIllu.TabIndex = 1;
@@ -826,7 +826,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut4_Read
 			// 
-			this.checkBoxOut4_Read.Location = new System.Drawing.Point(11, 80);
+			this.checkBoxOut4_Read.Location = new System.Drawing.Point(8, 80);
 			this.checkBoxOut4_Read.Name = "checkBoxOut4_Read";
 			this.checkBoxOut4_Read.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut4_Read.TabIndex = 2;
@@ -834,7 +834,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut4_NoRead
 			// 
-			this.checkBoxOut4_NoRead.Location = new System.Drawing.Point(11, 104);
+			this.checkBoxOut4_NoRead.Location = new System.Drawing.Point(8, 104);
 			this.checkBoxOut4_NoRead.Name = "checkBoxOut4_NoRead";
 			this.checkBoxOut4_NoRead.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut4_NoRead.TabIndex = 3;
@@ -842,7 +842,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut4_ValidationFailure
 			// 
-			this.checkBoxOut4_ValidationFailure.Location = new System.Drawing.Point(11, 128);
+			this.checkBoxOut4_ValidationFailure.Location = new System.Drawing.Point(8, 128);
 			this.checkBoxOut4_ValidationFailure.Name = "checkBoxOut4_ValidationFailure";
 			this.checkBoxOut4_ValidationFailure.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut4_ValidationFailure.TabIndex = 4;
@@ -850,7 +850,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut4_TriggerOverrun
 			// 
-			this.checkBoxOut4_TriggerOverrun.Location = new System.Drawing.Point(11, 152);
+			this.checkBoxOut4_TriggerOverrun.Location = new System.Drawing.Point(8, 152);
 			this.checkBoxOut4_TriggerOverrun.Name = "checkBoxOut4_TriggerOverrun";
 			this.checkBoxOut4_TriggerOverrun.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut4_TriggerOverrun.TabIndex = 5;
@@ -858,7 +858,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut4_BufferOverflow
 			// 
-			this.checkBoxOut4_BufferOverflow.Location = new System.Drawing.Point(11, 176);
+			this.checkBoxOut4_BufferOverflow.Location = new System.Drawing.Point(8, 176);
 			this.checkBoxOut4_BufferOverflow.Name = "checkBoxOut4_BufferOverflow";
 			this.checkBoxOut4_BufferOverflow.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut4_BufferOverflow.TabIndex = 6;
@@ -866,7 +866,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut4_VerificationFailure
 			// 
-			this.checkBoxOut4_VerificationFailure.Location = new System.Drawing.Point(11, 200);
+			this.checkBoxOut4_VerificationFailure.Location = new System.Drawing.Point(8, 200);
 			this.checkBoxOut4_VerificationFailure.Name = "checkBoxOut4_VerificationFailure";
 			this.checkBoxOut4_VerificationFailure.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut4_VerificationFailure.TabIndex = 7;
@@ -874,7 +874,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// radioButtonOut4_Open
 			// 
-			this.radioButtonOut4_Open.Location = new System.Drawing.Point(11, 248);
+			this.radioButtonOut4_Open.Location = new System.Drawing.Point(8, 248);
 			this.radioButtonOut4_Open.Name = "radioButtonOut4_Open";
 			this.radioButtonOut4_Open.Size = new System.Drawing.Size(16, 24);
 			this.radioButtonOut4_Open.TabIndex = 8;
@@ -882,7 +882,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// radioButtonOut4_Closed
 			// 
-			this.radioButtonOut4_Closed.Location = new System.Drawing.Point(11, 272);
+			this.radioButtonOut4_Closed.Location = new System.Drawing.Point(8, 272);
 			this.radioButtonOut4_Closed.Name = "radioButtonOut4_Closed";
 			this.radioButtonOut4_Closed.Size = new System.Drawing.Size(16, 24);
 			this.radioButtonOut4_Closed.TabIndex = 9;
@@ -891,7 +891,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.textBoxOut4_PulseWidth.Location = new System.Drawing.Point(2, 298);
 			this.textBoxOut4_PulseWidth.Name = "textBoxOut4_PulseWidth";
-			this.textBoxOut4_PulseWidth.Size = new System.Drawing.Size(32, 20);
+			this.textBoxOut4_PulseWidth.Size = new System.Drawing.Size(28, 20);
 			this.textBoxOut4_PulseWidth.TabIndex = 10;
 			this.textBoxOut4_PulseWidth.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxOut4_PulseWidth_KeyDown);
 			this.textBoxOut4_PulseWidth.Leave += new System.EventHandler(this.textBoxOut4_PulseWidth_Leave);
@@ -899,9 +899,9 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// panelOut5
 			// 
 			this.panelOut5.Controls.Add(this.groupBoxOut5);
-			this.panelOut5.Location = new System.Drawing.Point(348, 0);
+			this.panelOut5.Location = new System.Drawing.Point(360, 0);
 			this.panelOut5.Name = "panelOut5";
-			this.panelOut5.Size = new System.Drawing.Size(36, 324);
+			this.panelOut5.Size = new System.Drawing.Size(32, 324);
 			this.panelOut5.TabIndex = 18;
 			// 
 			// groupBoxOut5
@@ -921,7 +921,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			this.groupBoxOut5.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.groupBoxOut5.Location = new System.Drawing.Point(0, 0);
 			this.groupBoxOut5.Name = "groupBoxOut5";
-			this.groupBoxOut5.Size = new System.Drawing.Size(36, 324);
+			this.groupBoxOut5.Size = new System.Drawing.Size(32, 324);
 			this.groupBoxOut5.TabIndex = 0;
 			this.groupBoxOut5.TabStop = false;
 			// 
@@ -929,14 +929,14 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelOut5.Location = new System.Drawing.Point(2, 8);
 			this.labelOut5.Name = "labelOut5";
-			this.labelOut5.Size = new System.Drawing.Size(32, 24);
+			this.labelOut5.Size = new System.Drawing.Size(28, 24);
 			this.labelOut5.TabIndex = 0;
 			this.labelOut5.Text = "5";
 			this.labelOut5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// checkBoxOut5_ResForExtIllu
 			// 
-			this.checkBoxOut5_ResForExtIllu.Location = new System.Drawing.Point(11, 32);
+			this.checkBoxOut5_ResForExtIllu.Location = new System.Drawing.Point(8, 32);
 			this.checkBoxOut5_ResForExtIllu.Name = "checkBoxOut5_ResForExtIllu";
 			this.checkBoxOut5_ResForExtIllu.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut5_ResForExtIllu.TabIndex = 1;
@@ -944,7 +944,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut5_Read
 			// 
-			this.checkBoxOut5_Read.Location = new System.Drawing.Point(11, 80);
+			this.checkBoxOut5_Read.Location = new System.Drawing.Point(8, 80);
 			this.checkBoxOut5_Read.Name = "checkBoxOut5_Read";
 			this.checkBoxOut5_Read.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut5_Read.TabIndex = 2;
@@ -952,7 +952,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut5_NoRead
 			// 
-			this.checkBoxOut5_NoRead.Location = new System.Drawing.Point(11, 104);
+			this.checkBoxOut5_NoRead.Location = new System.Drawing.Point(8, 104);
 			this.checkBoxOut5_NoRead.Name = "checkBoxOut5_NoRead";
 			this.checkBoxOut5_NoRead.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut5_NoRead.TabIndex = 3;
@@ -960,7 +960,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut5_ValidationFailure
 			// 
-			this.checkBoxOut5_ValidationFailure.Location = new System.Drawing.Point(11, 128);
+			this.checkBoxOut5_ValidationFailure.Location = new System.Drawing.Point(8, 128);
 			this.checkBoxOut5_ValidationFailure.Name = "checkBoxOut5_ValidationFailure";
 			this.checkBoxOut5_ValidationFailure.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut5_ValidationFailure.TabIndex = 4;
@@ -968,7 +968,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut5_TriggerOverrun
 			// 
-			this.checkBoxOut5_TriggerOverrun.Location = new System.Drawing.Point(11, 152);
+			this.checkBoxOut5_TriggerOverrun.Location = new System.Drawing.Point(8, 152);
 			this.checkBoxOut5_TriggerOverrun.Name = "checkBoxOut5_TriggerOverrun";
 			this.checkBoxOut5_TriggerOverrun.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut5_TriggerOverrun.TabIndex = 5;
@@ -976,7 +976,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut5_BufferOverflow
 			// 
-			this.checkBoxOut5_BufferOverflow.Location = new System.Drawing.Point(11, 176);
+			this.checkBoxOut5_BufferOverflow.Location = new System.Drawing.Point(8, 176);
 			this.checkBoxOut5_BufferOverflow.Name = "checkBoxOut5_BufferOverflow";
 			this.checkBoxOut5_BufferOverflow.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut5_BufferOverflow.TabIndex = 6;
@@ -984,7 +984,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut5_VerificationFailure
 			// 
-			this.checkBoxOut5_VerificationFailure.Location = new System.Drawing.Point(11, 200);
+			this.checkBoxOut5_VerificationFailure.Location = new System.Drawing.Point(8, 200);
 			this.checkBoxOut5_VerificationFailure.Name = "checkBoxOut5_VerificationFailure";
 			this.checkBoxOut5_VerificationFailure.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut5_VerificationFailure.TabIndex = 7;
@@ -992,7 +992,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// radioButtonOut5_Open
 			// 
-			this.radioButtonOut5_Open.Location = new System.Drawing.Point(11, 248);
+			this.radioButtonOut5_Open.Location = new System.Drawing.Point(8, 248);
 			this.radioButtonOut5_Open.Name = "radioButtonOut5_Open";
 			this.radioButtonOut5_Open.Size = new System.Drawing.Size(16, 24);
 			this.radioButtonOut5_Open.TabIndex = 8;
@@ -1000,7 +1000,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// radioButtonOut5_Closed
 			// 
-			this.radioButtonOut5_Closed.Location = new System.Drawing.Point(11, 272);
+			this.radioButtonOut5_Closed.Location = new System.Drawing.Point(8, 272);
 			this.radioButtonOut5_Closed.Name = "radioButtonOut5_Closed";
 			this.radioButtonOut5_Closed.Size = new System.Drawing.Size(16, 24);
 			this.radioButtonOut5_Closed.TabIndex = 9;
@@ -1009,7 +1009,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.textBoxOut5_PulseWidth.Location = new System.Drawing.Point(2, 298);
 			this.textBoxOut5_PulseWidth.Name = "textBoxOut5_PulseWidth";
-			this.textBoxOut5_PulseWidth.Size = new System.Drawing.Size(32, 20);
+			this.textBoxOut5_PulseWidth.Size = new System.Drawing.Size(28, 20);
 			this.textBoxOut5_PulseWidth.TabIndex = 10;
 			this.textBoxOut5_PulseWidth.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxOut5_PulseWidth_KeyDown);
 			this.textBoxOut5_PulseWidth.Leave += new System.EventHandler(this.textBoxOut5_PulseWidth_Leave);
@@ -1017,9 +1017,9 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// panelOut6
 			// 
 			this.panelOut6.Controls.Add(this.groupBoxOut6);
-			this.panelOut6.Location = new System.Drawing.Point(384, 0);
+			this.panelOut6.Location = new System.Drawing.Point(392, 0);
 			this.panelOut6.Name = "panelOut6";
-			this.panelOut6.Size = new System.Drawing.Size(36, 324);
+			this.panelOut6.Size = new System.Drawing.Size(32, 324);
 			this.panelOut6.TabIndex = 19;
 			// 
 			// groupBoxOut6
@@ -1039,7 +1039,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			this.groupBoxOut6.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.groupBoxOut6.Location = new System.Drawing.Point(0, 0);
 			this.groupBoxOut6.Name = "groupBoxOut6";
-			this.groupBoxOut6.Size = new System.Drawing.Size(36, 324);
+			this.groupBoxOut6.Size = new System.Drawing.Size(32, 324);
 			this.groupBoxOut6.TabIndex = 0;
 			this.groupBoxOut6.TabStop = false;
 			// 
@@ -1047,14 +1047,14 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelOut6.Location = new System.Drawing.Point(2, 8);
 			this.labelOut6.Name = "labelOut6";
-			this.labelOut6.Size = new System.Drawing.Size(32, 24);
+			this.labelOut6.Size = new System.Drawing.Size(28, 24);
 			this.labelOut6.TabIndex = 0;
 			this.labelOut6.Text = "6";
 			this.labelOut6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// checkBoxOut6_ResForExtIllu
 			// 
-			this.checkBoxOut6_ResForExtIllu.Location = new System.Drawing.Point(11, 32);
+			this.checkBoxOut6_ResForExtIllu.Location = new System.Drawing.Point(8, 32);
 			this.checkBoxOut6_ResForExtIllu.Name = "checkBoxOut6_ResForExtIllu";
 			this.checkBoxOut6_ResForExtIllu.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut6_ResForExtIllu.TabIndex = 1;
@@ -1062,7 +1062,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut6_Read
 			// 
-			this.checkBoxOut6_Read.Location = new System.Drawing.Point(11, 80);
+			this.checkBoxOut6_Read.Location = new System.Drawing.Point(8, 80);
 			this.checkBoxOut6_Read.Name = "checkBoxOut6_Read";
 			this.checkBoxOut6_Read.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut6_Read.TabIndex = 2;
@@ -1070,7 +1070,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut6_NoRead
 			// 
-			this.checkBoxOut6_NoRead.Location = new System.Drawing.Point(11, 104);
+			this.checkBoxOut6_NoRead.Location = new System.Drawing.Point(8, 104);
 			this.checkBoxOut6_NoRead.Name = "checkBoxOut6_NoRead";
 			this.checkBoxOut6_NoRead.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut6_NoRead.TabIndex = 3;
@@ -1078,7 +1078,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut6_ValidationFailure
 			// 
-			this.checkBoxOut6_ValidationFailure.Location = new System.Drawing.Point(11, 128);
+			this.checkBoxOut6_ValidationFailure.Location = new System.Drawing.Point(8, 128);
 			this.checkBoxOut6_ValidationFailure.Name = "checkBoxOut6_ValidationFailure";
 			this.checkBoxOut6_ValidationFailure.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut6_ValidationFailure.TabIndex = 4;
@@ -1086,7 +1086,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut6_TriggerOverrun
 			// 
-			this.checkBoxOut6_TriggerOverrun.Location = new System.Drawing.Point(11, 152);
+			this.checkBoxOut6_TriggerOverrun.Location = new System.Drawing.Point(8, 152);
 			this.checkBoxOut6_TriggerOverrun.Name = "checkBoxOut6_TriggerOverrun";
 			this.checkBoxOut6_TriggerOverrun.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut6_TriggerOverrun.TabIndex = 5;
@@ -1094,7 +1094,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut6_BufferOverflow
 			// 
-			this.checkBoxOut6_BufferOverflow.Location = new System.Drawing.Point(11, 176);
+			this.checkBoxOut6_BufferOverflow.Location = new System.Drawing.Point(8, 176);
 			this.checkBoxOut6_BufferOverflow.Name = "checkBoxOut6_BufferOverflow";
 			this.checkBoxOut6_BufferOverflow.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut6_BufferOverflow.TabIndex = 6;
@@ -1102,7 +1102,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut6_VerificationFailure
 			// 
-			this.checkBoxOut6_VerificationFailure.Location = new System.Drawing.Point(11, 200);
+			this.checkBoxOut6_VerificationFailure.Location = new System.Drawing.Point(8, 200);
 			this.checkBoxOut6_VerificationFailure.Name = "checkBoxOut6_VerificationFailure";
 			this.checkBoxOut6_VerificationFailure.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut6_VerificationFailure.TabIndex = 7;
@@ -1110,7 +1110,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// radioButtonOut6_Open
 			// 
-			this.radioButtonOut6_Open.Location = new System.Drawing.Point(11, 248);
+			this.radioButtonOut6_Open.Location = new System.Drawing.Point(8, 248);
 			this.radioButtonOut6_Open.Name = "radioButtonOut6_Open";
 			this.radioButtonOut6_Open.Size = new System.Drawing.Size(16, 24);
 			this.radioButtonOut6_Open.TabIndex = 8;
@@ -1118,7 +1118,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// radioButtonOut6_Closed
 			// 
-			this.radioButtonOut6_Closed.Location = new System.Drawing.Point(11, 272);
+			this.radioButtonOut6_Closed.Location = new System.Drawing.Point(8, 272);
 			this.radioButtonOut6_Closed.Name = "radioButtonOut6_Closed";
 			this.radioButtonOut6_Closed.Size = new System.Drawing.Size(16, 24);
 			this.radioButtonOut6_Closed.TabIndex = 9;
@@ -1127,7 +1127,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.textBoxOut6_PulseWidth.Location = new System.Drawing.Point(2, 298);
 			this.textBoxOut6_PulseWidth.Name = "textBoxOut6_PulseWidth";
-			this.textBoxOut6_PulseWidth.Size = new System.Drawing.Size(32, 20);
+			this.textBoxOut6_PulseWidth.Size = new System.Drawing.Size(28, 20);
 			this.textBoxOut6_PulseWidth.TabIndex = 10;
 			this.textBoxOut6_PulseWidth.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxOut6_PulseWidth_KeyDown);
 			this.textBoxOut6_PulseWidth.Leave += new System.EventHandler(this.textBoxOut6_PulseWidth_Leave);
@@ -1135,9 +1135,9 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// panelOut7
 			// 
 			this.panelOut7.Controls.Add(this.groupBoxOut7);
-			this.panelOut7.Location = new System.Drawing.Point(420, 0);
+			this.panelOut7.Location = new System.Drawing.Point(424, 0);
 			this.panelOut7.Name = "panelOut7";
-			this.panelOut7.Size = new System.Drawing.Size(36, 324);
+			this.panelOut7.Size = new System.Drawing.Size(32, 324);
 			this.panelOut7.TabIndex = 20;
 			// 
 			// groupBoxOut7
@@ -1157,7 +1157,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			this.groupBoxOut7.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.groupBoxOut7.Location = new System.Drawing.Point(0, 0);
 			this.groupBoxOut7.Name = "groupBoxOut7";
-			this.groupBoxOut7.Size = new System.Drawing.Size(36, 324);
+			this.groupBoxOut7.Size = new System.Drawing.Size(32, 324);
 			this.groupBoxOut7.TabIndex = 0;
 			this.groupBoxOut7.TabStop = false;
 			// 
@@ -1165,14 +1165,14 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelOut7.Location = new System.Drawing.Point(2, 8);
 			this.labelOut7.Name = "labelOut7";
-			this.labelOut7.Size = new System.Drawing.Size(32, 24);
+			this.labelOut7.Size = new System.Drawing.Size(28, 24);
 			this.labelOut7.TabIndex = 0;
 			this.labelOut7.Text = "7";
 			this.labelOut7.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// checkBoxOut7_ResForExtIllu
 			// 
-			this.checkBoxOut7_ResForExtIllu.Location = new System.Drawing.Point(11, 32);
+			this.checkBoxOut7_ResForExtIllu.Location = new System.Drawing.Point(8, 32);
 			this.checkBoxOut7_ResForExtIllu.Name = "checkBoxOut7_ResForExtIllu";
 			this.checkBoxOut7_ResForExtIllu.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut7_ResForExtIllu.TabIndex = 1;
@@ -1180,7 +1180,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut7_Read
 			// 
-			this.checkBoxOut7_Read.Location = new System.Drawing.Point(11, 80);
+			this.checkBoxOut7_Read.Location = new System.Drawing.Point(8, 80);
 			this.checkBoxOut7_Read.Name = "checkBoxOut7_Read";
 			this.checkBoxOut7_Read.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut7_Read.TabIndex = 2;
@@ -1188,7 +1188,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut7_NoRead
 			// 
-			this.checkBoxOut7_NoRead.Location = new System.Drawing.Point(11, 104);
+			this.checkBoxOut7_NoRead.Location = new System.Drawing.Point(8, 104);
 			this.checkBoxOut7_NoRead.Name = "checkBoxOut7_NoRead";
 			this.checkBoxOut7_NoRead.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut7_NoRead.TabIndex = 3;
@@ -1196,7 +1196,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut7_ValidationFailure
 			// 
-			this.checkBoxOut7_ValidationFailure.Location = new System.Drawing.Point(11, 128);
+			this.checkBoxOut7_ValidationFailure.Location = new System.Drawing.Point(8, 128);
 			this.checkBoxOut7_ValidationFailure.Name = "checkBoxOut7_ValidationFailure";
 			this.checkBoxOut7_ValidationFailure.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut7_ValidationFailure.TabIndex = 4;
@@ -1204,7 +1204,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut7_TriggerOverrun
 			// 
-			this.checkBoxOut7_TriggerOverrun.Location = new System.Drawing.Point(11, 152);
+			this.checkBoxOut7_TriggerOverrun.Location = new System.Drawing.Point(8, 152);
 			this.checkBoxOut7_TriggerOverrun.Name = "checkBoxOut7_TriggerOverrun";
 			this.checkBoxOut7_TriggerOverrun.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut7_TriggerOverrun.TabIndex = 5;
@@ -1212,7 +1212,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut7_BufferOverflow
 			// 
-			this.checkBoxOut7_BufferOverflow.Location = new System.Drawing.Point(11, 176);
+			this.checkBoxOut7_BufferOverflow.Location = new System.Drawing.Point(8, 176);
 			this.checkBoxOut7_BufferOverflow.Name = "checkBoxOut7_BufferOverflow";
 			this.checkBoxOut7_BufferOverflow.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut7_BufferOverflow.TabIndex = 6;
@@ -1220,7 +1220,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// checkBoxOut7_VerificationFailure
 			// 
-			this.checkBoxOut7_VerificationFailure.Location = new System.Drawing.Point(11, 200);
+			this.checkBoxOut7_VerificationFailure.Location = new System.Drawing.Point(8, 200);
 			this.checkBoxOut7_VerificationFailure.Name = "checkBoxOut7_VerificationFailure";
 			this.checkBoxOut7_VerificationFailure.Size = new System.Drawing.Size(16, 24);
 			this.checkBoxOut7_VerificationFailure.TabIndex = 7;
@@ -1228,7 +1228,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// radioButtonOut7_Open
 			// 
-			this.radioButtonOut7_Open.Location = new System.Drawing.Point(11, 248);
+			this.radioButtonOut7_Open.Location = new System.Drawing.Point(8, 248);
 			this.radioButtonOut7_Open.Name = "radioButtonOut7_Open";
 			this.radioButtonOut7_Open.Size = new System.Drawing.Size(16, 24);
 			this.radioButtonOut7_Open.TabIndex = 8;
@@ -1236,7 +1236,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			// radioButtonOut7_Closed
 			// 
-			this.radioButtonOut7_Closed.Location = new System.Drawing.Point(11, 272);
+			this.radioButtonOut7_Closed.Location = new System.Drawing.Point(8, 272);
 			this.radioButtonOut7_Closed.Name = "radioButtonOut7_Closed";
 			this.radioButtonOut7_Closed.Size = new System.Drawing.Size(16, 24);
 			this.radioButtonOut7_Closed.TabIndex = 9;
@@ -1245,7 +1245,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.textBoxOut7_PulseWidth.Location = new System.Drawing.Point(2, 298);
 			this.textBoxOut7_PulseWidth.Name = "textBoxOut7_PulseWidth";
-			this.textBoxOut7_PulseWidth.Size = new System.Drawing.Size(32, 20);
+			this.textBoxOut7_PulseWidth.Size = new System.Drawing.Size(28, 20);
 			this.textBoxOut7_PulseWidth.TabIndex = 10;
 			this.textBoxOut7_PulseWidth.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxOut7_PulseWidth_KeyDown);
 			this.textBoxOut7_PulseWidth.Leave += new System.EventHandler(this.textBoxOut7_PulseWidth_Leave);
@@ -1263,16 +1263,16 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.labelOutputString.Location = new System.Drawing.Point(4, 372);
 			this.labelOutputString.Name = "labelOutputString";
-			this.labelOutputString.Size = new System.Drawing.Size(160, 24);
+			this.labelOutputString.Size = new System.Drawing.Size(192, 24);
 			this.labelOutputString.TabIndex = 22;
 			this.labelOutputString.Text = "Output string";
 			this.labelOutputString.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// textBoxOutputString
 			// 
-			this.textBoxOutputString.Location = new System.Drawing.Point(168, 374);
+			this.textBoxOutputString.Location = new System.Drawing.Point(200, 374);
 			this.textBoxOutputString.Name = "textBoxOutputString";
-			this.textBoxOutputString.Size = new System.Drawing.Size(280, 20);
+			this.textBoxOutputString.Size = new System.Drawing.Size(248, 20);
 			this.textBoxOutputString.TabIndex = 23;
 			this.textBoxOutputString.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxOutputString_KeyDown);
 			this.textBoxOutputString.Leave += new System.EventHandler(this.textBoxOutputString_Leave);
