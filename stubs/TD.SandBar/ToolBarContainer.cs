@@ -62,6 +62,12 @@ namespace TD.SandBar
 
 		#region Control
 
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			PerformLayout();
+		}
+
 		protected override void OnLayout(LayoutEventArgs levent)
 		{
 			base.OnLayout(levent);
