@@ -1,0 +1,300 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Xml;
+
+using Cognex.GalnoRia.DataMan.Business.SetupToolBusinessLayer;
+using Cognex.GalnoRia.DataMan.Data;
+using Cognex.GalnoRia.DataMan.Data.Serial;
+using Cognex.GalnoRia.DataMan.DataObjects;
+using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
+using Cognex.GalnoRia.DataMan.UIBase;
+using Xunit;
+
+namespace Cognex.GalnoRia.DataMan.Tests
+{
+	/// <summary>
+	/// The manager's jobs against the reader stand-in, which each test starts on a free port of
+	/// this machine. The manager is created without a SynchronizationContext, so its events are
+	/// raised directly on the worker and link threads.
+	/// </summary>
+	public class ManagerTests
+	{
+		const int Wait = 20000;
+
+		#region Stand-in session
+		/// <summary>
+		/// A running stand-in, and a manager connected to it over TCP/IP.
+		/// </summary>
+		class Session : IDisposable
+		{
+			public Process StandIn;
+			public ManagerBase Manager;
+			public string Dir;
+			public int SetupsArrivedCount;
+
+			public Session(string imageFile)
+			{
+				Dir = Path.Combine(Path.GetTempPath(), "ManagerTests-" + Guid.NewGuid().ToString("N"));
+				string images = Path.Combine(Dir, "images");
+				Directory.CreateDirectory(images);
+				if (imageFile != null)
+					File.Copy(imageFile, Path.Combine(images, Path.GetFileName(imageFile)));
+
+				TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+				probe.Start();
+				int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+				probe.Stop();
+
+				ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + StandInExe() + "\" --port " + port + " --images \"" + images + "\" --state \"" + Path.Combine(Dir, "state.xml") + "\"");
+				start.UseShellExecute = false;
+				start.RedirectStandardOutput = true;
+				StandIn = Process.Start(start);
+				string line = StandIn.StandardOutput.ReadLine();
+				Assert.Contains("listening", line);
+
+				ReaderLink.ReaderAddress = "127.0.0.1:" + port;
+				SynchronizationContext saved = SynchronizationContext.Current;
+				SynchronizationContext.SetSynchronizationContext(null);
+				Manager = new ManagerBase();
+				SynchronizationContext.SetSynchronizationContext(saved);
+				Manager.AutoTransmitParameterChanges = true;
+				Manager.SetupsArrived += delegate(SetupEventArgs e) { SetupsArrivedCount++; };
+
+				ConnectionParameters cp = new ConnectionParameters();
+				cp.ConnectionMethod = ConnectionMethod.TcpIp;
+				Run(Manager.GetConnectAndDownloadWorker(cp));
+			}
+
+			public void Dispose()
+			{
+				if (!StandIn.HasExited)
+					StandIn.Kill();
+				StandIn.WaitForExit();
+				Directory.Delete(Dir, true);
+			}
+		}
+
+		/// <summary>
+		/// The stand-in's program, from the repository's build output.
+		/// </summary>
+		static string StandInExe()
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			while (dir != null && !Directory.Exists(Path.Combine(dir, "stubs", "ReaderStandIn")))
+				dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+			Assert.NotNull(dir);
+			string[] found = Directory.GetFiles(Path.Combine(dir, "stubs", "ReaderStandIn", "bin"), "ReaderStandIn.exe", SearchOption.AllDirectories);
+			Assert.NotEmpty(found);
+			return found[0];
+		}
+
+		/// <summary>
+		/// The stand-in's sample image of the given name.
+		/// </summary>
+		static string Sample(string name)
+		{
+			return Path.Combine(Path.GetDirectoryName(StandInExe()), "samples", name);
+		}
+
+		/// <summary>
+		/// The value the reader holds for a parameter of the main setup, from its configuration.
+		/// </summary>
+		static string ReaderValue(ManagerBase manager, string path)
+		{
+			XmlDocument config = new XmlDocument();
+			config.Load(manager.TransmitCommand("GET /config HTTP/1.0"));
+			return ((XmlElement)config.SelectSingleNode("/configuration/value[@setup='0' and @path='" + path + "']")).GetAttribute("value");
+		}
+
+		/// <summary>
+		/// Starts the worker and waits for Completed; Failed or Cancelled fail the test.
+		/// </summary>
+		static void Run(WorkerThreadBase worker)
+		{
+			Assert.Equal("Completed", Outcome(worker));
+		}
+
+		/// <summary>
+		/// Starts the worker and returns how it ended: Completed, Cancelled or "Failed: message".
+		/// </summary>
+		static string Outcome(WorkerThreadBase worker)
+		{
+			string outcome = null;
+			ManualResetEvent done = new ManualResetEvent(false);
+			worker.Completed += delegate { outcome = "Completed"; done.Set(); };
+			worker.Cancelled += delegate { outcome = "Cancelled"; done.Set(); };
+			worker.Failed += delegate(object sender, TaskMessageArgs e) { outcome = "Failed: " + e.Message; done.Set(); };
+			worker.StartWorker();
+			Assert.True(done.WaitOne(Wait), "worker did not finish");
+			return outcome;
+		}
+
+		/// <summary>
+		/// Starts the worker and waits for the first read result.
+		/// </summary>
+		static DataManReadResult ReadResultOf(ManagerBase manager, WorkerThreadBase worker)
+		{
+			DataManReadResult result = null;
+			ManualResetEvent arrived = new ManualResetEvent(false);
+			CodeHandler handler = delegate(object sender, CodeReadEventArgs e) { result = e.Result; arrived.Set(); };
+			manager.CodeReadArrived += handler;
+			Run(worker);
+			Assert.True(arrived.WaitOne(Wait), "no read result");
+			manager.CodeReadArrived -= handler;
+			return result;
+		}
+		#endregion
+
+		[Fact]
+		public void ConnectDownloadsSetupsAndDeviceInfo()
+		{
+			using (Session s = new Session(null))
+			{
+				Assert.True(s.Manager.Connected);
+				Assert.Equal(1, s.SetupsArrivedCount);
+				SetupContainer setups = s.Manager.SetupContainer;
+				Assert.Equal("Reader Stand-In", setups.DeviceInfo.ContentDataObjects["/Info/Device"].ValueString);
+				Assert.NotNull(setups.MainSetup.ContentDataObjects["/Decoder/QR"]);
+				Assert.Equal(3, setups.AdditionalSetups.ToArray().Length);
+				Assert.NotNull(setups.StatusContainer);
+			}
+		}
+
+		[Fact]
+		public void EditIsSentToTheReader()
+		{
+			using (Session s = new Session(null))
+			{
+				const string path = "/1D Barcode/Decoder/Code 128/Code size min";
+				IntegerParameter size = (IntegerParameter)s.Manager.SetupContainer.MainSetup.ContentDataObjects[path];
+				size.Value = 5;
+				Assert.True(s.Manager.AnyParameterChanges);
+				Assert.Equal("5", ReaderValue(s.Manager, path));
+			}
+		}
+
+		[Fact]
+		public void RefusedValueIsReportedAndComesBack()
+		{
+			using (Session s = new Session(null))
+			{
+				const string path = "/1D Barcode/Decoder/Code 128/Code size min";
+				string readerValue = ReaderValue(s.Manager, path);
+				// A tree that allows more than the reader does, so the reader refuses the value.
+				string xml = new StreamReader(s.Manager.TransmitCommand("GET /setup.xml HTTP/1.0")).ReadToEnd();
+				SetupTree wide = (SetupTree)ParameterTree.FromXml(xml.Replace("max=\"80\"", "max=\"1000\""));
+				IntegerParameter size = (IntegerParameter)wide.ContentDataObjects[path];
+				size.Value = 500;
+				string error = null;
+				s.Manager.ErrorArrived += delegate(object sender, HttpPutCodeResult e) { error = e.Content; };
+
+				string outcome = Outcome(s.Manager.GetParameterValueUpdateWorker(size));
+
+				Assert.StartsWith("Failed: ", outcome);
+				Assert.Contains("500", error);
+				Assert.Equal(readerValue, size.ValueString);
+				Assert.Equal(readerValue, ReaderValue(s.Manager, path));
+			}
+		}
+
+		[Fact]
+		public void TriggerOnKnownCodeGivesItsText()
+		{
+			using (Session s = new Session(Sample("1-qr.png")))
+			{
+				DataManReadResult result = ReadResultOf(s.Manager, s.Manager.GetSerialTriggerWorker(TriggerState.On));
+				Assert.Equal(DataManResultAvailability.NoError, result.GeneralStatus);
+				Assert.Equal("QR", result.Symbology);
+				Assert.Equal("HELLO-QR", result.CodeString);
+			}
+		}
+
+		[Fact]
+		public void UploadedImageWithoutCodeGivesNoRead()
+		{
+			using (Session s = new Session(null))
+			{
+				string file = Path.Combine(s.Dir, "blank.bmp");
+				using (Bitmap blank = new Bitmap(64, 64))
+				{
+					using (Graphics g = Graphics.FromImage(blank))
+						g.Clear(Color.White);
+					blank.Save(file, ImageFormat.Bmp);
+				}
+				DataManReadResult result = ReadResultOf(s.Manager, s.Manager.GetImageUploadWorker(file));
+				Assert.Equal(DataManResultAvailability.NoCodeFound, result.GeneralStatus);
+			}
+		}
+
+		[Fact]
+		public void OpenConfigurationBringsSavedValueBack()
+		{
+			using (Session s = new Session(null))
+			{
+				string file = Path.Combine(s.Dir, "saved.cfg");
+				BooleanParameter qr = (BooleanParameter)s.Manager.SetupContainer.MainSetup.ContentDataObjects["/Decoder/QR"];
+				bool saved = qr.Value;
+				Run(s.Manager.GetSaveConfigWorker(file, true));
+				qr.Value = !saved;
+				Assert.Equal((!saved).ToString().ToLower(), ReaderValue(s.Manager, "/Decoder/QR"));
+
+				Run(s.Manager.GetOpenConfigWorker(file));
+				Assert.Equal(saved, qr.Value);
+				Assert.Equal(saved.ToString().ToLower(), ReaderValue(s.Manager, "/Decoder/QR"));
+			}
+		}
+
+		[Fact]
+		public void StoppingTheReaderRaisesConnectionLost()
+		{
+			using (Session s = new Session(null))
+			{
+				ManualResetEvent lost = new ManualResetEvent(false);
+				s.Manager.ConnectionLost += delegate { lost.Set(); };
+				s.StandIn.Kill();
+				Assert.True(lost.WaitOne(Wait), "no ConnectionLost");
+				Assert.False(s.Manager.Connected);
+			}
+		}
+
+		[Fact]
+		public void DisconnectRaisesNoConnectionLost()
+		{
+			using (Session s = new Session(null))
+			{
+				bool lost = false;
+				s.Manager.ConnectionLost += delegate { lost = true; };
+				Run(s.Manager.GetDisconnectWorker());
+				Thread.Sleep(500);
+				Assert.False(s.Manager.Connected);
+				Assert.False(lost);
+			}
+		}
+
+		[Fact]
+		public void PortThatDoesNotOpenFailsTheConnect()
+		{
+			ConnectionParameters cp = new ConnectionParameters();
+			cp.ConnectionMethod = ConnectionMethod.Serial;
+			cp.PortName = "NOSUCHPORT";
+			string message = null;
+			ManualResetEvent done = new ManualResetEvent(false);
+			SynchronizationContext saved = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(null);
+			ManagerBase manager = new ManagerBase();
+			SynchronizationContext.SetSynchronizationContext(saved);
+			WorkerThreadBase worker = manager.GetConnectAndDownloadWorker(cp);
+			worker.Failed += delegate(object sender, TaskMessageArgs e) { message = e.Message; done.Set(); };
+			worker.StartWorker();
+			Assert.True(done.WaitOne(Wait));
+			Assert.Equal("Could not open port", message);
+			Assert.False(manager.Connected);
+		}
+	}
+}
