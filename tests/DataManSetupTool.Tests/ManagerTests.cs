@@ -73,8 +73,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 
 			public void Dispose()
 			{
-				if (!StandIn.HasExited)
-					StandIn.Kill();
+				try { StandIn.Kill(); } catch (Exception) { } // already ended
 				StandIn.WaitForExit();
 				Directory.Delete(Dir, true);
 			}
