@@ -6,6 +6,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 using System.Xml;
 
 using Cognex.GalnoRia.DataMan.Business.SetupToolBusinessLayer;
@@ -13,6 +14,7 @@ using Cognex.GalnoRia.DataMan.Data;
 using Cognex.GalnoRia.DataMan.Data.Serial;
 using Cognex.GalnoRia.DataMan.DataObjects;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
+using Cognex.GalnoRia.DataMan.UI.Panes;
 using Cognex.GalnoRia.DataMan.UIBase;
 using Xunit;
 
@@ -167,15 +169,20 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void EditIsSentToTheReader()
+		public void DialogEditIsSentToTheReader()
 		{
 			using (Session s = new Session(null))
+			using (QRDialog dialog = new QRDialog())
 			{
-				const string path = "/1D Barcode/Decoder/Code 128/Code size min";
-				IntegerParameter size = (IntegerParameter)s.Manager.SetupContainer.MainSetup.ContentDataObjects[path];
-				size.Value = 5;
+				const string path = "/QR/Decoder/Model-2 enabled";
+				dialog.Manager = s.Manager;
+				CheckBox model2 = (CheckBox)dialog.Controls.Find("checkBoxModel2", true)[0];
+				bool wanted = !model2.Checked;
+
+				model2.Checked = wanted;
+
 				Assert.True(s.Manager.AnyParameterChanges);
-				Assert.Equal("5", ReaderValue(s.Manager, path));
+				Assert.Equal(wanted.ToString().ToLower(), ReaderValue(s.Manager, path));
 			}
 		}
 
