@@ -5,6 +5,7 @@ using System.Text;
 using System.Threading;
 
 using Cognex.GalnoRia.DataMan.Data.Serial;
+using Cognex.GalnoRia.DataMan.Utils;
 
 namespace Cognex.GalnoRia.DataMan.UIBase
 {
@@ -87,7 +88,16 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 			ReaderLink link = mLink;
 			if (link == null)
 				return null;
-			ReaderMessage response = link.Request(command, null, null, Timeout.Infinite);
+			ReaderMessage response;
+			try
+			{
+				response = link.Request(command, null, null, Timeout.Infinite);
+			}
+			catch (IOException e)
+			{
+				Debug.print(this, 3, e);
+				return null;
+			}
 			if (response.StatusCode == 404)
 				return null;
 			return new MemoryStream(response.Body);
