@@ -59,7 +59,7 @@ namespace TD.SandBar
 		private int mDockOrder;
 		private bool mDockOrderSet;
 		private ToolTip mToolTip;
-		private string mToolTipShown = "";
+		private Timer mToolTipTimer;
 
 		/// <summary>The item under the mouse, or null.</summary>
 		internal ToolbarItemBase mHot;
@@ -312,6 +312,45 @@ namespace TD.SandBar
 
 		#endregion
 
+		#region Tool tips
+
+		/// <summary>
+		/// Shows the ToolTipText of the item under the mouse below it, half a second after the mouse came to it.
+		/// </summary>
+		private void ToolTipTimer_Tick(object sender, EventArgs e)
+		{
+			mToolTipTimer.Stop();
+			if (mHot == null || String.IsNullOrEmpty(mHot.ToolTipText))
+			{
+				return;
+			}
+			foreach (ItemPlace place in LayoutItems())
+			{
+				if (place.Item == mHot)
+				{
+					if (mToolTip == null)
+					{
+						mToolTip = new ToolTip();
+					}
+					mToolTip.Show(mHot.ToolTipText, this, place.Bounds.Left, place.Bounds.Bottom + 2, 5000);
+				}
+			}
+		}
+
+		private void HideToolTip()
+		{
+			if (mToolTipTimer != null)
+			{
+				mToolTipTimer.Stop();
+			}
+			if (mToolTip != null)
+			{
+				mToolTip.Hide(this);
+			}
+		}
+
+		#endregion
+
 		#region Control
 
 		protected override void SetVisibleCore(bool value)
@@ -335,6 +374,7 @@ namespace TD.SandBar
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			base.OnMouseDown(e);
+			HideToolTip();
 			if (e.Button != MouseButtons.Left)
 			{
 				return;
@@ -377,22 +417,24 @@ namespace TD.SandBar
 			{
 				mHot = hot;
 				Invalidate();
-			}
-			string tip = hot == null || hot.ToolTipText == null ? "" : hot.ToolTipText;
-			if (tip != mToolTipShown)
-			{
-				if (mToolTip == null)
+				HideToolTip();
+				if (hot != null && !String.IsNullOrEmpty(hot.ToolTipText) && mPressed == null)
 				{
-					mToolTip = new ToolTip();
+					if (mToolTipTimer == null)
+					{
+						mToolTipTimer = new Timer();
+						mToolTipTimer.Interval = 500;
+						mToolTipTimer.Tick += new EventHandler(ToolTipTimer_Tick);
+					}
+					mToolTipTimer.Start();
 				}
-				mToolTipShown = tip;
-				mToolTip.SetToolTip(this, tip);
 			}
 		}
 
 		protected override void OnMouseLeave(EventArgs e)
 		{
 			base.OnMouseLeave(e);
+			HideToolTip();
 			if (mHot != null && mPressed == null)
 			{
 				mHot = null;
@@ -402,10 +444,19 @@ namespace TD.SandBar
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && mToolTip != null)
+			if (disposing)
 			{
-				mToolTip.Dispose();
-				mToolTip = null;
+				HideToolTip();
+				if (mToolTip != null)
+				{
+					mToolTip.Dispose();
+					mToolTip = null;
+				}
+				if (mToolTipTimer != null)
+				{
+					mToolTipTimer.Dispose();
+					mToolTipTimer = null;
+				}
 			}
 			base.Dispose(disposing);
 		}
