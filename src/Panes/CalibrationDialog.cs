@@ -87,7 +87,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 					// dialog's own change never reaches codeQualityModeParameter_ValueChanged.
 					codeQualityModeParameter.Value = (int) codeQualityModeParameter.Items2Val["Calibrate System"];
 				}
-				Utils.Debug.print(this, DebugLevel.DebugUI, System.Environment.StackTrace);
+				Utils.Debug.print(this, Utils.DebugLevel.DebugUI, System.Environment.StackTrace);
 				// observe changes
 				codeQualityModeParameter.ValueChanged += new ParameterValueChangedHandler(this.codeQualityModeParameter_ValueChanged);
 				// enable code quality validation
