@@ -2,6 +2,7 @@ using System;
 
 using Cognex.GalnoRia.DataMan.Data.Serial;
 using Cognex.GalnoRia.DataMan.DataObjects;
+using Cognex.GalnoRia.DataMan.UI.Resources;
 
 namespace Cognex.GalnoRia.DataMan.UIBase
 {
@@ -45,7 +46,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 
 			protected override void DoWork()
 			{
-				ReportProgress(0, 3, 0, "Connecting");
+				ReportProgress(0, 3, 0, UIResources.GetString("connectingString"));
 				Manager.OpenLink(mConnectionParameters);
 				try
 				{
@@ -54,14 +55,14 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 						Manager.CloseLink();
 						return;
 					}
-					ReportProgress(0, 3, 1, "Downloading");
+					ReportProgress(0, 3, 1, UIResources.GetString("connectingString"));
 					SetupContainer setupContainer = Manager.DownloadSetupContainer();
 					if (CancelRequested)
 					{
 						Manager.CloseLink();
 						return;
 					}
-					ReportProgress(0, 3, 3, "Connected");
+					ReportProgress(0, 3, 3, UIResources.GetString("connectedString"));
 					ManagerBase manager = Manager;
 					manager.Post(delegate(object state)
 					{

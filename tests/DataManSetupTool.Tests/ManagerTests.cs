@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.IO.Compression;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -266,6 +267,30 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				s.Manager.ConnectionLost += delegate { lost.Set(); };
 				s.StandIn.Kill();
 				Assert.True(lost.WaitOne(Wait), "no ConnectionLost");
+				Assert.False(s.Manager.Connected);
+			}
+		}
+
+		[Fact]
+		public void FirmwareUploadCompletesBeforeTheRebootDropsTheLink()
+		{
+			using (Session s = new Session(null))
+			{
+				string file = Path.Combine(s.Dir, "firmware.bin.gz");
+				using (FileStream f = File.Create(file))
+				using (GZipStream z = new GZipStream(f, CompressionMode.Compress))
+					z.Write(new byte[1000], 0, 1000);
+				string events = "";
+				ManualResetEvent lost = new ManualResetEvent(false);
+				s.Manager.MessageArrived += delegate(object sender, HttpPutCodeResult e) { lock (s) events += "message "; };
+				s.Manager.ConnectionLost += delegate { lock (s) events += "lost"; lost.Set(); };
+				WorkerThreadBase worker = s.Manager.GetFirmwareUpdateWorker(file);
+				worker.Completed += delegate { lock (s) events += "completed "; };
+
+				worker.StartWorker();
+
+				Assert.True(lost.WaitOne(Wait), "no ConnectionLost");
+				Assert.Equal("message message message completed lost", events);
 				Assert.False(s.Manager.Connected);
 			}
 		}
