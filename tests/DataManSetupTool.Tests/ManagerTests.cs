@@ -40,8 +40,18 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			public ManagerBase Manager;
 			public string Dir;
 			public int SetupsArrivedCount;
+			SynchronizationContext mSaved = SynchronizationContext.Current;
 
 			public Session(string imageFile)
+				: this(imageFile, null)
+			{
+			}
+
+			/// <summary>
+			/// With a context, the manager is created under it (like on the UI thread) and stays
+			/// under it until Dispose.
+			/// </summary>
+			public Session(string imageFile, SynchronizationContext context)
 			{
 				Dir = Path.Combine(Path.GetTempPath(), "ManagerTests-" + Guid.NewGuid().ToString("N"));
 				string images = Path.Combine(Dir, "images");
@@ -62,10 +72,10 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				Assert.Contains("listening", line);
 
 				ReaderLink.ReaderAddress = "127.0.0.1:" + port;
-				SynchronizationContext saved = SynchronizationContext.Current;
-				SynchronizationContext.SetSynchronizationContext(null);
+				SynchronizationContext.SetSynchronizationContext(context);
 				Manager = new ManagerBase();
-				SynchronizationContext.SetSynchronizationContext(saved);
+				if (context == null)
+					SynchronizationContext.SetSynchronizationContext(mSaved);
 				Manager.AutoTransmitParameterChanges = true;
 				Manager.SetupsArrived += delegate(SetupEventArgs e) { SetupsArrivedCount++; };
 
@@ -76,6 +86,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 
 			public void Dispose()
 			{
+				SynchronizationContext.SetSynchronizationContext(mSaved);
 				try { StandIn.Kill(); } catch (Exception) { } // already ended
 				StandIn.WaitForExit();
 				Directory.Delete(Dir, true);
@@ -133,8 +144,23 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			worker.Cancelled += delegate { outcome = "Cancelled"; done.Set(); };
 			worker.Failed += delegate(object sender, TaskMessageArgs e) { outcome = "Failed: " + e.Message; done.Set(); };
 			worker.StartWorker();
-			Assert.True(done.WaitOne(Wait), "worker did not finish");
+			Assert.True(Pump(done), "worker did not finish");
 			return outcome;
+		}
+
+		/// <summary>
+		/// Waits for the event while running the posted events of this thread.
+		/// </summary>
+		static bool Pump(WaitHandle handle)
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(Wait);
+			while (!handle.WaitOne(10))
+			{
+				if (DateTime.Now > end)
+					return false;
+				Application.DoEvents();
+			}
+			return true;
 		}
 
 		/// <summary>
@@ -291,6 +317,27 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				Assert.True(lost.WaitOne(Wait), "no ConnectionLost");
 				Assert.Equal("message message message completed lost", events);
 				Assert.False(s.Manager.Connected);
+			}
+		}
+
+		[Fact]
+		public void EventsArePostedToTheUiThreadSoWaitForFinishCannotBlockThem()
+		{
+			using (Session s = new Session(null, new WindowsFormsSynchronizationContext()))
+			{
+				int uiThread = Thread.CurrentThread.ManagedThreadId;
+				int raisedOn = -1;
+				ManualResetEvent completed = new ManualResetEvent(false);
+				WorkerThreadBase apply = s.Manager.GetApplyWorker();
+				apply.Completed += delegate { raisedOn = Thread.CurrentThread.ManagedThreadId; completed.Set(); };
+
+				apply.StartWorker();
+				apply.WaitForFinish();
+
+				Assert.False(completed.WaitOne(0));
+				Assert.True(Pump(completed));
+				Assert.Equal(uiThread, raisedOn);
+				Assert.True(s.Manager.Connected);
 			}
 		}
 
