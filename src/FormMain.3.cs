@@ -554,6 +554,10 @@ namespace Cognex.GalnoRia.DataMan.UI
             //are reloaded
             this.panesOrdered.Clear();
 
+            // Under Mono a tree selects the next node when its selected node is removed, which
+            // the BeforeSelect handlers refuse while disconnected; no node is selected while clearing.
+            this.treeViewBasic.SelectedNode = null;
+            this.treeViewAdvanced.SelectedNode = null;
             this.treeViewBasic.Nodes.Clear();
             this.treeViewAdvanced.Nodes.Clear();
 

@@ -96,7 +96,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// <summary>
 		/// The stand-in's program, from the repository's build output.
 		/// </summary>
-		static string StandInExe()
+		internal static string StandInExe()
 		{
 			string dir = AppDomain.CurrentDomain.BaseDirectory;
 			while (dir != null && !Directory.Exists(Path.Combine(dir, "stubs", "ReaderStandIn")))
