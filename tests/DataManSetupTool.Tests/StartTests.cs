@@ -13,6 +13,9 @@ using Cognex.GalnoRia.DataMan.UIBase;
 using Cognex.GalnoRia.DataMan.Utils;
 using Xunit;
 
+// The tests share the static reader address and the forms of one process: they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Cognex.GalnoRia.DataMan.Tests
 {
 	/// <summary>
