@@ -35,6 +35,8 @@ namespace TD.SandBar
 		private Guid mGuid = Guid.Empty;
 		private SandBarManager mManager;
 		private bool mInLayout;
+		/// <summary>The width of a side dock before it emptied.</summary>
+		private int mSideWidth;
 
 		#endregion
 
@@ -84,6 +86,22 @@ namespace TD.SandBar
 				}
 				else
 				{
+					// A side dock with no bar shown takes no room; it gets its width back when a bar is shown again.
+					bool anyShown = false;
+					foreach (Control control in Controls)
+					{
+						ToolBar bar = control as ToolBar;
+						anyShown |= bar != null && bar.OwnVisible;
+					}
+					if (!anyShown && Width > 0)
+					{
+						mSideWidth = Width;
+						Width = 0;
+					}
+					else if (anyShown && Width == 0 && mSideWidth > 0)
+					{
+						Width = mSideWidth;
+					}
 					foreach (Control control in Controls)
 					{
 						ToolBar bar = control as ToolBar;
