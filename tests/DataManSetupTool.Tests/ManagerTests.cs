@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -30,7 +31,44 @@ namespace Cognex.GalnoRia.DataMan.Tests
 	{
 		const int Wait = 20000;
 
+		/// <summary>
+		/// The context the current session's manager posts to, if it is a PumpedContext. (Creating
+		/// a control replaces SynchronizationContext.Current, so Pump does not look there.)
+		/// </summary>
+		static PumpedContext sPumped;
+
 		#region Stand-in session
+		/// <summary>
+		/// A UI thread's context for the tests: posted callbacks wait until Pump runs them on the
+		/// test's thread. (Mono's WindowsFormsSynchronizationContext posts to the first thread that
+		/// made one, which in a test run is some other test's thread.)
+		/// </summary>
+		class PumpedContext : SynchronizationContext
+		{
+			Queue<KeyValuePair<SendOrPostCallback, object>> mPosted = new Queue<KeyValuePair<SendOrPostCallback, object>>();
+
+			public override void Post(SendOrPostCallback d, object state)
+			{
+				lock (mPosted)
+					mPosted.Enqueue(new KeyValuePair<SendOrPostCallback, object>(d, state));
+			}
+
+			public void RunPosted()
+			{
+				while (true)
+				{
+					KeyValuePair<SendOrPostCallback, object> posted;
+					lock (mPosted)
+					{
+						if (mPosted.Count == 0)
+							return;
+						posted = mPosted.Dequeue();
+					}
+					posted.Key(posted.Value);
+				}
+			}
+		}
+
 		/// <summary>
 		/// A running stand-in, and a manager connected to it over TCP/IP.
 		/// </summary>
@@ -43,7 +81,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			SynchronizationContext mSaved = SynchronizationContext.Current;
 
 			public Session(string imageFile)
-				: this(imageFile, null)
+				: this(imageFile, null, true)
 			{
 			}
 
@@ -51,7 +89,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			/// With a context, the manager is created under it (like on the UI thread) and stays
 			/// under it until Dispose.
 			/// </summary>
-			public Session(string imageFile, SynchronizationContext context)
+			public Session(string imageFile, SynchronizationContext context, bool connect)
 			{
 				Dir = Path.Combine(Path.GetTempPath(), "ManagerTests-" + Guid.NewGuid().ToString("N"));
 				string images = Path.Combine(Dir, "images");
@@ -73,12 +111,15 @@ namespace Cognex.GalnoRia.DataMan.Tests
 
 				ReaderLink.ReaderAddress = "127.0.0.1:" + port;
 				SynchronizationContext.SetSynchronizationContext(context);
+				sPumped = context as PumpedContext;
 				Manager = new ManagerBase();
 				if (context == null)
 					SynchronizationContext.SetSynchronizationContext(mSaved);
 				Manager.AutoTransmitParameterChanges = true;
 				Manager.SetupsArrived += delegate(SetupEventArgs e) { SetupsArrivedCount++; };
 
+				if (!connect)
+					return;
 				ConnectionParameters cp = new ConnectionParameters();
 				cp.ConnectionMethod = ConnectionMethod.TcpIp;
 				Run(Manager.GetConnectAndDownloadWorker(cp));
@@ -87,6 +128,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			public void Dispose()
 			{
 				SynchronizationContext.SetSynchronizationContext(mSaved);
+				sPumped = null;
 				try { StandIn.Kill(); } catch (Exception) { } // already ended
 				StandIn.WaitForExit();
 				Directory.Delete(Dir, true);
@@ -153,11 +195,22 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// </summary>
 		static bool Pump(WaitHandle handle)
 		{
+			return Pump(delegate { return handle.WaitOne(0); });
+		}
+
+		/// <summary>
+		/// Waits until the condition holds while running the posted events of this thread.
+		/// </summary>
+		static bool Pump(Func<bool> condition)
+		{
 			DateTime end = DateTime.Now.AddMilliseconds(Wait);
-			while (!handle.WaitOne(10))
+			while (!condition())
 			{
+				Thread.Sleep(10);
 				if (DateTime.Now > end)
 					return false;
+				if (sPumped != null)
+					sPumped.RunPosted();
 				Application.DoEvents();
 			}
 			return true;
@@ -191,6 +244,30 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				Assert.NotNull(setups.MainSetup.ContentDataObjects["/Decoder/QR"]);
 				Assert.Equal(3, setups.AdditionalSetups.ToArray().Length);
 				Assert.NotNull(setups.StatusContainer);
+			}
+		}
+
+		[Fact]
+		public void ConnectionPaneConnectsOverTcpIpAfterThePortSearch()
+		{
+			using (Session s = new Session(null, new PumpedContext(), false))
+			using (ConnectionPane pane = new ConnectionPane(-1, -1))
+			{
+				pane.SetFilePath(s.Dir);
+				pane.ShowMessageBoxes = false;
+				bool searched = false;
+				s.Manager.ComPortSearchingFinished += delegate { searched = true; };
+				pane.Manager = s.Manager;
+				Assert.True(Pump(delegate { return searched; }), "port search did not finish");
+				pane.AddSecret();
+				((CheckBox)pane.Controls.Find("checkBoxTcpIp", true)[0]).Checked = true;
+
+				pane.buttonConnectDisconnect_Click(pane, EventArgs.Empty);
+
+				Assert.True(Pump(delegate { return !pane.IsConnecting(); }), "connect did not end");
+				Assert.True(s.Manager.Connected);
+				Assert.Equal(1, s.SetupsArrivedCount);
+				Assert.False(pane.IsDisconnected());
 			}
 		}
 
@@ -321,9 +398,9 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void EventsArePostedToTheUiThreadSoWaitForFinishCannotBlockThem()
+		public void EventsArePostedToTheManagersThreadSoWaitForFinishCannotBlockThem()
 		{
-			using (Session s = new Session(null, new WindowsFormsSynchronizationContext()))
+			using (Session s = new Session(null, new PumpedContext(), true))
 			{
 				int uiThread = Thread.CurrentThread.ManagedThreadId;
 				int raisedOn = -1;

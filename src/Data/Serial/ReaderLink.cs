@@ -26,7 +26,7 @@ namespace Cognex.GalnoRia.DataMan.Data.Serial
 		private readonly object mRequestLock = new object();
 		private readonly object mResponseLock = new object();
 		private ReaderMessage mResponse;
-		private bool mClosing;
+		private volatile bool mClosing;
 		private bool mLost;
 		private bool mEnding;
 		#endregion
@@ -88,6 +88,9 @@ namespace Cognex.GalnoRia.DataMan.Data.Serial
 				else
 				{
 					link.mSerialPort = new SerialPort(cp.PortName, cp.PortSpeed);
+					// Reads wake up now and then, so that Close can end the reader thread before it
+					// closes the port (see SerialInput).
+					link.mSerialPort.ReadTimeout = 200;
 					link.mSerialPort.Open();
 					link.mStream = link.mSerialPort.BaseStream;
 				}
@@ -164,6 +167,8 @@ namespace Cognex.GalnoRia.DataMan.Data.Serial
 				mClosing = true;
 				Monitor.PulseAll(mResponseLock);
 			}
+			if (mSerialPort != null && mReadThread != null && mReadThread != Thread.CurrentThread)
+				mReadThread.Join(2000);
 			try
 			{
 				if (mTcpClient != null)
@@ -183,7 +188,7 @@ namespace Cognex.GalnoRia.DataMan.Data.Serial
 		/// </summary>
 		private void ReadLoop()
 		{
-			Stream input = new BufferedStream(mStream);
+			Stream input = new BufferedStream(mSerialPort != null ? new SerialInput(this) : mStream);
 			try
 			{
 				while (true)
@@ -224,6 +229,51 @@ namespace Cognex.GalnoRia.DataMan.Data.Serial
 				if (handler != null)
 					handler(this, EventArgs.Empty);
 			}
+		}
+		#endregion
+
+		#region Nested types
+		/// <summary>
+		/// The serial port's input for the reader thread: a read that times out is tried again
+		/// until Close is called, then the input ends. Close waits for the reader thread before it
+		/// closes the port, because a read still pending on a closed port can read from whatever
+		/// file the system opens next under the same handle.
+		/// </summary>
+		private class SerialInput : Stream
+		{
+			private ReaderLink mLink;
+
+			public SerialInput(ReaderLink link)
+			{
+				mLink = link;
+			}
+
+			public override int Read(byte[] buffer, int offset, int count)
+			{
+				while (true)
+				{
+					if (mLink.mClosing)
+						return 0;
+					try
+					{
+						return mLink.mStream.Read(buffer, offset, count);
+					}
+					catch (TimeoutException)
+					{
+						// Nothing arrived yet; look at mClosing and read again.
+					}
+				}
+			}
+
+			public override bool CanRead { get { return true; } }
+			public override bool CanSeek { get { return false; } }
+			public override bool CanWrite { get { return false; } }
+			public override long Length { get { throw new NotSupportedException(); } }
+			public override long Position { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
+			public override void Flush() { }
+			public override long Seek(long offset, SeekOrigin origin) { throw new NotSupportedException(); }
+			public override void SetLength(long value) { throw new NotSupportedException(); }
+			public override void Write(byte[] buffer, int offset, int count) { throw new NotSupportedException(); }
 		}
 		#endregion
 	}
