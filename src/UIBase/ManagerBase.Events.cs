@@ -248,7 +248,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 			}
 			catch (Exception e)
 			{
-				Debug.print(this, 1, e);
+				Debug.print(this, 4, e);
 			}
 		}
 

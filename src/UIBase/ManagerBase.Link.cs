@@ -3,6 +3,7 @@ using System.Collections;
 using System.IO;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 
 using Cognex.GalnoRia.DataMan.Data.Serial;
 using Cognex.GalnoRia.DataMan.Utils;
@@ -17,6 +18,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 	{
 		#region Fields
 		private SynchronizationContext mContext;
+		private Control mMarshal;
 		private ReaderLink mLink;
 		private bool mConnected;
 		private int mBusyCount;
@@ -32,6 +34,13 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 		public ManagerBase()
 		{
 			mContext = SynchronizationContext.Current;
+			// Mono's WindowsFormsSynchronizationContext posts to the first thread of the process
+			// that made one, which need not be this one; a control made here posts to this thread.
+			if (mContext is WindowsFormsSynchronizationContext)
+			{
+				mMarshal = new Control();
+				IntPtr handle = mMarshal.Handle;
+			}
 		}
 		#endregion
 
@@ -131,11 +140,14 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 
 		/// <summary>
 		/// Runs the callback on the captured SynchronizationContext by posting it (never
-		/// blocking), or directly when there was none.
+		/// blocking; a Windows Forms context through the control made on its thread), or directly
+		/// when there was none.
 		/// </summary>
 		internal void Post(SendOrPostCallback callback)
 		{
-			if (mContext != null)
+			if (mMarshal != null)
+				mMarshal.BeginInvoke(callback, new object[] { null });
+			else if (mContext != null)
 				mContext.Post(callback, null);
 			else
 				callback(null);

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -23,52 +22,25 @@ using Xunit;
 namespace Cognex.GalnoRia.DataMan.Tests
 {
 	/// <summary>
+	/// The manager tests run while no other test runs: they point the one ReaderAddress setting
+	/// at their own stand-ins.
+	/// </summary>
+	[CollectionDefinition("ManagerTests", DisableParallelization = true)]
+	public class ManagerTestsCollection
+	{
+	}
+
+	/// <summary>
 	/// The manager's jobs against the reader stand-in, which each test starts on a free port of
 	/// this machine. The manager is created without a SynchronizationContext, so its events are
 	/// raised directly on the worker and link threads.
 	/// </summary>
+	[Collection("ManagerTests")]
 	public class ManagerTests
 	{
 		const int Wait = 20000;
 
-		/// <summary>
-		/// The context the current session's manager posts to, if it is a PumpedContext. (Creating
-		/// a control replaces SynchronizationContext.Current, so Pump does not look there.)
-		/// </summary>
-		static PumpedContext sPumped;
-
 		#region Stand-in session
-		/// <summary>
-		/// A UI thread's context for the tests: posted callbacks wait until Pump runs them on the
-		/// test's thread. (Mono's WindowsFormsSynchronizationContext posts to the first thread that
-		/// made one, which in a test run is some other test's thread.)
-		/// </summary>
-		class PumpedContext : SynchronizationContext
-		{
-			Queue<KeyValuePair<SendOrPostCallback, object>> mPosted = new Queue<KeyValuePair<SendOrPostCallback, object>>();
-
-			public override void Post(SendOrPostCallback d, object state)
-			{
-				lock (mPosted)
-					mPosted.Enqueue(new KeyValuePair<SendOrPostCallback, object>(d, state));
-			}
-
-			public void RunPosted()
-			{
-				while (true)
-				{
-					KeyValuePair<SendOrPostCallback, object> posted;
-					lock (mPosted)
-					{
-						if (mPosted.Count == 0)
-							return;
-						posted = mPosted.Dequeue();
-					}
-					posted.Key(posted.Value);
-				}
-			}
-		}
-
 		/// <summary>
 		/// A running stand-in, and a manager connected to it over TCP/IP.
 		/// </summary>
@@ -111,7 +83,6 @@ namespace Cognex.GalnoRia.DataMan.Tests
 
 				ReaderLink.ReaderAddress = "127.0.0.1:" + port;
 				SynchronizationContext.SetSynchronizationContext(context);
-				sPumped = context as PumpedContext;
 				Manager = new ManagerBase();
 				if (context == null)
 					SynchronizationContext.SetSynchronizationContext(mSaved);
@@ -122,13 +93,20 @@ namespace Cognex.GalnoRia.DataMan.Tests
 					return;
 				ConnectionParameters cp = new ConnectionParameters();
 				cp.ConnectionMethod = ConnectionMethod.TcpIp;
-				Run(Manager.GetConnectAndDownloadWorker(cp));
+				try
+				{
+					Run(Manager.GetConnectAndDownloadWorker(cp));
+				}
+				catch (Exception)
+				{
+					Dispose();
+					throw;
+				}
 			}
 
 			public void Dispose()
 			{
 				SynchronizationContext.SetSynchronizationContext(mSaved);
-				sPumped = null;
 				try { StandIn.Kill(); } catch (Exception) { } // already ended
 				StandIn.WaitForExit();
 				Directory.Delete(Dir, true);
@@ -209,8 +187,6 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				Thread.Sleep(10);
 				if (DateTime.Now > end)
 					return false;
-				if (sPumped != null)
-					sPumped.RunPosted();
 				Application.DoEvents();
 			}
 			return true;
@@ -250,7 +226,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void ConnectionPaneConnectsOverTcpIpAfterThePortSearch()
 		{
-			using (Session s = new Session(null, new PumpedContext(), false))
+			using (Session s = new Session(null, new WindowsFormsSynchronizationContext(), false))
 			using (ConnectionPane pane = new ConnectionPane(-1, -1))
 			{
 				pane.SetFilePath(s.Dir);
@@ -398,9 +374,9 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void EventsArePostedToTheManagersThreadSoWaitForFinishCannotBlockThem()
+		public void EventsArePostedToTheUiThreadSoWaitForFinishCannotBlockThem()
 		{
-			using (Session s = new Session(null, new PumpedContext(), true))
+			using (Session s = new Session(null, new WindowsFormsSynchronizationContext(), true))
 			{
 				int uiThread = Thread.CurrentThread.ManagedThreadId;
 				int raisedOn = -1;
