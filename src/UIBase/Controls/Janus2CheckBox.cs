@@ -13,8 +13,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase.Controls
 	{
 		#region Private members
 		private BooleanParameter mParameter;
-		private Label mLabel;
-		private bool mBound;
+		private Janus2Binding mBinding = new Janus2Binding();
 		#endregion
 
 		#region Events
@@ -32,53 +31,29 @@ namespace Cognex.GalnoRia.DataMan.UIBase.Controls
 		public Janus2CheckBox(BooleanParameter parameter, Label label)
 		{
 			mParameter = parameter;
-			mLabel = label;
-			Checked = mParameter.Value;
-			mParameter.ValueChanged += new ParameterValueChangedHandler(Parameter_ValueChanged);
-			mBound = true;
+			mBinding.Bind(parameter, this, label, delegate { Checked = mParameter.Value; });
 		}
 		#endregion
 
 		#region Public properties and methods
-		/// <summary>
-		/// The parameter this check box edits.
-		/// </summary>
-		public BooleanParameter Parameter
-		{
-			get
-			{
-				return mParameter;
-			}
-		}
+		/// <summary>The parameter this check box edits.</summary>
+		public BooleanParameter Parameter { get { return mParameter; } }
 
 		/// <summary>
 		/// Detaches the check box from its parameter: it no longer follows or writes the value.
 		/// </summary>
 		public void UnInit()
 		{
-			if (mBound)
-			{
-				mParameter.ValueChanged -= new ParameterValueChangedHandler(Parameter_ValueChanged);
-				mBound = false;
-			}
+			mBinding.UnInit();
 		}
 		#endregion
 
-		#region Overrides and handlers
+		#region Overrides
 		protected override void OnCheckedChanged(EventArgs e)
 		{
-			if (mBound)
+			if (!mBinding.Write(delegate { mParameter.Value = Checked; }))
 			{
-				try
-				{
-					mParameter.Value = Checked;
-				}
-				catch (ArgumentException)
-				{
-					// The parameter refused the value: show its own value again.
-					Checked = mParameter.Value;
-					return;
-				}
+				return;
 			}
 			base.OnCheckedChanged(e);
 			if (JanusCheckedChanged != null)
@@ -90,24 +65,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase.Controls
 		protected override void SetVisibleCore(bool value)
 		{
 			base.SetVisibleCore(value);
-			if (mLabel != null)
-			{
-				mLabel.Visible = value;
-			}
-		}
-
-		protected override void OnEnabledChanged(EventArgs e)
-		{
-			base.OnEnabledChanged(e);
-			if (mLabel != null)
-			{
-				mLabel.Enabled = Enabled;
-			}
-		}
-
-		private void Parameter_ValueChanged(object sender, ParameterValueChangedEventArgs e)
-		{
-			Checked = mParameter.Value;
+			mBinding.ShowLabel(value);
 		}
 		#endregion
 	}

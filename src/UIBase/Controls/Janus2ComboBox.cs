@@ -15,8 +15,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase.Controls
 	{
 		#region Private members
 		private EnumerationParameter mParameter;
-		private Label mLabel;
-		private bool mBound;
+		private Janus2Binding mBinding = new Janus2Binding();
 		// The item value of each list entry, by list index.
 		private ArrayList mValues = new ArrayList();
 		#endregion
@@ -29,7 +28,6 @@ namespace Cognex.GalnoRia.DataMan.UIBase.Controls
 		public Janus2ComboBox(EnumerationParameter parameter, Label label)
 		{
 			mParameter = parameter;
-			mLabel = label;
 			DropDownStyle = ComboBoxStyle.DropDownList;
 
 			int[] values = new int[mParameter.Items2Val.Count];
@@ -51,52 +49,29 @@ namespace Cognex.GalnoRia.DataMan.UIBase.Controls
 					mValues.Add(values[i]);
 				}
 			}
-			SelectedIndex = mValues.IndexOf(mParameter.Value);
-			mParameter.ValueChanged += new ParameterValueChangedHandler(Parameter_ValueChanged);
-			mBound = true;
+			mBinding.Bind(parameter, this, label, delegate { SelectedIndex = mValues.IndexOf(mParameter.Value); });
 		}
 		#endregion
 
 		#region Public properties and methods
-		/// <summary>
-		/// The parameter this list edits.
-		/// </summary>
-		public EnumerationParameter Parameter
-		{
-			get
-			{
-				return mParameter;
-			}
-		}
+		/// <summary>The parameter this list edits.</summary>
+		public EnumerationParameter Parameter { get { return mParameter; } }
 
 		/// <summary>
 		/// Detaches the list from its parameter: it no longer follows or writes the value.
 		/// </summary>
 		public void UnInit()
 		{
-			if (mBound)
-			{
-				mParameter.ValueChanged -= new ParameterValueChangedHandler(Parameter_ValueChanged);
-				mBound = false;
-			}
+			mBinding.UnInit();
 		}
 		#endregion
 
-		#region Overrides and handlers
+		#region Overrides
 		protected override void OnSelectedIndexChanged(EventArgs e)
 		{
-			if (mBound && SelectedIndex >= 0)
+			if (SelectedIndex >= 0 && !mBinding.Write(delegate { mParameter.Value = (int)mValues[SelectedIndex]; }))
 			{
-				try
-				{
-					mParameter.Value = (int)mValues[SelectedIndex];
-				}
-				catch (ArgumentException)
-				{
-					// The parameter refused the value: show its own value again.
-					SelectedIndex = mValues.IndexOf(mParameter.Value);
-					return;
-				}
+				return;
 			}
 			base.OnSelectedIndexChanged(e);
 		}
@@ -104,24 +79,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase.Controls
 		protected override void SetVisibleCore(bool value)
 		{
 			base.SetVisibleCore(value);
-			if (mLabel != null)
-			{
-				mLabel.Visible = value;
-			}
-		}
-
-		protected override void OnEnabledChanged(EventArgs e)
-		{
-			base.OnEnabledChanged(e);
-			if (mLabel != null)
-			{
-				mLabel.Enabled = Enabled;
-			}
-		}
-
-		private void Parameter_ValueChanged(object sender, ParameterValueChangedEventArgs e)
-		{
-			SelectedIndex = mValues.IndexOf(mParameter.Value);
+			mBinding.ShowLabel(value);
 		}
 		#endregion
 	}

@@ -13,8 +13,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase.Controls
 	{
 		#region Private members
 		private IntegerParameter mParameter;
-		private Label mLabel;
-		private bool mBound;
+		private Janus2Binding mBinding = new Janus2Binding();
 		#endregion
 
 		#region Events
@@ -32,56 +31,32 @@ namespace Cognex.GalnoRia.DataMan.UIBase.Controls
 		public Janus2IntSelector(IntegerParameter parameter, Label label)
 		{
 			mParameter = parameter;
-			mLabel = label;
 			Minimum = mParameter.Min;
 			Maximum = mParameter.Max;
 			Increment = mParameter.Step;
-			Value = mParameter.Value;
-			mParameter.ValueChanged += new ParameterValueChangedHandler(Parameter_ValueChanged);
-			mBound = true;
+			mBinding.Bind(parameter, this, label, delegate { Value = mParameter.Value; });
 		}
 		#endregion
 
 		#region Public properties and methods
-		/// <summary>
-		/// The parameter this number box edits.
-		/// </summary>
-		public IntegerParameter Parameter
-		{
-			get
-			{
-				return mParameter;
-			}
-		}
+		/// <summary>The parameter this number box edits.</summary>
+		public IntegerParameter Parameter { get { return mParameter; } }
 
 		/// <summary>
 		/// Detaches the number box from its parameter: it no longer follows or writes the value.
 		/// </summary>
 		public void UnInit()
 		{
-			if (mBound)
-			{
-				mParameter.ValueChanged -= new ParameterValueChangedHandler(Parameter_ValueChanged);
-				mBound = false;
-			}
+			mBinding.UnInit();
 		}
 		#endregion
 
-		#region Overrides and handlers
+		#region Overrides
 		protected override void OnValueChanged(EventArgs e)
 		{
-			if (mBound)
+			if (!mBinding.Write(delegate { mParameter.Value = (int)Value; }))
 			{
-				try
-				{
-					mParameter.Value = (int)Value;
-				}
-				catch (ArgumentException)
-				{
-					// The parameter refused the value: show its own value again.
-					Value = mParameter.Value;
-					return;
-				}
+				return;
 			}
 			base.OnValueChanged(e);
 			if (SelectedIndexChanged != null)
@@ -93,24 +68,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase.Controls
 		protected override void SetVisibleCore(bool value)
 		{
 			base.SetVisibleCore(value);
-			if (mLabel != null)
-			{
-				mLabel.Visible = value;
-			}
-		}
-
-		protected override void OnEnabledChanged(EventArgs e)
-		{
-			base.OnEnabledChanged(e);
-			if (mLabel != null)
-			{
-				mLabel.Enabled = Enabled;
-			}
-		}
-
-		private void Parameter_ValueChanged(object sender, ParameterValueChangedEventArgs e)
-		{
-			Value = mParameter.Value;
+			mBinding.ShowLabel(value);
 		}
 		#endregion
 	}

@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
@@ -11,8 +10,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase.Controls
 	public class Janus2ReadOnlyTextBox : TextBox
 	{
 		#region Private members
-		private DisplayParameter mParameter;
-		private bool mBound;
+		private Janus2Binding mBinding = new Janus2Binding();
 		#endregion
 
 		#region Constructor
@@ -21,11 +19,8 @@ namespace Cognex.GalnoRia.DataMan.UIBase.Controls
 		/// </summary>
 		public Janus2ReadOnlyTextBox(DisplayParameter parameter)
 		{
-			mParameter = parameter;
 			ReadOnly = true;
-			Text = mParameter.Value;
-			mParameter.ValueChanged += new ParameterValueChangedHandler(Parameter_ValueChanged);
-			mBound = true;
+			mBinding.Bind(parameter, this, null, delegate { Text = parameter.Value; });
 		}
 		#endregion
 
@@ -35,18 +30,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase.Controls
 		/// </summary>
 		public void UnInit()
 		{
-			if (mBound)
-			{
-				mParameter.ValueChanged -= new ParameterValueChangedHandler(Parameter_ValueChanged);
-				mBound = false;
-			}
-		}
-		#endregion
-
-		#region Handlers
-		private void Parameter_ValueChanged(object sender, ParameterValueChangedEventArgs e)
-		{
-			Text = mParameter.Value;
+			mBinding.UnInit();
 		}
 		#endregion
 	}

@@ -13,8 +13,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase.Controls
 	{
 		#region Private members
 		private TextParameter mParameter;
-		private Label mLabel;
-		private bool mBound;
+		private Janus2Binding mBinding = new Janus2Binding();
 		#endregion
 
 		#region Constructor
@@ -25,93 +24,44 @@ namespace Cognex.GalnoRia.DataMan.UIBase.Controls
 		public Janus2TextBox(TextParameter parameter, Label label)
 		{
 			mParameter = parameter;
-			mLabel = label;
 			MaxLength = mParameter.Length;
-			Text = mParameter.Value;
-			mParameter.ValueChanged += new ParameterValueChangedHandler(Parameter_ValueChanged);
-			mBound = true;
+			mBinding.Bind(parameter, this, label, delegate { Text = mParameter.Value; });
 		}
 		#endregion
 
 		#region Public properties and methods
-		/// <summary>
-		/// The parameter this text box edits.
-		/// </summary>
-		public TextParameter Parameter
-		{
-			get
-			{
-				return mParameter;
-			}
-		}
+		/// <summary>The parameter this text box edits.</summary>
+		public TextParameter Parameter { get { return mParameter; } }
 
 		/// <summary>
 		/// Detaches the text box from its parameter: it no longer follows or writes the value.
 		/// </summary>
 		public void UnInit()
 		{
-			if (mBound)
-			{
-				mParameter.ValueChanged -= new ParameterValueChangedHandler(Parameter_ValueChanged);
-				mBound = false;
-			}
+			mBinding.UnInit();
 		}
 		#endregion
 
-		#region Overrides and handlers
+		#region Overrides
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			base.OnKeyDown(e);
 			if (e.KeyCode == Keys.Enter)
 			{
-				WriteParameter();
+				mBinding.Write(delegate { mParameter.Value = Text; });
 			}
 		}
 
 		protected override void OnLeave(EventArgs e)
 		{
 			base.OnLeave(e);
-			WriteParameter();
+			mBinding.Write(delegate { mParameter.Value = Text; });
 		}
 
 		protected override void SetVisibleCore(bool value)
 		{
 			base.SetVisibleCore(value);
-			if (mLabel != null)
-			{
-				mLabel.Visible = value;
-			}
-		}
-
-		protected override void OnEnabledChanged(EventArgs e)
-		{
-			base.OnEnabledChanged(e);
-			if (mLabel != null)
-			{
-				mLabel.Enabled = Enabled;
-			}
-		}
-
-		private void WriteParameter()
-		{
-			if (!mBound)
-			{
-				return;
-			}
-			try
-			{
-				mParameter.Value = Text;
-			}
-			catch (ArgumentException)
-			{
-				// The parameter refused the text: show its own value again.
-				Text = mParameter.Value;
-			}
-		}
-
-		private void Parameter_ValueChanged(object sender, ParameterValueChangedEventArgs e)
-		{
-			Text = mParameter.Value;
+			mBinding.ShowLabel(value);
 		}
 		#endregion
 	}
