@@ -36,7 +36,13 @@ namespace Cognex.GalnoRia.DataMan.UIBase.Controls
 		/// </summary>
 		protected override void OnPaint(PaintEventArgs pe)
 		{
-			base.OnPaint(pe);
+			// Mono draws a 24-bit image at its own size on screen as nothing and then nothing more on
+			// that Graphics; a 32-bit copy of it is drawn instead.
+			if (Image != null && Image.PixelFormat == System.Drawing.Imaging.PixelFormat.Format24bppRgb)
+				using (Bitmap copy = new Bitmap(Image))
+					pe.Graphics.DrawImage(copy, ClientRectangle);
+			else
+				base.OnPaint(pe);
 			if (mSvgOverlay == null)
 				return;
 			float scaleWidth = ClientSize.Width / mSvgOverlay.SvgWidth;
