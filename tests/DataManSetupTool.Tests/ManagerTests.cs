@@ -22,10 +22,20 @@ using Xunit;
 namespace Cognex.GalnoRia.DataMan.Tests
 {
 	/// <summary>
+	/// The manager tests run while no other test runs: they point the one ReaderAddress setting
+	/// at their own stand-ins.
+	/// </summary>
+	[CollectionDefinition("ManagerTests", DisableParallelization = true)]
+	public class ManagerTestsCollection
+	{
+	}
+
+	/// <summary>
 	/// The manager's jobs against the reader stand-in, which each test starts on a free port of
 	/// this machine. The manager is created without a SynchronizationContext, so its events are
 	/// raised directly on the worker and link threads.
 	/// </summary>
+	[Collection("ManagerTests")]
 	public class ManagerTests
 	{
 		const int Wait = 20000;
@@ -43,7 +53,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			SynchronizationContext mSaved = SynchronizationContext.Current;
 
 			public Session(string imageFile)
-				: this(imageFile, null)
+				: this(imageFile, null, true)
 			{
 			}
 
@@ -51,7 +61,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			/// With a context, the manager is created under it (like on the UI thread) and stays
 			/// under it until Dispose.
 			/// </summary>
-			public Session(string imageFile, SynchronizationContext context)
+			public Session(string imageFile, SynchronizationContext context, bool connect)
 			{
 				Dir = Path.Combine(Path.GetTempPath(), "ManagerTests-" + Guid.NewGuid().ToString("N"));
 				string images = Path.Combine(Dir, "images");
@@ -79,9 +89,19 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				Manager.AutoTransmitParameterChanges = true;
 				Manager.SetupsArrived += delegate(SetupEventArgs e) { SetupsArrivedCount++; };
 
+				if (!connect)
+					return;
 				ConnectionParameters cp = new ConnectionParameters();
 				cp.ConnectionMethod = ConnectionMethod.TcpIp;
-				Run(Manager.GetConnectAndDownloadWorker(cp));
+				try
+				{
+					Run(Manager.GetConnectAndDownloadWorker(cp));
+				}
+				catch (Exception)
+				{
+					Dispose();
+					throw;
+				}
 			}
 
 			public void Dispose()
@@ -153,9 +173,18 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// </summary>
 		static bool Pump(WaitHandle handle)
 		{
+			return Pump(delegate { return handle.WaitOne(0); });
+		}
+
+		/// <summary>
+		/// Waits until the condition holds while running the posted events of this thread.
+		/// </summary>
+		static bool Pump(Func<bool> condition)
+		{
 			DateTime end = DateTime.Now.AddMilliseconds(Wait);
-			while (!handle.WaitOne(10))
+			while (!condition())
 			{
+				Thread.Sleep(10);
 				if (DateTime.Now > end)
 					return false;
 				Application.DoEvents();
@@ -191,6 +220,30 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				Assert.NotNull(setups.MainSetup.ContentDataObjects["/Decoder/QR"]);
 				Assert.Equal(3, setups.AdditionalSetups.ToArray().Length);
 				Assert.NotNull(setups.StatusContainer);
+			}
+		}
+
+		[Fact]
+		public void ConnectionPaneConnectsOverTcpIpAfterThePortSearch()
+		{
+			using (Session s = new Session(null, new WindowsFormsSynchronizationContext(), false))
+			using (ConnectionPane pane = new ConnectionPane(-1, -1))
+			{
+				pane.SetFilePath(s.Dir);
+				pane.ShowMessageBoxes = false;
+				bool searched = false;
+				s.Manager.ComPortSearchingFinished += delegate { searched = true; };
+				pane.Manager = s.Manager;
+				Assert.True(Pump(delegate { return searched; }), "port search did not finish");
+				pane.AddSecret();
+				((CheckBox)pane.Controls.Find("checkBoxTcpIp", true)[0]).Checked = true;
+
+				pane.buttonConnectDisconnect_Click(pane, EventArgs.Empty);
+
+				Assert.True(Pump(delegate { return !pane.IsConnecting(); }), "connect did not end");
+				Assert.True(s.Manager.Connected);
+				Assert.Equal(1, s.SetupsArrivedCount);
+				Assert.False(pane.IsDisconnected());
 			}
 		}
 
@@ -323,7 +376,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void EventsArePostedToTheUiThreadSoWaitForFinishCannotBlockThem()
 		{
-			using (Session s = new Session(null, new WindowsFormsSynchronizationContext()))
+			using (Session s = new Session(null, new WindowsFormsSynchronizationContext(), true))
 			{
 				int uiThread = Thread.CurrentThread.ManagedThreadId;
 				int raisedOn = -1;
