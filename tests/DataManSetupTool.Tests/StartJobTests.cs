@@ -172,7 +172,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				using (Answer("Yes", captions))
 					Click(s.ConnectionPane);
 				ReaderSession.PumpUntil(() => s.ConnectionPane.IsDisconnected() && s.Tree.Nodes.Count == 1);
-				Assert.Contains(">61<", File.ReadAllText(Path.Combine(s.Dir, "state.xml")));
+				Assert.Contains("quality\" value=\"61\"", File.ReadAllText(Path.Combine(s.Dir, "state.xml")));
 			}
 		}
 
@@ -223,7 +223,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				Activate(Item(s, "menuButtonItemApply"));
 				Assert.False(s.Manager.AnyParameterChanges);
 				string state = Path.Combine(s.Dir, "state.xml");
-				ReaderSession.PumpUntil(() => File.Exists(state) && File.ReadAllText(state).Contains(">62<"));
+				ReaderSession.PumpUntil(() => File.Exists(state) && File.ReadAllText(state).Contains("quality\" value=\"62\""));
 			}
 		}
 
