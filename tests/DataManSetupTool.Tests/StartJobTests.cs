@@ -27,6 +27,16 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			item.GetType().GetMethod("PerformActivate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
 		}
 
+		/// <summary>
+		/// A session connected to the stand-in whose panes are ready to be chosen.
+		/// </summary>
+		private static ReaderSession Connected()
+		{
+			ReaderSession s = new ReaderSession();
+			ReaderSession.PumpUntil(() => (bool)ReaderSession.Field(s.Form, "panesInitialised"));
+			return s;
+		}
+
 		private static object Item(ReaderSession s, string name)
 		{
 			return ReaderSession.Field(s.Form, name);
@@ -159,7 +169,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J06DisconnectWithChangesAppliesOnYes()
 		{
-			using (ReaderSession s = new ReaderSession())
+			using (ReaderSession s = Connected())
 			{
 				ImageQuality(s).Value = 61;
 				ReaderSession.PumpUntil(() => s.Manager.AnyParameterChanges);
@@ -200,7 +210,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J08LostConnectionIsReportedAndPanesGo()
 		{
-			using (ReaderSession s = new ReaderSession())
+			using (ReaderSession s = Connected())
 			{
 				List<string> captions = new List<string>();
 				using (Answer("OK", captions))
@@ -216,7 +226,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J11SaveSettingsStoresTheValuesOnTheReader()
 		{
-			using (ReaderSession s = new ReaderSession())
+			using (ReaderSession s = Connected())
 			{
 				ImageQuality(s).Value = 62;
 				ReaderSession.PumpUntil(() => s.Manager.AnyParameterChanges);
@@ -230,7 +240,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J12ResetDeviceBringsBackTheDefaults()
 		{
-			using (ReaderSession s = new ReaderSession())
+			using (ReaderSession s = Connected())
 			{
 				ImageQuality(s).Value = 63;
 				ReaderSession.Pump(300);
@@ -242,7 +252,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J13PrintCodeShowsTheReadersCode()
 		{
-			using (ReaderSession s = new ReaderSession())
+			using (ReaderSession s = Connected())
 			{
 				Assert.True((bool)Item(s, "menuButtonItemPrintConfigurationCode").GetType().GetProperty("Enabled").GetValue(Item(s, "menuButtonItemPrintConfigurationCode"), null));
 				List<string> captions = new List<string>();
@@ -271,7 +281,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J14ExitWithChangesCanBeCancelled()
 		{
-			using (ReaderSession s = new ReaderSession())
+			using (ReaderSession s = Connected())
 			{
 				ImageQuality(s).Value = 64;
 				ReaderSession.PumpUntil(() => s.Manager.AnyParameterChanges);
@@ -288,7 +298,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J75J84NavigatingShowsThePaneAndItsHelpPage()
 		{
-			using (ReaderSession s = new ReaderSession())
+			using (ReaderSession s = Connected())
 			{
 				string results = UIResources.GetString("ResultsPaneName");
 				foreach (TreeNode node in s.Tree.Nodes)
@@ -306,7 +316,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J76AdvancedViewAddsTheDialogs()
 		{
-			using (ReaderSession s = new ReaderSession())
+			using (ReaderSession s = Connected())
 			{
 				TreeView advanced = (TreeView)Item(s, "treeViewAdvanced");
 				Activate(Item(s, "menuButtonItemViewToggle"));
@@ -323,7 +333,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J77HidingTheTasksGivesTheRoomToThePane()
 		{
-			using (ReaderSession s = new ReaderSession())
+			using (ReaderSession s = Connected())
 			{
 				Control dock = (Control)Item(s, "leftSandBarDock");
 				Control pane = s.ConnectionPane;
@@ -342,7 +352,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J79CopyTakesTheSelectedText()
 		{
-			using (ReaderSession s = new ReaderSession())
+			using (ReaderSession s = Connected())
 			{
 				string name = UIResources.GetString("DataFormattingPaneName");
 				foreach (TreeNode node in s.Tree.Nodes)
@@ -366,7 +376,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J80J87HiddenMenusStayHidden()
 		{
-			using (ReaderSession s = new ReaderSession())
+			using (ReaderSession s = Connected())
 			{
 				Assert.False(Visible(Item(s, "menuBarItemLanguage")));
 				Assert.False(Visible(Item(s, "menuButtonItemConfigureUltraLight")));
@@ -377,7 +387,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J81J82DeveloperModeAndSecretView()
 		{
-			using (ReaderSession s = new ReaderSession())
+			using (ReaderSession s = Connected())
 			{
 				CtrlAlt(s, Keys.G);
 				Assert.True(Visible(Item(s, "menuBarItemCognex")));
@@ -419,7 +429,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J85J86SystemInfoAndAboutShowTheVersions()
 		{
-			using (ReaderSession s = new ReaderSession())
+			using (ReaderSession s = Connected())
 			{
 				List<string> captions = new List<string>();
 				using (Answer("OK", captions))
