@@ -59,7 +59,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			{
 				((CheckBox)Field(ConnectionPane, "checkBoxTcpIp")).Checked = true;
 				((Button)Field(ConnectionPane, "buttonConnectDisconnect")).PerformClick();
-				PumpUntil(() => Tree.Nodes.Count > 1);
+				PumpUntil(() => Tree.Nodes.Count > 1 && (bool)Field(Form, "panesInitialised"));
 			}
 		}
 
