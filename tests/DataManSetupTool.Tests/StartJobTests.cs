@@ -17,6 +17,16 @@ namespace Cognex.GalnoRia.DataMan.Tests
 	/// </summary>
 	public class StartJobTests
 	{
+		/// <summary>
+		/// The program keeps its panes in statics for its one main form; each test's form gets new ones.
+		/// </summary>
+		public StartJobTests()
+		{
+			foreach (FieldInfo f in typeof(PaneManager).GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
+				if (typeof(PaneBase).IsAssignableFrom(f.FieldType))
+					f.SetValue(null, null);
+		}
+
 		#region Helpers
 
 		/// <summary>
@@ -25,16 +35,6 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		private static void Activate(object item)
 		{
 			item.GetType().GetMethod("PerformActivate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
-		}
-
-		/// <summary>
-		/// A session connected to the stand-in whose panes are ready to be chosen.
-		/// </summary>
-		private static ReaderSession Connected()
-		{
-			ReaderSession s = new ReaderSession();
-			ReaderSession.PumpUntil(() => (bool)ReaderSession.Field(s.Form, "panesInitialised"));
-			return s;
 		}
 
 		private static object Item(ReaderSession s, string name)
@@ -169,7 +169,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J06DisconnectWithChangesAppliesOnYes()
 		{
-			using (ReaderSession s = Connected())
+			using (ReaderSession s = new ReaderSession())
 			{
 				ImageQuality(s).Value = 61;
 				ReaderSession.PumpUntil(() => s.Manager.AnyParameterChanges);
@@ -210,7 +210,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J08LostConnectionIsReportedAndPanesGo()
 		{
-			using (ReaderSession s = Connected())
+			using (ReaderSession s = new ReaderSession())
 			{
 				List<string> captions = new List<string>();
 				using (Answer("OK", captions))
@@ -226,7 +226,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J11SaveSettingsStoresTheValuesOnTheReader()
 		{
-			using (ReaderSession s = Connected())
+			using (ReaderSession s = new ReaderSession())
 			{
 				ImageQuality(s).Value = 62;
 				ReaderSession.PumpUntil(() => s.Manager.AnyParameterChanges);
@@ -240,7 +240,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J12ResetDeviceBringsBackTheDefaults()
 		{
-			using (ReaderSession s = Connected())
+			using (ReaderSession s = new ReaderSession())
 			{
 				ImageQuality(s).Value = 63;
 				ReaderSession.Pump(300);
@@ -252,7 +252,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J13PrintCodeShowsTheReadersCode()
 		{
-			using (ReaderSession s = Connected())
+			using (ReaderSession s = new ReaderSession())
 			{
 				Assert.True((bool)Item(s, "menuButtonItemPrintConfigurationCode").GetType().GetProperty("Enabled").GetValue(Item(s, "menuButtonItemPrintConfigurationCode"), null));
 				List<string> captions = new List<string>();
@@ -281,7 +281,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J14ExitWithChangesCanBeCancelled()
 		{
-			using (ReaderSession s = Connected())
+			using (ReaderSession s = new ReaderSession())
 			{
 				ImageQuality(s).Value = 64;
 				ReaderSession.PumpUntil(() => s.Manager.AnyParameterChanges);
@@ -298,7 +298,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J75J84NavigatingShowsThePaneAndItsHelpPage()
 		{
-			using (ReaderSession s = Connected())
+			using (ReaderSession s = new ReaderSession())
 			{
 				string results = UIResources.GetString("ResultsPaneName");
 				foreach (TreeNode node in s.Tree.Nodes)
@@ -316,7 +316,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J76AdvancedViewAddsTheDialogs()
 		{
-			using (ReaderSession s = Connected())
+			using (ReaderSession s = new ReaderSession())
 			{
 				TreeView advanced = (TreeView)Item(s, "treeViewAdvanced");
 				Activate(Item(s, "menuButtonItemViewToggle"));
@@ -333,7 +333,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J77HidingTheTasksGivesTheRoomToThePane()
 		{
-			using (ReaderSession s = Connected())
+			using (ReaderSession s = new ReaderSession())
 			{
 				Control dock = (Control)Item(s, "leftSandBarDock");
 				Control pane = s.ConnectionPane;
@@ -352,7 +352,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J79CopyTakesTheSelectedText()
 		{
-			using (ReaderSession s = Connected())
+			using (ReaderSession s = new ReaderSession())
 			{
 				string name = UIResources.GetString("DataFormattingPaneName");
 				foreach (TreeNode node in s.Tree.Nodes)
@@ -376,7 +376,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J80J87HiddenMenusStayHidden()
 		{
-			using (ReaderSession s = Connected())
+			using (ReaderSession s = new ReaderSession())
 			{
 				Assert.False(Visible(Item(s, "menuBarItemLanguage")));
 				Assert.False(Visible(Item(s, "menuButtonItemConfigureUltraLight")));
@@ -387,7 +387,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J81J82DeveloperModeAndSecretView()
 		{
-			using (ReaderSession s = Connected())
+			using (ReaderSession s = new ReaderSession())
 			{
 				CtrlAlt(s, Keys.G);
 				Assert.True(Visible(Item(s, "menuBarItemCognex")));
@@ -429,7 +429,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		[Fact]
 		public void J85J86SystemInfoAndAboutShowTheVersions()
 		{
-			using (ReaderSession s = Connected())
+			using (ReaderSession s = new ReaderSession())
 			{
 				List<string> captions = new List<string>();
 				using (Answer("OK", captions))
