@@ -47,6 +47,10 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			Assert.Contains("listening", StandIn.StandardOutput.ReadLine());
 			ReaderLink.ReaderAddress = "127.0.0.1:" + port;
 
+			// The program keeps its panes in statics for its one main form; each session's form gets new ones.
+			foreach (FieldInfo f in typeof(PaneManager).GetFields(BindingFlags.Static | BindingFlags.NonPublic))
+				if (typeof(PaneBase).IsAssignableFrom(f.FieldType))
+					f.SetValue(null, null);
 			FormSplash.ShowSplashScreen();
 			Manager = new DynamicGuiManager();
 			Form = new FormMain(Manager, "G", false, true, -1, -1);

@@ -17,16 +17,6 @@ namespace Cognex.GalnoRia.DataMan.Tests
 	/// </summary>
 	public class StartJobTests
 	{
-		/// <summary>
-		/// The program keeps its panes in statics for its one main form; each test's form gets new ones.
-		/// </summary>
-		public StartJobTests()
-		{
-			foreach (FieldInfo f in typeof(PaneManager).GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
-				if (typeof(PaneBase).IsAssignableFrom(f.FieldType))
-					f.SetValue(null, null);
-		}
-
 		#region Helpers
 
 		/// <summary>
