@@ -171,7 +171,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 
 		#endregion
 
-		[Fact(Skip = Unsettled)]
+		[Fact]
 		public void J37SetupEnabledIsShownAndSent()
 		{
 			using (ReaderSession s = new ReaderSession())
