@@ -26,7 +26,6 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// false 30 s after the panes appear (the form then refuses tree selections with
 		/// MessageBoxOnTreeViewGrayNode), so they stay off until that is understood.
 		/// </summary>
-		const string Unsettled = "panesInitialised stays false after connect in test sessions";
 
 		/// <summary>
 		/// Exceptions logged while the session connects and sets up its panes.
@@ -186,7 +185,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			}
 		}
 
-		[Fact(Skip = Unsettled)]
+		[Fact]
 		public void J38CameraManualModeIsSentAndEnablesGain()
 		{
 			using (ReaderSession s = new ReaderSession())
@@ -203,7 +202,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			}
 		}
 
-		[Fact(Skip = Unsettled)]
+		[Fact]
 		public void J39RoiTextIsSentBadTextRevertsFullImageResets()
 		{
 			using (ReaderSession s = new ReaderSession())
@@ -225,7 +224,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			}
 		}
 
-		[Fact(Skip = Unsettled)]
+		[Fact]
 		public void J40LightBasicTimeoutIsSentBadTextRevertsExternalNeedsOut1()
 		{
 			using (ReaderSession s = new ReaderSession("--device-id 14"))
@@ -246,7 +245,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			}
 		}
 
-		[Fact(Skip = Unsettled)]
+		[Fact]
 		public void J40LightAdvancedIntensityIsSent()
 		{
 			using (ReaderSession s = new ReaderSession("--device-id 14"))
@@ -264,7 +263,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			}
 		}
 
-		[Fact(Skip = Unsettled)]
+		[Fact]
 		public void J41ResetSetupBringsTheDefaultsBack()
 		{
 			using (ReaderSession s = new ReaderSession("--device-id 14"))
@@ -283,7 +282,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			}
 		}
 
-		[Fact(Skip = Unsettled)]
+		[Fact]
 		public void J42TickingA1DSymbologyTurnsOn1DDecoding()
 		{
 			using (ReaderSession s = new ReaderSession())
@@ -305,11 +304,11 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// A check box or radio button of a child dialog shows the reader's value, and checking or
 		/// unchecking it reaches the reader (J43-J54 symbology dialogs, J62, J63, J68, J69).
 		/// </summary>
-		[Theory(Skip = Unsettled)]
+		[Theory]
 		[InlineData(typeof(DataMatrixDialog), "radioButtonExtended", "/Data Matrix/Decoder/Decoding strategy", "1")]
 		[InlineData(typeof(QRDialog), "radioButtonExtended", "/QR/Decoder/Decoding strategy", "1")]
-		[InlineData(typeof(SymbologySettingsDialog1D), "radioButtonExtended", "/1D Barcode/Decoder/Target decoding", "true")]
-		[InlineData(typeof(SymbologySettingsDialog1D), "checkBoxLaserScanning", "/1D Barcode/Decoder/Usage type", "1")]
+		[InlineData(typeof(SymbologySettingsDialog1D), "radioButtonExtended", "/1D Barcode/Decoder/Usage type", "1")]
+		[InlineData(typeof(SymbologySettingsDialog1D), "checkBoxLaserScanning", "/1D Barcode/Decoder/Target decoding", "true")]
 		[InlineData(typeof(Code39Dialog), "checkBoxFullAscii", "/1D Barcode/Decoder/Code 39/Full ASCII", "true")]
 		[InlineData(typeof(Code93Dialog), "checkBoxAny", "/1D Barcode/Decoder/Code 93/Any", "false")]
 		[InlineData(typeof(Interleaved2of5Dialog), "checkBoxCheckChar", "/1D Barcode/Decoder/Interleaved 2 of 5/Check character", "true")]
@@ -339,7 +338,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			}
 		}
 
-		[Fact(Skip = Unsettled)]
+		[Fact]
 		public void J51UpcSupplementalsComboIsSent()
 		{
 			using (ReaderSession s = new ReaderSession())
@@ -354,7 +353,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			}
 		}
 
-		[Fact(Skip = Unsettled)]
+		[Fact]
 		public void J55PatternValidationIsSentAndEnablesThePatternBox()
 		{
 			using (ReaderSession s = new ReaderSession())
@@ -374,7 +373,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			}
 		}
 
-		[Fact(Skip = Unsettled)]
+		[Fact]
 		public void J56CodeQualityPaneOnlyWithAllPanesAndEnableIsSent()
 		{
 			using (ReaderSession s = new ReaderSession())
@@ -397,7 +396,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			}
 		}
 
-		[Fact(Skip = Unsettled)]
+		[Fact]
 		public void J58HeaderIsSentTestWaitsForARead()
 		{
 			using (ReaderSession s = new ReaderSession())
@@ -425,7 +424,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			}
 		}
 
-		[Fact(Skip = Unsettled)]
+		[Fact]
 		public void J60PatternSearchReplaceModeAndPatternAreSent()
 		{
 			using (ReaderSession s = new ReaderSession())
@@ -443,7 +442,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			}
 		}
 
-		[Fact(Skip = Unsettled)]
+		[Fact]
 		public void J61BaudRateIsShownAndSent()
 		{
 			using (ReaderSession s = new ReaderSession())
@@ -457,7 +456,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			}
 		}
 
-		[Fact(Skip = Unsettled)]
+		[Fact]
 		public void J64PresentationModeAndNoReadStringAreSent()
 		{
 			using (ReaderSession s = new ReaderSession())
@@ -475,7 +474,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			}
 		}
 
-		[Fact(Skip = Unsettled)]
+		[Fact]
 		public void J65IoModuleShownAndInputActionSent()
 		{
 			using (ReaderSession s = new ReaderSession("--device-id 14"))
@@ -489,7 +488,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			}
 		}
 
-		[Fact(Skip = Unsettled)]
+		[Fact]
 		public void J66EveryOutputSendsItsEventAndPulseWidth()
 		{
 			using (ReaderSession s = new ReaderSession("--device-id 14"))
@@ -514,7 +513,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			}
 		}
 
-		[Fact(Skip = Unsettled)]
+		[Fact]
 		public void J67NoTimeoutIsSentAndDisablesTheTrackBar()
 		{
 			using (ReaderSession s = new ReaderSession())
@@ -531,7 +530,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			}
 		}
 
-		[Fact(Skip = Unsettled)]
+		[Fact]
 		public void J71ProcessMonitorStartsCountsAndStops()
 		{
 			using (ReaderSession s = new ReaderSession("--device-id 14"))
