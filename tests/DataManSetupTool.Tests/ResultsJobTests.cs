@@ -53,6 +53,41 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			Call(s.Form, "FormMain_KeyDown", s.Form, new KeyEventArgs(Keys.T | Keys.Control));
 			Call(s.Form, "FormMain_KeyUp", s.Form, new KeyEventArgs(Keys.T));
 		}
+
+		/// <summary>
+		/// Raises a toolbar button's or menu item's Activate, as a click on it does.
+		/// </summary>
+		static void Activate(ReaderSession s, string item)
+		{
+			Call(ReaderSession.Field(s.Form, item), "PerformActivate");
+			ReaderSession.Pump(200);
+		}
+
+		/// <summary>
+		/// The requests the stand-in served, from its debug log (J29's path).
+		/// </summary>
+		static string ReaderLog(ReaderSession s)
+		{
+			using (System.IO.StreamReader r = new System.IO.StreamReader(s.Manager.TransmitCommand("GET /debug_log.rtf")))
+				return r.ReadToEnd();
+		}
+
+		/// <summary>
+		/// A parameter of the main setup.
+		/// </summary>
+		static string Value(ReaderSession s, string path)
+		{
+			return s.Manager.SetupContainer.MainSetup.ContentDataObjects[path].ValueString;
+		}
+
+		/// <summary>
+		/// Ctrl+Alt+G: developer mode, which a connected reader enters without a password.
+		/// </summary>
+		static void DeveloperMode(ReaderSession s)
+		{
+			Call(s.Form, "FormMain_KeyDown", s.Form, new KeyEventArgs(Keys.G | Keys.Control | Keys.Alt));
+			ReaderSession.Pump(200);
+		}
 		#endregion
 
 		[Fact]
@@ -73,6 +108,28 @@ namespace Cognex.GalnoRia.DataMan.Tests
 						g.CopyFromScreen(box.PointToScreen(new Point(1, 1)), Point.Empty, shot.Size);
 					Assert.Equal(Color.White.ToArgb(), shot.GetPixel(1, 1).ToArgb());
 				}
+			}
+		}
+		[Fact]
+		public void ZoomAndResultsDockAfterARead()
+		{
+			using (ReaderSession s = new ReaderSession())
+			{
+				ResultsPane pane = ShowResults(s);
+				CtrlT(s);
+				ReaderSession.PumpUntil(() => pane.GetPictureBoxImage != null);
+				PictureBox box = ((Viewer)ReaderSession.Field(pane, "viewer")).PictureBox;
+				int width = box.Width;
+				Activate(s, "buttonItemZoomIn");
+				Assert.Equal(2 * width, box.Width);
+				Activate(s, "buttonItemFitImage");
+				Assert.Equal(width, box.Width);
+				Control dock = (Control)ReaderSession.Field(s.Form, "rightSandBarDockResults");
+				bool shown = dock.Visible;
+				Activate(s, "menuButtonItemRAResults");
+				Assert.NotEqual(shown, dock.Visible);
+				// The status bar shows the read.
+				Assert.Contains("HELLO-QR", ((StatusBarPanel)ReaderSession.Field(s.Form, "statusBarPanelCode")).Text);
 			}
 		}
 	}
