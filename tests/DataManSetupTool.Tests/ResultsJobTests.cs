@@ -62,32 +62,6 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			Call(ReaderSession.Field(s.Form, item), "PerformActivate");
 			ReaderSession.Pump(200);
 		}
-
-		/// <summary>
-		/// The requests the stand-in served, from its debug log (J29's path).
-		/// </summary>
-		static string ReaderLog(ReaderSession s)
-		{
-			using (System.IO.StreamReader r = new System.IO.StreamReader(s.Manager.TransmitCommand("GET /debug_log.rtf")))
-				return r.ReadToEnd();
-		}
-
-		/// <summary>
-		/// A parameter of the main setup.
-		/// </summary>
-		static string Value(ReaderSession s, string path)
-		{
-			return s.Manager.SetupContainer.MainSetup.ContentDataObjects[path].ValueString;
-		}
-
-		/// <summary>
-		/// Ctrl+Alt+G: developer mode, which a connected reader enters without a password.
-		/// </summary>
-		static void DeveloperMode(ReaderSession s)
-		{
-			Call(s.Form, "FormMain_KeyDown", s.Form, new KeyEventArgs(Keys.G | Keys.Control | Keys.Alt));
-			ReaderSession.Pump(200);
-		}
 		#endregion
 
 		[Fact]
