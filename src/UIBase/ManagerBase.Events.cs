@@ -6,6 +6,7 @@ using Cognex.GalnoRia.DataMan.Business.SetupToolBusinessLayer;
 using Cognex.GalnoRia.DataMan.Data;
 using Cognex.GalnoRia.DataMan.Data.Serial;
 using Cognex.GalnoRia.DataMan.DataObjects;
+using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 using Cognex.GalnoRia.DataMan.Utils;
 
 namespace Cognex.GalnoRia.DataMan.UIBase
@@ -240,6 +241,15 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 						break;
 					case "/process_monitor":
 						RaiseProcessMonitorStateChanged(message.BodyText.Trim() == "on");
+						break;
+					case "/value":
+						int id = int.Parse((string)message.Headers["Setup"]);
+						SetupTree setup = id == 0 ? SetupContainer.MainSetup : SetupContainer.AdditionalSetups[id];
+						ContentParameter parameter = setup.ContentDataObjects[(string)message.Headers["Parameter"]];
+						Post(delegate(object state)
+						{
+							UpdateFromDevice(parameter, message.BodyText);
+						});
 						break;
 					default:
 						Debug.print(this, 3, "Unknown push " + message.StartLine);

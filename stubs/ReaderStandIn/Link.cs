@@ -120,5 +120,11 @@ namespace ReaderStandIn
 		{
 			Push(path, Encoding.UTF8.GetBytes(text));
 		}
+
+		/// <summary>Pushes a value that the reader changed by itself ("PUT /value" with Setup and Parameter).</summary>
+		public void PushValue(int setup, string path, string value)
+		{
+			Send("PUT /value HTTP/1.0", Encoding.UTF8.GetBytes(value), "Setup: " + setup, "Parameter: " + path);
+		}
 	}
 }
