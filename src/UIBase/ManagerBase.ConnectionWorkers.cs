@@ -44,6 +44,15 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 				mConnectionParameters = cp;
 			}
 
+			/// <summary>
+			/// Also closes the link, so that a request waiting for an answer fails at once.
+			/// </summary>
+			public override void Cancel()
+			{
+				base.Cancel();
+				Manager.CloseLink();
+			}
+
 			protected override void DoWork()
 			{
 				ReportProgress(0, 3, 0, UIResources.GetString("connectingString"));
