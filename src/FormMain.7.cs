@@ -508,7 +508,8 @@ namespace Cognex.GalnoRia.DataMan.UI
 				buttonItemViewSecret.Visible= false;                
 				buttonItemZoomNone.Visible = false;
 				menuBarItemCognex.Visible = false;
-				connectionPane.RemoveSecret();
+				if (!mShowConnect)
+					connectionPane.RemoveSecret();
 				if(panes.Contains(UIResources.GetString("DataFormattingPaneName")))
 					((DataFormattingPane)panes[UIResources.GetString("DataFormattingPaneName")]).RemoveSecret();
 				viewMenuMode = true;	
