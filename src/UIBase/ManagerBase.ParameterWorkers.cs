@@ -144,7 +144,8 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 		}
 
 		/// <summary>
-		/// GET /value of one main-setup parameter, given to the parameter as a value from the device.
+		/// GET /value of the parameter of that path in each setup that holds it, given to the
+		/// parameter as a value from the device.
 		/// </summary>
 		public class GetOneWorker : WorkerThreadBase
 		{
@@ -158,13 +159,18 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 
 			protected override void DoWork()
 			{
-				ContentParameter parameter = Manager.SetupContainer.MainSetup.ContentDataObjects[mParameterPath];
-				string value = Manager.ReadValue(parameter);
-				ManagerBase manager = Manager;
-				manager.Post(delegate(object state)
+				foreach (SetupTree setup in Setups(Manager.SetupContainer))
 				{
-					manager.UpdateFromDevice(parameter, value);
-				});
+					ContentParameter parameter = setup.ContentDataObjects[mParameterPath];
+					if (parameter == null)
+						continue;
+					string value = Manager.ReadValue(parameter);
+					ManagerBase manager = Manager;
+					manager.Post(delegate(object state)
+					{
+						manager.UpdateFromDevice(parameter, value);
+					});
+				}
 			}
 		}
 
