@@ -29,6 +29,7 @@ namespace Cognex.GalnoRia.DataMan.Data.Serial
 		private volatile bool mClosing;
 		private bool mLost;
 		private bool mEnding;
+		private int mPacketSize;
 		#endregion
 
 		#region Events
@@ -74,6 +75,7 @@ namespace Cognex.GalnoRia.DataMan.Data.Serial
 		public static ReaderLink Open(ConnectionParameters cp)
 		{
 			ReaderLink link = new ReaderLink();
+			link.mPacketSize = cp.PacketSize;
 			try
 			{
 				if (cp.ConnectionMethod == ConnectionMethod.TcpIp)
@@ -130,7 +132,7 @@ namespace Cognex.GalnoRia.DataMan.Data.Serial
 						throw new IOException("Link closed");
 					mResponse = null;
 				}
-				new ReaderMessage(startLine, headers, body).Write(mStream);
+				new ReaderMessage(startLine, headers, body).Write(mStream, mPacketSize);
 				lock (mResponseLock)
 				{
 					while (mResponse == null && !mClosing && !mLost)

@@ -93,9 +93,10 @@ namespace Cognex.GalnoRia.DataMan.Data.Serial
 
 		#region Methods
 		/// <summary>
-		/// Writes the message to the stream with its Content-Length header.
+		/// Writes the message to the stream with its Content-Length header, in blocks of at most
+		/// packetSize bytes.
 		/// </summary>
-		public void Write(Stream stream)
+		public void Write(Stream stream, int packetSize)
 		{
 			StringBuilder head = new StringBuilder();
 			head.Append(mStartLine).Append("\r\n");
@@ -106,7 +107,8 @@ namespace Cognex.GalnoRia.DataMan.Data.Serial
 			byte[] all = new byte[headBytes.Length + mBody.Length];
 			headBytes.CopyTo(all, 0);
 			mBody.CopyTo(all, headBytes.Length);
-			stream.Write(all, 0, all.Length);
+			for (int offset = 0; offset < all.Length; offset += packetSize)
+				stream.Write(all, offset, Math.Min(packetSize, all.Length - offset));
 			stream.Flush();
 		}
 
