@@ -150,6 +150,14 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 		}
 
 		/// <summary>
+		/// The manager of the dialog; a dialog that has one overrides this.
+		/// </summary>
+		[ReadOnly(true)]
+		[Browsable(false)]
+		[Description("This object provides all the actual background funtionality of the Setup Tool.\nIt is analgous to the Model from the MVC pattern.")]
+		public virtual ManagerBase Manager{get {throw new NotImplementedException();} set{throw new NotImplementedException();}}
+
+		/// <summary>
 		/// Gets or sets a value indicating whether this container is active.
 		/// </summary>
 		/// <value><c>true</c> if active; otherwise, <c>false</c>.</value>
