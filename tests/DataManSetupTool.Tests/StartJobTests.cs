@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 
+using Cognex.GalnoRia.DataMan.Data.Serial;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 using Cognex.GalnoRia.DataMan.UI.Panes;
 using Cognex.GalnoRia.DataMan.UI.Resources;
@@ -145,10 +148,16 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		{
 			using (ReaderSession s = new ReaderSession(connect: false))
 			{
+				// A port that accepts but never answers.
+				TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+				silent.Start();
+				ReaderLink.ReaderAddress = "127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port;
 				((CheckBox)ReaderSession.Field(s.ConnectionPane, "checkBoxTcpIp")).Checked = true;
 				Click(s.ConnectionPane);
+				ReaderSession.Pump(500);
 				Click(s.ConnectionPane);
 				ReaderSession.PumpUntil(() => s.ConnectionPane.IsDisconnected());
+				silent.Stop();
 				ReaderSession.Pump(1000);
 				Assert.True(s.ConnectionPane.IsDisconnected());
 				Assert.Single(s.Tree.Nodes);
@@ -177,14 +186,22 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J07ConnectionTypeIsKeptForTheNextStart()
+		public void J07ConnectionOptionsStayShownAndTheTypeIsKept()
 		{
 			using (ReaderSession s = new ReaderSession(connect: false))
 			{
 				((RadioButton)ReaderSession.Field(s.ConnectionPane, "radioButtonSerCon")).Checked = true;
-				((CheckBox)ReaderSession.Field(s.ConnectionPane, "checkBoxTcpIp")).Checked = true;
+				CheckBox tcpIp = (CheckBox)ReaderSession.Field(s.ConnectionPane, "checkBoxTcpIp");
+				tcpIp.Checked = true;
 				Click(s.ConnectionPane);
 				ReaderSession.PumpUntil(() => s.Tree.Nodes.Count > 1);
+				// Developer mode on, off, on again; the disconnect leaves it too (show-connect is given).
+				CtrlAlt(s, Keys.G);
+				CtrlAlt(s, Keys.G);
+				CtrlAlt(s, Keys.G);
+				Click(s.ConnectionPane);
+				ReaderSession.PumpUntil(() => s.ConnectionPane.IsDisconnected() && s.Tree.Nodes.Count == 1);
+				Assert.True(tcpIp.Visible);
 			}
 			using (ReaderSession s = new ReaderSession(connect: false))
 			{
