@@ -1,9 +1,11 @@
 using System;
+using System.Collections;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -262,6 +264,22 @@ namespace Cognex.GalnoRia.DataMan.Tests
 
 				Assert.True(s.Manager.AnyParameterChanges);
 				Assert.Equal(wanted.ToString().ToLower(), ReaderValue(s.Manager, path));
+			}
+		}
+
+		[Fact]
+		public void CameraManualSwitchReadsTheExposureOfItsOwnSetup()
+		{
+			using (ReaderSession s = new ReaderSession())
+			{
+				PaneBase pane = ((Hashtable)ReaderSession.Field(s.Form, "panes")).Values.OfType<SetupSettingsPane>().Single();
+				object setupA = ReaderSession.Field(pane.Dialogs.Values.OfType<CameraControlDialog>().Single(), "cameraControlContainerSetup1");
+				ContentParameter exposure = s.Manager.SetupContainer.AdditionalSetups[1].ContentDataObjects["/Camera/IT5k Exposure [s]"];
+				// The program no longer knows the reader's exposure (3) of Setup A.
+				exposure.SetValueString("0", true);
+				((RadioButton)ReaderSession.Field(setupA, "radioButtonAuto")).Checked = true;
+				((RadioButton)ReaderSession.Field(setupA, "radioButtonManual")).Checked = true;
+				ReaderSession.PumpUntil(() => exposure.ValueString == "3");
 			}
 		}
 
