@@ -39,7 +39,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 		}
 
 		/// <summary>
-		/// A worker that re-reads one parameter of the main setup.
+		/// A worker that re-reads one parameter path in each setup that holds it.
 		/// </summary>
 		public GetOneWorker GetGetOneWorker(string parameterPath)
 		{
