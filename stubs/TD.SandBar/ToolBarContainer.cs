@@ -35,7 +35,7 @@ namespace TD.SandBar
 		private Guid mGuid = Guid.Empty;
 		private SandBarManager mManager;
 		private bool mInLayout;
-		/// <summary>The width of a side dock before it emptied.</summary>
+		/// <summary>The width of a side dock before it emptied; 0 while it is not emptied.</summary>
 		private int mSideWidth;
 
 		#endregion
@@ -93,14 +93,15 @@ namespace TD.SandBar
 						ToolBar bar = control as ToolBar;
 						anyShown |= bar != null && bar.OwnVisible;
 					}
-					if (!anyShown && Width > 0)
+					if (!anyShown && Width > 0 && mSideWidth == 0)
 					{
 						mSideWidth = Width;
 						Width = 0;
 					}
-					else if (anyShown && Width == 0 && mSideWidth > 0)
+					else if (anyShown && mSideWidth > 0)
 					{
 						Width = mSideWidth;
+						mSideWidth = 0;
 					}
 					foreach (Control control in Controls)
 					{
