@@ -300,6 +300,14 @@ namespace TD.SandBar
 		}
 
 		/// <summary>
+		/// Raises VisibleChanged when the dock that holds the bar is hidden.
+		/// </summary>
+		internal void DockHidden(EventArgs e)
+		{
+			OnVisibleChanged(e);
+		}
+
+		/// <summary>
 		/// Lays out the dock that holds the bar.
 		/// </summary>
 		internal void LayoutParent()

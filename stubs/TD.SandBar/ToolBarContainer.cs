@@ -2,7 +2,7 @@
 // lays its visible bars out in rows by DockLine (ascending), left to right in the order of their left edges when
 // first laid out (as the designer placed them), each at its preferred size (a MenuBar takes the rest of its row),
 // and takes the height of its rows. A left or right dock gives its visible bars its whole area below a 2-pixel
-// margin.
+// margin. Hiding a dock raises VisibleChanged of its shown bars.
 using System;
 using System.Collections;
 using System.Drawing;
@@ -68,6 +68,23 @@ namespace TD.SandBar
 		{
 			base.OnHandleCreated(e);
 			PerformLayout();
+		}
+
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			// Windows Forms raises VisibleChanged of the shown bars when their dock is hidden; Mono does not.
+			if (!Visible)
+			{
+				foreach (Control control in Controls)
+				{
+					ToolBar bar = control as ToolBar;
+					if (bar != null && bar.OwnVisible)
+					{
+						bar.DockHidden(e);
+					}
+				}
+			}
 		}
 
 		protected override void OnLayout(LayoutEventArgs levent)
