@@ -213,9 +213,20 @@ namespace TD.SandBar
 
 		private void Entry_Click(object sender, EventArgs e)
 		{
-			// Raised once the menu has closed, so a handler may open dialogs.
+			// Raised once the menu has closed, so a handler may open dialogs. Mono drops an exception thrown in
+			// a BeginInvoke call, so it goes to Application.ThreadException as a click handler's does.
 			ToolbarItemBase item = (ToolbarItemBase)((ToolStripItem)sender).Tag;
-			BeginInvoke(new MethodInvoker(item.PerformActivate));
+			BeginInvoke(new MethodInvoker(delegate
+			{
+				try
+				{
+					item.PerformActivate();
+				}
+				catch (Exception ex)
+				{
+					Application.OnThreadException(ex);
+				}
+			}));
 		}
 
 		private void Menu_Closed(object sender, ToolStripDropDownClosedEventArgs e)
