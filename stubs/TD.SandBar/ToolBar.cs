@@ -231,16 +231,17 @@ namespace TD.SandBar
 		}
 
 		/// <summary>
-		/// Draws an item in its place.
+		/// Draws an item in its place: its image in a raised edge, lighter under the mouse, pressed while checked
+		/// or held, grey while disabled.
 		/// </summary>
 		internal virtual void DrawItem(Graphics g, ItemPlace place)
 		{
 			Rectangle r = place.Bounds;
 			ToolbarItemBase item = place.Item;
 			bool down = item.Checked || (item == mPressed && item == mHot);
-			if (item.Checked)
+			if (item.Checked || (item == mHot && item.Enabled))
 			{
-				using (Brush b = new SolidBrush(ControlPaint.LightLight(BackColor)))
+				using (Brush b = new SolidBrush(item.Checked ? ControlPaint.LightLight(BackColor) : ControlPaint.Light(BackColor)))
 				{
 					g.FillRectangle(b, r);
 				}
@@ -249,9 +250,13 @@ namespace TD.SandBar
 			{
 				ControlPaint.DrawBorder3D(g, r, Border3DStyle.SunkenOuter);
 			}
-			else if (item == mHot && item.Enabled)
+			else if (item.Enabled)
 			{
-				ControlPaint.DrawBorder3D(g, r, Border3DStyle.RaisedInner);
+				ControlPaint.DrawBorder3D(g, r, Border3DStyle.Raised);
+			}
+			else
+			{
+				ControlPaint.DrawBorder(g, r, SystemColors.GrayText, ButtonBorderStyle.Solid);
 			}
 			Image image = item.GetImage(mImageList);
 			if (image != null)
