@@ -35,7 +35,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// <summary>
 		/// Shows the Results pane (as a click on its tree node does) and returns it.
 		/// </summary>
-		static ResultsPane ShowResults(ReaderSession s)
+		internal static ResultsPane ShowResults(ReaderSession s)
 		{
 			ResultsPane pane = (ResultsPane)((Hashtable)ReaderSession.Field(s.Form, "panes"))[UIResources.GetString("ResultsPaneName")];
 			foreach (TreeNode node in s.Tree.Nodes)
@@ -57,7 +57,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// <summary>
 		/// Raises a toolbar button's or menu item's Activate, as a click on it does.
 		/// </summary>
-		static void Activate(ReaderSession s, string item)
+		internal static void Activate(ReaderSession s, string item)
 		{
 			Call(ReaderSession.Field(s.Form, item), "PerformActivate");
 			ReaderSession.Pump(200);
