@@ -2,7 +2,7 @@
 // lays its visible bars out in rows by DockLine (ascending), left to right in the order of their left edges when
 // first laid out (as the designer placed them), each at its preferred size (a MenuBar takes the rest of its row),
 // and takes the height of its rows. A left or right dock gives its visible bars its whole area below a 2-pixel
-// margin.
+// margin. Hiding a dock raises VisibleChanged of its shown bars.
 using System;
 using System.Collections;
 using System.Drawing;
@@ -35,7 +35,7 @@ namespace TD.SandBar
 		private Guid mGuid = Guid.Empty;
 		private SandBarManager mManager;
 		private bool mInLayout;
-		/// <summary>The width of a side dock before it emptied.</summary>
+		/// <summary>The width of a side dock before it emptied; 0 while it is not emptied.</summary>
 		private int mSideWidth;
 
 		#endregion
@@ -70,6 +70,23 @@ namespace TD.SandBar
 			PerformLayout();
 		}
 
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			// Windows Forms raises VisibleChanged of the shown bars when their dock is hidden; Mono does not.
+			if (!Visible)
+			{
+				foreach (Control control in Controls)
+				{
+					ToolBar bar = control as ToolBar;
+					if (bar != null && bar.OwnVisible)
+					{
+						bar.DockHidden(e);
+					}
+				}
+			}
+		}
+
 		protected override void OnLayout(LayoutEventArgs levent)
 		{
 			base.OnLayout(levent);
@@ -93,14 +110,15 @@ namespace TD.SandBar
 						ToolBar bar = control as ToolBar;
 						anyShown |= bar != null && bar.OwnVisible;
 					}
-					if (!anyShown && Width > 0)
+					if (!anyShown && Width > 0 && mSideWidth == 0)
 					{
 						mSideWidth = Width;
 						Width = 0;
 					}
-					else if (anyShown && Width == 0 && mSideWidth > 0)
+					else if (anyShown && mSideWidth > 0)
 					{
 						Width = mSideWidth;
+						mSideWidth = 0;
 					}
 					foreach (Control control in Controls)
 					{
