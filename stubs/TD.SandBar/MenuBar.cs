@@ -110,8 +110,24 @@ namespace TD.SandBar
 			{
 				return false;
 			}
-			item.PerformActivate();
+			Activate(item);
 			return true;
+		}
+
+		/// <summary>
+		/// Raises the item's Activate; an exception thrown there goes to Application.ThreadException as a click
+		/// handler's does (Mono drops one thrown in a BeginInvoke call).
+		/// </summary>
+		private static void Activate(ToolbarItemBase item)
+		{
+			try
+			{
+				item.PerformActivate();
+			}
+			catch (Exception ex)
+			{
+				Application.OnThreadException(ex);
+			}
 		}
 
 		private static MenuButtonItem FindShortcut(ToolbarItemCollection items, Shortcut shortcut)
@@ -213,20 +229,9 @@ namespace TD.SandBar
 
 		private void Entry_Click(object sender, EventArgs e)
 		{
-			// Raised once the menu has closed, so a handler may open dialogs. Mono drops an exception thrown in
-			// a BeginInvoke call, so it goes to Application.ThreadException as a click handler's does.
+			// Raised once the menu has closed, so a handler may open dialogs.
 			ToolbarItemBase item = (ToolbarItemBase)((ToolStripItem)sender).Tag;
-			BeginInvoke(new MethodInvoker(delegate
-			{
-				try
-				{
-					item.PerformActivate();
-				}
-				catch (Exception ex)
-				{
-					Application.OnThreadException(ex);
-				}
-			}));
+			BeginInvoke(new MethodInvoker(delegate { Activate(item); }));
 		}
 
 		private void Menu_Closed(object sender, ToolStripDropDownClosedEventArgs e)
