@@ -21,6 +21,7 @@ namespace ReaderStandIn
 		public string Symbology = "";
 		public long DecodeTime;
 		public DateTime Time;
+		public int GoodReads, BadReads;  // the reader's statistics with this read
 	}
 
 	/// <summary>Takes images from a folder in turn, decodes them with the symbologies the setup enables,
@@ -111,41 +112,44 @@ namespace ReaderStandIn
 			return r;
 		}
 
-		/// <summary>The code text after the setup's code parsing: header + text + trailer (+ CRLF), taken from the
-		/// symbology's own /Code parsing/ parameters, else from /Decoder/Code parsing/, while their Mode is not OFF.</summary>
-		public static string Format(string text, string symbology, Setup main)
+		/// <summary>The &lt;result&gt; element of protocol.md for a read, validated and formatted as the setup asks;
+		/// a read that the formatting discards is reported as a no-read.</summary>
+		public static string ResultXml(Read r, Setup setup, int imageSlot, int missedTriggers)
 		{
-			string prefix = symbology == "QR" ? "/QR" : symbology == "Data Matrix" ? "/Data Matrix" : "/1D Barcode";
-			foreach (string p in new[] { prefix, "/Decoder" })
-			{
-				Parameter mode = main[p + "/Code parsing/Mode"];
-				if (mode != null && mode.ItemName(mode.Value) != "OFF")
-					return main.Value(p + "/Code parsing/Header") + text + main.Value(p + "/Code parsing/Trailer")
-						+ (main.Value(p + "/Code parsing/CRLF") == "true" ? "\r\n" : "");
-			}
-			return text;
-		}
-
-		/// <summary>The &lt;result&gt; element of protocol.md for a read.</summary>
-		public static string ResultXml(Read r, Setup main, int imageSlot, int missedTriggers)
-		{
-			string code = r.Code != null ? r.Code.Text : main.Value("/Communication/Protocols/raw/Error code");
-			string output = r.Code != null ? Format(code, r.Symbology, main) : code;
+			Check check = Validation.Validate(r, setup);
+			string output = r.Code != null ? Formatting.Output(r, setup, check) : null;
+			string code = output != null ? r.Code.Text : setup.Value("/Communication/Protocols/raw/Error code");
+			check = output != null ? check : null;
 			StringBuilder sb = new StringBuilder();
 			XmlWriterSettings ws = new XmlWriterSettings();
 			ws.OmitXmlDeclaration = true;
 			ws.NewLineHandling = NewLineHandling.Entitize;
+			ws.CheckCharacters = false;  // control characters of a code (GS, RS, EOT) go as character references
 			using (XmlWriter w = XmlWriter.Create(new StringWriter(sb), ws))
 			{
 				w.WriteStartElement("result");
 				w.WriteAttributeString("code", code);
-				w.WriteAttributeString("output", output);
+				w.WriteAttributeString("output", output ?? code);
 				w.WriteAttributeString("symbology", r.Symbology);
 				w.WriteAttributeString("time", r.Time.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture));
 				w.WriteAttributeString("decodeTime", r.DecodeTime.ToString(CultureInfo.InvariantCulture));
-				w.WriteAttributeString("status", r.Code != null ? "NoError" : "NoCodeFound");
+				w.WriteAttributeString("status", output != null ? "NoError" : "NoCodeFound");
 				w.WriteAttributeString("imageSlot", imageSlot.ToString(CultureInfo.InvariantCulture));
 				w.WriteAttributeString("missedTriggers", missedTriggers.ToString(CultureInfo.InvariantCulture));
+				if (check != null)
+				{
+					w.WriteAttributeString("validation", check.Valid ? "Valid" : "Invalid");
+					w.WriteStartElement("validation");
+					w.WriteAttributeString("concatenatedUID", check.Uid);
+					w.WriteAttributeString("iso", check.Iso);
+					w.WriteAttributeString("matchPattern", check.MatchPattern);
+					w.WriteAttributeString("formatHeader", check.FormatHeader);
+					w.WriteAttributeString("errorPosition", check.ErrorPosition.ToString(CultureInfo.InvariantCulture));
+					w.WriteAttributeString("errorString", check.Error);
+					foreach (string e in check.Elements)
+						w.WriteElementString("element", e);
+					w.WriteEndElement();
+				}
 				w.WriteEndElement();
 			}
 			return sb.ToString();

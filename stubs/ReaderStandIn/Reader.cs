@@ -216,9 +216,11 @@ namespace ReaderStandIn
 				mNextSlot = (mNextSlot + 1) % mSlots.Length;
 				if (r.Code != null) mGoodReads++; else mBadReads++;
 			}
+			r.GoodReads = mGoodReads; r.BadReads = mBadReads;
 			if (main.Value("/Communication/Interfaces/Input/Presentation mode") == "true")
 				mLink.Push("/svg_image.img", Camera.Svg(r));
 			mLink.Push("/result", Camera.ResultXml(r, main, slot, 0));
+			Validation.Step(r, main, mLink);
 			if (main.Value("/Communication/Active image transfer") == "true" && image != null)
 				mLink.Push("/snapshot.img", Camera.EncodeImage(image, main));
 		}
