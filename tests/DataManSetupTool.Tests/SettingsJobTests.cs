@@ -90,7 +90,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// <summary>
 		/// Opens the pane of the given type from the basic task tree, or from the advanced one.
 		/// </summary>
-		T OpenPane<T>(ReaderSession s, bool advanced = false) where T : PaneBase
+		internal T OpenPane<T>(ReaderSession s, bool advanced = false) where T : PaneBase
 		{
 			WaitForPanes(s);
 			Hashtable panes = (Hashtable)ReaderSession.Field(s.Form, "panes");
@@ -127,7 +127,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			return (TreeView)ReaderSession.Field(s.Form, "treeViewAdvanced");
 		}
 
-		T OpenDialog<T>(ReaderSession s) where T : PaneDialogBase
+		internal T OpenDialog<T>(ReaderSession s) where T : PaneDialogBase
 		{
 			return (T)OpenDialog(s, typeof(T));
 		}
@@ -135,7 +135,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// <summary>
 		/// Calls a private event handler, as the control's event would (Leave, KeyDown, MouseUp).
 		/// </summary>
-		static void Call(object owner, string handler, EventArgs e = null)
+		internal static void Call(object owner, string handler, EventArgs e = null)
 		{
 			owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { owner, e ?? EventArgs.Empty });
 		}
@@ -143,7 +143,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// <summary>
 		/// A control of a pane or dialog by its field name.
 		/// </summary>
-		static T Get<T>(object owner, string name)
+		internal static T Get<T>(object owner, string name)
 		{
 			return (T)ReaderSession.Field(owner, name);
 		}

@@ -1,0 +1,98 @@
+using System;
+using System.Windows.Forms;
+
+using Cognex.GalnoRia.DataMan.UI.Panes;
+using Xunit;
+
+namespace Cognex.GalnoRia.DataMan.Tests
+{
+	/// <summary>
+	/// Reads validated and formatted by the reader as the validation and formatting panes set it up
+	/// (jobs J55, J58, J60, J72); the stand-in's sample images come in turn: QR "HELLO-QR", Code 128
+	/// "CODE128-123", Data Matrix "DATAMATRIX-42".
+	/// </summary>
+	public class FormattingJobTests : IDisposable
+	{
+		SettingsJobTests mPanes = new SettingsJobTests();
+
+		public void Dispose()
+		{
+			mPanes.Dispose();
+		}
+
+		[Fact]
+		public void J55PatternValidationShowsValidAndInvalidReadsInResultsDock()
+		{
+			using (ReaderSession s = new ReaderSession())
+			{
+				DataValidationPane pane = mPanes.OpenPane<DataValidationPane>(s);
+				foreach (string name in new[] { "validationSettingsQRCode", "validationSettingsUPC" })
+				{
+					ValidationSettings v = SettingsJobTests.Get<ValidationSettings>(pane, name);
+					SettingsJobTests.Get<RadioButton>(v, "radioButtonPattern").Checked = true;
+					SettingsJobTests.Get<TextBox>(v, "textBoxPattern").Text = "HELLO-.*";
+					SettingsJobTests.Call(v, "textBoxPattern_Leave");
+				}
+				ResultsJobTests.ShowResults(s);
+				RAResultsPane results = (RAResultsPane)ReaderSession.Field(s.Form, "raResultsPane");
+				Panel valid = (Panel)ReaderSession.Field(results, "panelValidationValid");
+				Panel invalid = (Panel)ReaderSession.Field(results, "panelValidationInvalid");
+
+				ResultsJobTests.CtrlT(s);
+				ReaderSession.PumpUntil(() => valid.Visible);
+				Assert.Equal("HELLO-.*", ((TextBox)ReaderSession.Field(results, "textBoxConcatenatedUID")).Text);
+
+				ResultsJobTests.CtrlT(s);
+				ReaderSession.PumpUntil(() => invalid.Visible);
+				Assert.False(valid.Visible);
+			}
+		}
+
+		[Fact]
+		public void J58TestShowsTheTokensOfTheLastRead()
+		{
+			using (ReaderSession s = new ReaderSession())
+			{
+				DataFormattingPane pane = mPanes.OpenPane<DataFormattingPane>(s);
+				SettingsJobTests.Get<ComboBox>(pane, "comboBoxCodeType").SelectedIndex = 1;
+				DataFormattingSettings qr = SettingsJobTests.Get<DataFormattingSettings>(pane, "dataFormattingSettingsQRCode");
+				SettingsJobTests.Get<CheckBox>(qr, "checkBoxFormattingEnabled").Checked = true;
+				Button test = SettingsJobTests.Get<Button>(qr, "buttonTest");
+				ResultsJobTests.CtrlT(s);
+				ReaderSession.PumpUntil(() => test.Enabled);
+				ListBox general = SettingsJobTests.Get<ListBox>(qr, "listBoxGeneral");
+				foreach (int item in new[] { 4, 1 })  // <Symbology>, <Full String>
+				{
+					general.SelectedIndex = item;
+					SettingsJobTests.Get<Button>(qr, "buttonAdd").PerformClick();
+				}
+
+				test.PerformClick();
+
+				TextBox output = SettingsJobTests.Get<TextBox>(qr, "textBoxTest");
+				ReaderSession.PumpUntil(() => output.Text != "");
+				Assert.Equal("QRHELLO-QR", output.Text);
+			}
+		}
+
+		[Fact]
+		public void J60SubstitutionReplacesTheNextRead()
+		{
+			using (ReaderSession s = new ReaderSession())
+			{
+				PSREContainer qr = SettingsJobTests.Get<PSREContainer>(mPanes.OpenDialog<PSREDialog>(s), "psreContainerQR");
+				SettingsJobTests.Get<RadioButton>(qr, "radioButtonPSRE").Checked = true;
+				SettingsJobTests.Get<TextBox>(qr, "textBoxMatchPattern").Text = "^HELLO";
+				SettingsJobTests.Call(qr, "textBoxMatchPattern_Leave");
+				SettingsJobTests.Get<TextBox>(qr, "textBoxSubstitutePattern").Text = "BYE";
+				SettingsJobTests.Call(qr, "textBoxSubstitutePattern_Leave");
+				Label code = (Label)ReaderSession.Field(ResultsJobTests.ShowResults(s), "labelCode");
+
+				ResultsJobTests.CtrlT(s);
+
+				ReaderSession.PumpUntil(() => code.Text != "");
+				Assert.Equal("BYE-QR", code.Text);
+			}
+		}
+	}
+}
