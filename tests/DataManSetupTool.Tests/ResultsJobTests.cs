@@ -48,7 +48,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// <summary>
 		/// Ctrl+T pressed and released on the main form.
 		/// </summary>
-		static void CtrlT(ReaderSession s)
+		internal static void CtrlT(ReaderSession s)
 		{
 			Call(s.Form, "FormMain_KeyDown", s.Form, new KeyEventArgs(Keys.T | Keys.Control));
 			Call(s.Form, "FormMain_KeyUp", s.Form, new KeyEventArgs(Keys.T));
