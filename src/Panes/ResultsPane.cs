@@ -16,20 +16,11 @@ using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 using Cognex.GalnoRia.DataMan.UIBase;
 using Cognex.GalnoRia.DataMan.UIBase.Controls;
 
-using System.Runtime.InteropServices;
-
 namespace Cognex.GalnoRia.DataMan.UI.Panes
 {
     public partial class ResultsPane : PaneBase
     {
         #region Member Variables
-
-        [DllImport("User32.dll")]
-        public static extern short GetAsyncKeyState(int vKey);
-        /// <summary>
-        /// This is the Windows virtual key code for Ctrl, used with GetAsyncKeyState.
-        /// </summary>
-        private const int VK_CONTROL = 17;
 
         private Cognex.GalnoRia.DataMan.DataObjects.Parameters.BooleanParameter presentationModeParameter;
         private Cognex.GalnoRia.DataMan.DataObjects.Parameters.BooleanParameter transferImageParameter;
@@ -1643,11 +1634,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         private void buttonXP1_Click(object sender, EventArgs e)
         {
             // if CONTROL is pressed change state
-            int state = GetAsyncKeyState(VK_CONTROL);
-            // GetAsyncKeyState sets the high bit of its short result while the key is down, so a
-            // negative value means Ctrl is held. Ctrl+click only toggles this setup and leaves the
-            // others alone.
-            if (state < 0)
+            // Ctrl+click only toggles this setup and leaves the others alone.
+            if ((Control.ModifierKeys & Keys.Control) == Keys.Control)
             {
                 setup1EnabledParameter.Value = !(bool)setup1EnabledParameter.Value; // always change state
                 return;
@@ -1683,8 +1671,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         private void buttonXP2_Click(object sender, EventArgs e)
         {
             // if CONTROL is pressed change state
-            int state = GetAsyncKeyState(VK_CONTROL);
-            if (state < 0)
+            if ((Control.ModifierKeys & Keys.Control) == Keys.Control)
             {
                 setup2EnabledParameter.Value = !(bool)setup2EnabledParameter.Value; // always change state
                 return;
@@ -1715,8 +1702,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         private void buttonXP3_Click(object sender, EventArgs e)
         {
             // if CONTROL is pressed change state
-            int state = GetAsyncKeyState(VK_CONTROL);
-            if (state < 0)
+            if ((Control.ModifierKeys & Keys.Control) == Keys.Control)
             {
                 setup3EnabledParameter.Value = !(bool)setup3EnabledParameter.Value; // always change state
                 return;
@@ -1747,8 +1733,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         private void buttonXP4_Click(object sender, EventArgs e)
         {
             // if CONTROL is pressed change state
-            int state = GetAsyncKeyState(VK_CONTROL);
-            if (state < 0)
+            if ((Control.ModifierKeys & Keys.Control) == Keys.Control)
             {
                 setup4EnabledParameter.Value = !(bool)setup4EnabledParameter.Value; // always change state
                 return;
