@@ -962,7 +962,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
               // below are also skipped for this snapshot.
               return;
             }
-            String path = folderPath + "\\";
+            String path = folderPath + Path.DirectorySeparatorChar;
 
             if (this.checkBoxSaveDecodedImagesPrefix.Checked == true)
             {
@@ -1011,7 +1011,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
               // for this snapshot.
               return;
             }
-            String path = folderPath + "\\";
+            String path = folderPath + Path.DirectorySeparatorChar;
 
             if (this.checkBoxSaveFailedImagesPrefix.Checked == true)
             {
@@ -1655,7 +1655,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
                 // The prefix is joined straight to the name with no separator, so prefix "P" and a
                 // timestamp give "P" + "yyyy-MM-dd_HH-mm-ss-fff".
-                String fileNameStart = folderPath + "\\";
+                String fileNameStart = folderPath + Path.DirectorySeparatorChar;
 
                 if (checkBoxSaveCodeQualityPrefix.Checked == true)
                 {
@@ -2369,7 +2369,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
           {
             return;
           }
-          String path = folderPath + "\\";
+          String path = folderPath + Path.DirectorySeparatorChar;
 
           if (this.checkBoxSaveBufferedImagesPrefix.Checked == true)
           {
