@@ -131,10 +131,12 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes {
 		/// such as ",,," shrink on the re-entrant calls until the text stops changing.
 		/// </summary>
 		private void textBoxSubString_TextChanged(object sender, System.EventArgs e) {
+			int caret = textBoxSubString.SelectionStart - textBoxSubString.Text.Length; // kept as its distance from the end
 			textBoxSubString.Text = System.Text.RegularExpressions.Regex.Replace(textBoxSubString.Text, "[^0-9,;-]", "");
 			textBoxSubString.Text = System.Text.RegularExpressions.Regex.Replace(textBoxSubString.Text, ",,", ",");
 			textBoxSubString.Text = System.Text.RegularExpressions.Regex.Replace(textBoxSubString.Text, ";;", ";");
 			textBoxSubString.Text = System.Text.RegularExpressions.Regex.Replace(textBoxSubString.Text, "--", "-");
+			textBoxSubString.SelectionStart = System.Math.Max(0, textBoxSubString.Text.Length + caret);
 		}
 
 		/// <summary>
