@@ -18,12 +18,13 @@ namespace Cognex.GalnoRia.DataMan.UIBase.Controls
 
 		#region Constructor
 		/// <summary>
-		/// Creates the viewer with a plain PictureBox.
+		/// Creates the viewer with an SvgOverlayPicutreBox without overlay, which draws a 24-bit
+		/// image as a 32-bit copy (Mono draws one shown at its own size as nothing).
 		/// </summary>
 		public Viewer()
 		{
 			AutoScroll = true;
-			PictureBox = new PictureBox();
+			PictureBox = new SvgOverlayPicutreBox();
 		}
 		#endregion
 
