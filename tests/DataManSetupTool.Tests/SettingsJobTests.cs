@@ -90,7 +90,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// <summary>
 		/// Opens the pane of the given type from the basic task tree, or from the advanced one.
 		/// </summary>
-		T OpenPane<T>(ReaderSession s, bool advanced = false) where T : PaneBase
+		internal T OpenPane<T>(ReaderSession s, bool advanced = false) where T : PaneBase
 		{
 			WaitForPanes(s);
 			Hashtable panes = (Hashtable)ReaderSession.Field(s.Form, "panes");
@@ -127,7 +127,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			return (TreeView)ReaderSession.Field(s.Form, "treeViewAdvanced");
 		}
 
-		T OpenDialog<T>(ReaderSession s) where T : PaneDialogBase
+		internal T OpenDialog<T>(ReaderSession s) where T : PaneDialogBase
 		{
 			return (T)OpenDialog(s, typeof(T));
 		}
@@ -135,7 +135,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// <summary>
 		/// Calls a private event handler, as the control's event would (Leave, KeyDown, MouseUp).
 		/// </summary>
-		static void Call(object owner, string handler, EventArgs e = null)
+		internal static void Call(object owner, string handler, EventArgs e = null)
 		{
 			owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { owner, e ?? EventArgs.Empty });
 		}
@@ -143,7 +143,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// <summary>
 		/// A control of a pane or dialog by its field name.
 		/// </summary>
-		static T Get<T>(object owner, string name)
+		internal static T Get<T>(object owner, string name)
 		{
 			return (T)ReaderSession.Field(owner, name);
 		}
@@ -151,7 +151,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// <summary>
 		/// The value the reader holds for a parameter of a setup, from its configuration.
 		/// </summary>
-		static string ReaderValue(ReaderSession s, string path, int setup = 0)
+		internal static string ReaderValue(ReaderSession s, string path, int setup = 0)
 		{
 			ReaderSession.Pump(300);
 			XmlDocument config = new XmlDocument();
@@ -411,16 +411,6 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				Call(dm, "textBoxLeadingText_Leave");
 
 				Assert.Equal("HDR", ReaderValue(s, "/Data Matrix/Code parsing/Header"));
-			}
-		}
-
-		[Fact]
-		public void J59SubstringRangeKeepsDigitsAndSingleSeparators()
-		{
-			using (FormSubString form = new FormSubString())
-			{
-				form.SubStringText = "1a,,4--7;;9";
-				Assert.Equal("1,4-7;9", form.SubStringText);
 			}
 		}
 

@@ -22,7 +22,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// <summary>
 		/// Raises a menu item's or toolbar button's Activate as a click on it does.
 		/// </summary>
-		private static void Activate(object item)
+		internal static void Activate(object item)
 		{
 			item.GetType().GetMethod("PerformActivate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
 		}
@@ -40,7 +40,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// <summary>
 		/// Presses a key with Ctrl and Alt on the main form.
 		/// </summary>
-		private static void CtrlAlt(ReaderSession s, Keys key)
+		internal static void CtrlAlt(ReaderSession s, Keys key)
 		{
 			typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(s.Form, new object[] { new KeyEventArgs(key | Keys.Control | Keys.Alt) });
 		}
@@ -49,7 +49,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// From a timer, presses the button with the given text on the next modal box or dialog
 		/// that opens and notes the box's caption.
 		/// </summary>
-		private static Timer Answer(string button, List<string> captions)
+		internal static Timer Answer(string button, List<string> captions)
 		{
 			Timer timer = new Timer();
 			timer.Interval = 100;
