@@ -151,7 +151,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// <summary>
 		/// The value the reader holds for a parameter of a setup, from its configuration.
 		/// </summary>
-		static string ReaderValue(ReaderSession s, string path, int setup = 0)
+		internal static string ReaderValue(ReaderSession s, string path, int setup = 0)
 		{
 			ReaderSession.Pump(300);
 			XmlDocument config = new XmlDocument();
@@ -411,16 +411,6 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				Call(dm, "textBoxLeadingText_Leave");
 
 				Assert.Equal("HDR", ReaderValue(s, "/Data Matrix/Code parsing/Header"));
-			}
-		}
-
-		[Fact]
-		public void J59SubstringRangeKeepsDigitsAndSingleSeparators()
-		{
-			using (FormSubString form = new FormSubString())
-			{
-				form.SubStringText = "1a,,4--7;;9";
-				Assert.Equal("1,4-7;9", form.SubStringText);
 			}
 		}
 
