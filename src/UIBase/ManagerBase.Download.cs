@@ -133,19 +133,25 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 
 		/// <summary>
 		/// Makes the container the current one and sends the UI edits of its setups' parameters
-		/// (null drops the current one). Runs on the UI thread.
+		/// and names (null drops the current one). Runs on the UI thread.
 		/// </summary>
 		internal void InstallSetupContainer(SetupContainer setupContainer)
 		{
 			if (SetupContainer != null)
 				foreach (SetupTree setup in Setups(SetupContainer))
+				{
+					setup.NameChanged -= new EventHandler(setup_NameChanged);
 					foreach (ContentParameter parameter in setup.ContentDataObjects)
 						parameter.ValueChanged -= new ParameterValueChangedHandler(parameter_ValueChanged);
+				}
 			SetupContainer = setupContainer;
 			if (setupContainer != null)
 				foreach (SetupTree setup in Setups(setupContainer))
+				{
+					setup.NameChanged += new EventHandler(setup_NameChanged);
 					foreach (ContentParameter parameter in setup.ContentDataObjects)
 						parameter.ValueChanged += new ParameterValueChangedHandler(parameter_ValueChanged);
+				}
 		}
 
 		/// <summary>
@@ -187,6 +193,32 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 			catch (Exception ex) when (ex is IOException || ex is InvalidOperationException)
 			{
 				// The link is gone (ConnectionLost reports it) or the reader has no value.
+				Debug.print(this, 3, ex);
+			}
+		}
+
+		/// <summary>
+		/// Sends a setup's new name (PUT /setup_name) as parameter_ValueChanged sends a value; a
+		/// name the reader refuses raises ErrorArrived with its reason.
+		/// </summary>
+		private void setup_NameChanged(object sender, EventArgs e)
+		{
+			if (!AutoTransmitParameterChanges || mLink == null)
+				return;
+			SetupTree setup = (SetupTree)sender;
+			AnyParameterChanges = true;
+			Hashtable headers = new Hashtable();
+			headers["Setup"] = setup.Id;
+			try
+			{
+				Send("PUT", "/setup_name", headers, setup.Name);
+			}
+			catch (InvalidOperationException ex)
+			{
+				RaiseErrorArrived(ex.Message);
+			}
+			catch (IOException ex)
+			{
 				Debug.print(this, 3, ex);
 			}
 		}

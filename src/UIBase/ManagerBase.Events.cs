@@ -242,6 +242,9 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 					case "/process_monitor":
 						RaiseProcessMonitorStateChanged(message.BodyText.Trim() == "on");
 						break;
+					case "/live.img":
+						RaiseLiveStreamFrameArrived(ToImage(message.Body));
+						break;
 					case "/value":
 						int id = int.Parse((string)message.Headers["Setup"]);
 						SetupTree setup = id == 0 ? SetupContainer.MainSetup : SetupContainer.AdditionalSetups[id];
