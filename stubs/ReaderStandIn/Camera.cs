@@ -146,6 +146,8 @@ namespace ReaderStandIn
 				w.WriteAttributeString("status", r.Code != null ? "NoError" : "NoCodeFound");
 				w.WriteAttributeString("imageSlot", imageSlot.ToString(CultureInfo.InvariantCulture));
 				w.WriteAttributeString("missedTriggers", missedTriggers.ToString(CultureInfo.InvariantCulture));
+				if (imageSlot >= 0)
+					w.WriteElementString("thumbnail", Convert.ToBase64String(Thumbnail(r.Image)));
 				w.WriteEndElement();
 			}
 			return sb.ToString();
@@ -234,6 +236,14 @@ namespace ReaderStandIn
 				}
 				return ms.ToArray();
 			}
+		}
+
+		/// <summary>A JPEG thumbnail of the image (of an image slot), at most 80 pixels wide.</summary>
+		public static byte[] Thumbnail(Image image)
+		{
+			int shrink = 0;
+			while ((image.Width >> shrink) > 80) shrink++;
+			return Encode(image, false, 75, shrink);
 		}
 
 		/// <summary>The image encoded as the main setup's /Graphic/Image format, quality and size ask.</summary>

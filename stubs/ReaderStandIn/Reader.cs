@@ -5,8 +5,10 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Xml;
 
 namespace ReaderStandIn
@@ -21,7 +23,8 @@ namespace ReaderStandIn
 		Read mLast;
 		bool mProcessMonitor, mNoAliveTimeout;
 		Bitmap[] mSlots = new Bitmap[6];
-		int mNextSlot, mGoodReads, mBadReads;
+		int mNextSlot, mGoodReads, mBadReads, mSetup = -1;
+		object mLock = new object();
 		List<string> mLog = new List<string>();
 
 		public Reader(Settings settings, Camera camera, string stateFile)
@@ -36,6 +39,7 @@ namespace ReaderStandIn
 		{
 			mLink = link;
 			mLink.Push("/info", mSettings.Main.Name);
+			new Thread(() => Live(link)) { IsBackground = true }.Start();
 			Message m;
 			while ((m = mLink.Read()) != null)
 			{
@@ -43,7 +47,8 @@ namespace ReaderStandIn
 				bool go;
 				try
 				{
-					go = Handle(m);
+					lock (mLock)
+						go = Handle(m);
 				}
 				catch (Exception e) when (!(e is IOException))
 				{
@@ -115,8 +120,9 @@ namespace ReaderStandIn
 					try { config = Settings.ParseConfig(m.Text); }
 					catch (Exception e) { Respond(400, "not a configuration: " + e.Message); return true; }
 					string refused = mSettings.SetValues(config);
-					if (refused != null) Respond(400, refused); else Ok();
-					return true;
+					if (refused != null) { Respond(400, refused); return true; }
+					mSettings.SetNames(Settings.ParseConfig(m.Text, "name"));
+					Ok(); return true;
 				case "POST /trigger":
 					string t = m.Text.Trim();
 					if (t != "on" && t != "off" && t != "enable") { Respond(400, "trigger takes on, off or enable"); return true; }
@@ -138,10 +144,8 @@ namespace ReaderStandIn
 					if (mLast == null) Respond(404, "no image yet"); else Respond(200, Camera.Svg(mLast));
 					return true;
 				case "GET /live.img":
-					Bitmap frame = mLast != null && mLast.Image != null ? mLast.Image : mCamera.Peek();
-					if (frame == null) { Respond(404, "no image"); return true; }
-					Respond(200, Camera.Encode(frame, false, Int(mSettings.Main.Value("/Graphic/Livestream quality")),
-						Int(mSettings.Main.Value("/Graphic/Livestream size"))));
+					byte[] frame = LiveFrame();
+					if (frame == null) Respond(404, "no image"); else Respond(200, frame);
 					return true;
 				case "GET /image_area": ImageArea(m); return true;
 				case "POST /format_test":
@@ -172,6 +176,12 @@ namespace ReaderStandIn
 				case "GET /debug_log.rtf": Respond(200, DebugLogRtf()); return true;
 				case "DELETE /debug_log.rtf": mLog.Clear(); Ok(); return true;
 				case "DELETE /session": Ok(); return false;
+				case "PUT /setup_name":
+					Setup named = int.TryParse(m.Header("Setup"), out id) && id >= 0 ? mSettings.Get(id) : null;
+					if (named == null) { Respond(404, "no such setup"); return true; }
+					if (m.Text.Length > 32) { Respond(400, "a setup name has at most 32 characters"); return true; }
+					named.Name = m.Text;
+					Ok(); return true;
 			}
 			if (m.Method == "GET" && (match = Regex.Match(m.Path, @"^/setup_([1-9][0-9]*)\.xml$")).Success
 				&& mSettings.Get(int.Parse(match.Groups[1].Value)) != null)
@@ -202,25 +212,118 @@ namespace ReaderStandIn
 			return true;
 		}
 
-		/// <summary>Decodes an image and pushes the presentation overlay, the result and the active image transfer.</summary>
+		/// <summary>Decodes an image with the next enabled setup and pushes what it learned, the setup's name,
+		/// the presentation overlay, the result and the active image transfer.</summary>
 		void Acquire(Bitmap image)
 		{
-			Setup main = mSettings.Main;
+			Setup main = mSettings.Main, setup = NextSetup();
 			Read r = Camera.Decode(image, main);
 			mLast = r;
 			int slot = -1;
 			if (mProcessMonitor && image != null)
 			{
-				slot = mNextSlot;
-				mSlots[slot] = image;
-				mNextSlot = (mNextSlot + 1) % mSlots.Length;
+				// /Image storage/Image type: "All images", "Good reads" or "No reads" are kept in a slot.
+				string keep = ItemName(main, "/Image storage/Image type");
+				if (keep == "All images" || keep == (r.Code != null ? "Good reads" : "No reads"))
+				{
+					slot = mNextSlot;
+					mSlots[slot] = image;
+					mNextSlot = (mNextSlot + 1) % mSlots.Length;
+				}
 				if (r.Code != null) mGoodReads++; else mBadReads++;
 			}
+			Learn(r);
+			mLink.Push("/info", setup.Name);
 			if (main.Value("/Communication/Interfaces/Input/Presentation mode") == "true")
 				mLink.Push("/svg_image.img", Camera.Svg(r));
-			mLink.Push("/result", Camera.ResultXml(r, main, slot, 0));
+			mLink.Push("/result", Camera.ResultXml(r, setup, slot, 0));
 			if (main.Value("/Communication/Active image transfer") == "true" && image != null)
 				mLink.Push("/snapshot.img", Camera.EncodeImage(image, main));
+		}
+
+		/// <summary>The enabled setup (/Setup control/Enabled) after the one of the last read, in turn;
+		/// the main setup when none is enabled.</summary>
+		Setup NextSetup()
+		{
+			List<Setup> enabled = mSettings.Setups.Values.Where(s => s.Id >= 0 && s.Value("/Setup control/Enabled") == "true").ToList();
+			Setup next = enabled.FirstOrDefault(s => s.Id > mSetup) ?? enabled.FirstOrDefault() ?? mSettings.Main;
+			mSetup = next.Id;
+			return next;
+		}
+
+		static string ItemName(Setup s, string path)
+		{
+			Parameter p = s[path];
+			return p == null ? null : p.ItemName(p.Value);
+		}
+
+		/// <summary>While /Decoder/Optimize decoder is on, a good read teaches the learned symbology and info;
+		/// while /Decoder/Optimize brightness is on, the image's mean brightness sets the exposure (one step
+		/// per factor 2 from the data file's exposure towards /Camera/Target brightness). Each change is pushed.</summary>
+		void Learn(Read r)
+		{
+			Setup main = mSettings.Main;
+			Parameter learned = main["/Decoder/Learned symbology"];
+			XmlElement item = learned == null || r.Code == null ? null
+				: learned.Items.FirstOrDefault(i => i.GetAttribute("name") == r.Symbology);
+			if (ItemName(main, "/Decoder/Optimize decoder") == "on" && item != null)
+			{
+				Change(learned, item.GetAttribute("value"));
+				Change(main["/Decoder/Learned info"], r.Code.Text.Length + " characters");
+			}
+			Parameter exposure = main["/Camera/Exposure [s]"];
+			if (ItemName(main, "/Decoder/Optimize brightness") == "on" && exposure != null && r.Image != null)
+			{
+				long sum = 0;
+				int n = 0;
+				for (int y = 0; y < r.Image.Height; y += 1 + r.Image.Height / 64)
+					for (int x = 0; x < r.Image.Width; x += 1 + r.Image.Width / 64, n++)
+						sum += (int)(r.Image.GetPixel(x, y).GetBrightness() * 255);
+				double mean = Math.Max(1.0, (double)sum / n);
+				int step = Int(exposure.Default) + (int)Math.Round(Math.Log(Math.Max(1, Int(main.Value("/Camera/Target brightness"))) / mean, 2));
+				Change(exposure, Math.Max(0, Math.Min(exposure.Items.Count - 1, step)).ToString(CultureInfo.InvariantCulture));
+			}
+		}
+
+		/// <summary>Sets a main setup value the reader changed by itself and pushes it.</summary>
+		void Change(Parameter p, string value)
+		{
+			if (p == null || p.Value == value)
+				return;
+			p.Value = value;
+			mLink.PushValue(0, p.Path, value);
+		}
+
+		/// <summary>The current camera frame (the last read's image, else the one in front of the camera) as
+		/// /Graphic/Livestream quality and size ask; null without one.</summary>
+		byte[] LiveFrame()
+		{
+			Bitmap frame = mLast != null && mLast.Image != null ? mLast.Image : mCamera.Peek();
+			return frame == null ? null : Camera.Encode(frame, false, Int(mSettings.Main.Value("/Graphic/Livestream quality")),
+				Int(mSettings.Main.Value("/Graphic/Livestream size")));
+		}
+
+		/// <summary>Pushes the current camera frame a few times a second while
+		/// /Communication/Interfaces/Input/Live image display is true, until the link is gone.</summary>
+		void Live(Link link)
+		{
+			try
+			{
+				while (mLink == link)
+				{
+					Thread.Sleep(300);
+					lock (mLock)
+					{
+						byte[] frame = mLink == link && mSettings.Main.Value("/Communication/Interfaces/Input/Live image display") == "true" ? LiveFrame() : null;
+						if (frame != null)
+							link.Push("/live.img", frame);
+					}
+				}
+			}
+			catch (Exception e) when (e is IOException || e is ObjectDisposedException)
+			{
+				// The client went away.
+			}
 		}
 
 		/// <summary>Answers GET /image_area: a rectangle of the last image, relative to the code or the image.</summary>
@@ -265,9 +368,7 @@ namespace ReaderStandIn
 					{
 						w.WriteStartElement("slot");
 						w.WriteAttributeString("index", i.ToString(CultureInfo.InvariantCulture));
-						int shrink = 0;
-						while ((mSlots[i].Width >> shrink) > 80) shrink++;
-						w.WriteString(Convert.ToBase64String(Camera.Encode(mSlots[i], false, 75, shrink)));
+						w.WriteString(Convert.ToBase64String(Camera.Thumbnail(mSlots[i])));
 						w.WriteEndElement();
 					}
 				w.WriteEndElement();

@@ -73,8 +73,8 @@ namespace ReaderStandIn
 						p.Value = p.Default;
 		}
 
-		/// <summary>Every settable value as a configuration file: &lt;configuration&gt; with
-		/// &lt;value setup path value/&gt; elements.</summary>
+		/// <summary>Every settable value and setup name as a configuration file: &lt;configuration&gt; with
+		/// &lt;name setup value/&gt; and &lt;value setup path value/&gt; elements.</summary>
 		public string ConfigXml()
 		{
 			StringBuilder sb = new StringBuilder();
@@ -85,6 +85,14 @@ namespace ReaderStandIn
 			using (XmlWriter w = XmlWriter.Create(new StringWriter(sb), ws))
 			{
 				w.WriteStartElement("configuration");
+				foreach (Setup s in Setups.Values)
+					if (s.Id >= 0)
+					{
+						w.WriteStartElement("name");
+						w.WriteAttributeString("setup", s.Id.ToString());
+						w.WriteAttributeString("value", s.Name);
+						w.WriteEndElement();
+					}
 				foreach (Setup s in Setups.Values)
 					foreach (Parameter p in s.Parameters)
 						if (p.Type != "display")
@@ -100,15 +108,16 @@ namespace ReaderStandIn
 			return sb.ToString();
 		}
 
-		/// <summary>Reads a configuration file's values; throws when the text is not a configuration.</summary>
-		public static List<string[]> ParseConfig(string xml)
+		/// <summary>Reads a configuration file's values (setup, path, value), or with element "name" its setup
+		/// names (setup, "", name); throws when the text is not a configuration.</summary>
+		public static List<string[]> ParseConfig(string xml, string element = "value")
 		{
 			XmlDocument doc = new XmlDocument();
 			doc.LoadXml(xml);
 			if (doc.DocumentElement.Name != "configuration")
 				throw new FormatException("not a configuration");
 			List<string[]> values = new List<string[]>();
-			foreach (XmlElement e in doc.DocumentElement.GetElementsByTagName("value"))
+			foreach (XmlElement e in doc.DocumentElement.GetElementsByTagName(element))
 				values.Add(new string[] { e.GetAttribute("setup"), e.GetAttribute("path"), e.GetAttribute("value") });
 			return values;
 		}
@@ -123,6 +132,18 @@ namespace ReaderStandIn
 				List<string[]> one = new List<string[]>();
 				one.Add(v);
 				SetValues(one);
+			}
+			SetNames(ParseConfig(File.ReadAllText(file), "name"));
+		}
+
+		/// <summary>Gives the setups that exist the names (setup, "", name) of a configuration file.</summary>
+		public void SetNames(List<string[]> names)
+		{
+			foreach (string[] v in names)
+			{
+				int id;
+				if (int.TryParse(v[0], out id) && id >= 0 && Get(id) != null)
+					Get(id).Name = v[2];
 			}
 		}
 
