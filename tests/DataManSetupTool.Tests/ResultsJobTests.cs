@@ -35,7 +35,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// <summary>
 		/// Shows the Results pane (as a click on its tree node does) and returns it.
 		/// </summary>
-		static ResultsPane ShowResults(ReaderSession s)
+		internal static ResultsPane ShowResults(ReaderSession s)
 		{
 			ResultsPane pane = (ResultsPane)((Hashtable)ReaderSession.Field(s.Form, "panes"))[UIResources.GetString("ResultsPaneName")];
 			foreach (TreeNode node in s.Tree.Nodes)
@@ -48,7 +48,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// <summary>
 		/// Ctrl+T pressed and released on the main form.
 		/// </summary>
-		static void CtrlT(ReaderSession s)
+		internal static void CtrlT(ReaderSession s)
 		{
 			Call(s.Form, "FormMain_KeyDown", s.Form, new KeyEventArgs(Keys.T | Keys.Control));
 			Call(s.Form, "FormMain_KeyUp", s.Form, new KeyEventArgs(Keys.T));

@@ -90,7 +90,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// <summary>
 		/// Opens the pane of the given type from the basic task tree, or from the advanced one.
 		/// </summary>
-		T OpenPane<T>(ReaderSession s, bool advanced = false) where T : PaneBase
+		internal T OpenPane<T>(ReaderSession s, bool advanced = false) where T : PaneBase
 		{
 			WaitForPanes(s);
 			Hashtable panes = (Hashtable)ReaderSession.Field(s.Form, "panes");
@@ -135,7 +135,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// <summary>
 		/// Calls a private event handler, as the control's event would (Leave, KeyDown, MouseUp).
 		/// </summary>
-		static void Call(object owner, string handler, EventArgs e = null)
+		internal static void Call(object owner, string handler, EventArgs e = null)
 		{
 			owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { owner, e ?? EventArgs.Empty });
 		}

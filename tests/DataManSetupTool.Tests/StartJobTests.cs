@@ -22,7 +22,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// <summary>
 		/// Raises a menu item's or toolbar button's Activate as a click on it does.
 		/// </summary>
-		private static void Activate(object item)
+		internal static void Activate(object item)
 		{
 			item.GetType().GetMethod("PerformActivate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
 		}
@@ -40,7 +40,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		/// <summary>
 		/// Presses a key with Ctrl and Alt on the main form.
 		/// </summary>
-		private static void CtrlAlt(ReaderSession s, Keys key)
+		internal static void CtrlAlt(ReaderSession s, Keys key)
 		{
 			typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(s.Form, new object[] { new KeyEventArgs(key | Keys.Control | Keys.Alt) });
 		}
@@ -98,7 +98,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			return (IntegerParameter)s.Manager.SetupContainer.MainSetup.ContentDataObjects["/Graphic/Image quality"];
 		}
 
-		private static void Click(ConnectionPane pane)
+		internal static void Click(ConnectionPane pane)
 		{
 			((Button)ReaderSession.Field(pane, "buttonConnectDisconnect")).PerformClick();
 		}
