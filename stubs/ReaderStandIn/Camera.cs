@@ -150,6 +150,8 @@ namespace ReaderStandIn
 						w.WriteElementString("element", e);
 					w.WriteEndElement();
 				}
+				if (imageSlot >= 0)
+					w.WriteElementString("thumbnail", Convert.ToBase64String(Thumbnail(r.Image)));
 				w.WriteEndElement();
 			}
 			return sb.ToString();
@@ -238,6 +240,14 @@ namespace ReaderStandIn
 				}
 				return ms.ToArray();
 			}
+		}
+
+		/// <summary>A JPEG thumbnail of the image (of an image slot), at most 80 pixels wide.</summary>
+		public static byte[] Thumbnail(Image image)
+		{
+			int shrink = 0;
+			while ((image.Width >> shrink) > 80) shrink++;
+			return Encode(image, false, 75, shrink);
 		}
 
 		/// <summary>The image encoded as the main setup's /Graphic/Image format, quality and size ask.</summary>

@@ -101,7 +101,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			return (IntegerParameter)s.Manager.SetupContainer.MainSetup.ContentDataObjects["/Graphic/Image quality"];
 		}
 
-		private static void Click(ConnectionPane pane)
+		internal static void Click(ConnectionPane pane)
 		{
 			((Button)ReaderSession.Field(pane, "buttonConnectDisconnect")).PerformClick();
 		}
