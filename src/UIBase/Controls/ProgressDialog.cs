@@ -7,7 +7,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase.Controls
 	/// <summary>
 	/// Progress of a transfer to the reader (firmware, feature keys): the file name, a bar with
 	/// its percentage, a message log and a Cancel button. Cancel raises <see cref="Cancelled"/>;
-	/// the dialog does not close itself, the handler hides it.
+	/// the dialog does not close itself, the handler hides it (which closes it when shown modally).
 	/// </summary>
 	public class ProgressDialog : Form
 	{
@@ -96,6 +96,21 @@ namespace Cognex.GalnoRia.DataMan.UIBase.Controls
 		{
 			get { return mProgressBar.Value; }
 			set { mProgressBar.Value = value; ShowPercent(); }
+		}
+		#endregion
+
+		#region Methods
+		/// <summary>
+		/// Hides the dialog. Shown modally, it is closed through its DialogResult instead: under
+		/// Mono hiding a modal form leaves its owner disabled, and Close is ignored while another
+		/// modal box (an error) is open. It can be shown again either way.
+		/// </summary>
+		public new void Hide()
+		{
+			if (Modal)
+				DialogResult = DialogResult.Cancel;
+			else
+				base.Hide();
 		}
 		#endregion
 
