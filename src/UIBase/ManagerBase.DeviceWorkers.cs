@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Text;
 
@@ -68,12 +69,29 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 		{
 			return new BufferedImageWorker(this, slot);
 		}
+
+		/// <summary>
+		/// Sends a request like Send; a refusal also raises ErrorArrived with the reader's reason,
+		/// as a refused value does.
+		/// </summary>
+		internal ReaderMessage SendReported(string method, string path, Hashtable headers, byte[] body)
+		{
+			try
+			{
+				return Send(method, path, headers, body);
+			}
+			catch (InvalidOperationException e)
+			{
+				RaiseErrorArrived(e.Message);
+				throw;
+			}
+		}
 		#endregion
 
 		#region Workers
 		/// <summary>
 		/// PUT /firmware. After the reader's answer it closes the link for its reboot: Completed is
-		/// raised first, then ConnectionLost.
+		/// raised first, then ConnectionLost. A refusal raises ErrorArrived and fails the worker.
 		/// </summary>
 		public class FirmwareUpdateWorker : WorkerThreadBase
 		{
@@ -94,7 +112,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 				Manager.ExpectClose(true);
 				try
 				{
-					Manager.Send("PUT", "/firmware", null, firmware);
+					Manager.SendReported("PUT", "/firmware", null, firmware);
 				}
 				catch (Exception)
 				{
@@ -116,7 +134,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 		}
 
 		/// <summary>
-		/// PUT /license with the key; a refusal fails the worker.
+		/// PUT /license with the key; a refusal raises ErrorArrived and fails the worker.
 		/// </summary>
 		public class LicenseBitUploadWorker : WorkerThreadBase
 		{
@@ -131,7 +149,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 			protected override void DoWork()
 			{
 				ReportProgress(0, 1, 0, "/license");
-				Manager.Send("PUT", "/license", null, mLicenseKey);
+				Manager.SendReported("PUT", "/license", null, Encoding.UTF8.GetBytes(mLicenseKey));
 				ReportProgress(0, 1, 1, "/license");
 			}
 		}

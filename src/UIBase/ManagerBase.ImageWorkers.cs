@@ -185,7 +185,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 		}
 
 		/// <summary>
-		/// GET /image_area; raises ImageAreaArrived. A refusal fails the worker.
+		/// GET /image_area; raises ImageAreaArrived. A refusal raises ErrorArrived and fails the worker.
 		/// </summary>
 		public class ImageAreaWorker : WorkerThreadBase
 		{
@@ -203,13 +203,13 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 
 			protected override void DoWork()
 			{
-				ReaderMessage area = Manager.Send("GET", "/image_area", mHeaders, (byte[])null);
+				ReaderMessage area = Manager.SendReported("GET", "/image_area", mHeaders, (byte[])null);
 				Manager.RaiseImageAreaArrived(new Snapshot(ToImage(area.Body), null));
 			}
 		}
 
 		/// <summary>
-		/// PUT /image with the file's bytes; a refusal fails the worker.
+		/// PUT /image with the file's bytes; a refusal raises ErrorArrived and fails the worker.
 		/// </summary>
 		public class ImageUploadWorker : WorkerThreadBase
 		{
@@ -225,7 +225,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 			{
 				byte[] image = File.ReadAllBytes(mImageFilePath);
 				ReportProgress(0, image.Length, 0, mImageFilePath);
-				Manager.Send("PUT", "/image", null, image);
+				Manager.SendReported("PUT", "/image", null, image);
 				ReportProgress(0, image.Length, image.Length, mImageFilePath);
 			}
 		}
