@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 
 using Cognex.GalnoRia.DataMan.Data.Serial;
@@ -31,7 +32,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 		}
 
 		/// <summary>
-		/// A worker that fetches the image of the last read for saving (GetSnapshotArrived).
+		/// A worker that fetches the image of the last read and saves it (GetSnapshotArrived).
 		/// </summary>
 		public GetAndSaveSnapshotWorker GetGetAndSaveSnapshotWorker()
 		{
@@ -145,7 +146,8 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 		}
 
 		/// <summary>
-		/// GET /snapshot.img and /snapshot.svg; raises GetSnapshotArrived. No image fails the worker.
+		/// GET /snapshot.img and /snapshot.svg; writes the image in its own format to the user's
+		/// Personal folder, named by the time, and raises GetSnapshotArrived. No image fails the worker.
 		/// </summary>
 		public class GetAndSaveSnapshotWorker : WorkerThreadBase
 		{
@@ -162,7 +164,12 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 				if (snapshot == null)
 					throw new InvalidOperationException("No image");
 				if (!CancelRequested)
+				{
+					Image image = snapshot.SnapshotImage;
+					image.Save(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss-fff"))
+						+ (image.RawFormat.Guid == ImageFormat.Jpeg.Guid ? ".jpg" : ".bmp"));
 					Manager.RaiseGetSnapshotArrived(snapshot);
+				}
 			}
 		}
 
