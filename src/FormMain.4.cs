@@ -489,6 +489,9 @@ namespace Cognex.GalnoRia.DataMan.UI
 
                     lastApplyWorker.StartWorker();
                     this.axWebBrowserHelp.Visible = false;
+                    // Returns before the DoEvents below, so that the apply's Completed runs after
+                    // this handler: a Close inside it is ignored under Mono.
+                    return;
                 }
                 else if (result == DialogResult.Cancel)
                 {
@@ -523,8 +526,8 @@ namespace Cognex.GalnoRia.DataMan.UI
                 this.axWebBrowserHelp.Visible = false;
             }
 
-            // Cleared on every path that reaches here, including the Yes path where the close was
-            // cancelled.
+            // Cleared on every path that reaches here; on Yes, when the apply's Close comes back
+            // through here.
             mInitialized = false;
             Application.DoEvents();
         }
