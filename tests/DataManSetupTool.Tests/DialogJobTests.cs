@@ -249,10 +249,10 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				string[] before = Directory.GetFiles(Personal(""), "*.jpg");
 				using (CloseAfter(20000))
 					Activate(s, "menuButtonItemGetAndSaveImage");
-				Assert.True(s.Form.Enabled);
 				string saved = Assert.Single(Directory.GetFiles(Personal(""), "*.jpg").Except(before));
 				File.Delete(saved);
 				Assert.Matches(@"/\d{4}-\d\d-\d\d_\d\d-\d\d-\d\d-\d{3}\.jpg$", saved);
+				Assert.True(s.Form.Enabled);
 			}
 		}
 
