@@ -69,7 +69,9 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 		{
 			return new BufferedImageWorker(this, slot);
 		}
+		#endregion
 
+		#region Methods
 		/// <summary>
 		/// Sends a request like Send; a refusal also raises ErrorArrived with the reader's reason,
 		/// as a refused value does.
