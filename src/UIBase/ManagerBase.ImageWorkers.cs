@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 
 using Cognex.GalnoRia.DataMan.Data.Serial;
@@ -31,7 +32,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 		}
 
 		/// <summary>
-		/// A worker that fetches the image of the last read for saving (GetSnapshotArrived).
+		/// A worker that fetches the image of the last read and saves it (GetSnapshotArrived).
 		/// </summary>
 		public GetAndSaveSnapshotWorker GetGetAndSaveSnapshotWorker()
 		{
@@ -145,7 +146,8 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 		}
 
 		/// <summary>
-		/// GET /snapshot.img and /snapshot.svg; raises GetSnapshotArrived. No image fails the worker.
+		/// GET /snapshot.img and /snapshot.svg; writes the image in its own format to the user's
+		/// Personal folder, named by the time, and raises GetSnapshotArrived. No image fails the worker.
 		/// </summary>
 		public class GetAndSaveSnapshotWorker : WorkerThreadBase
 		{
@@ -162,7 +164,12 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 				if (snapshot == null)
 					throw new InvalidOperationException("No image");
 				if (!CancelRequested)
+				{
+					Image image = snapshot.SnapshotImage;
+					image.Save(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss-fff"))
+						+ (image.RawFormat.Guid == ImageFormat.Jpeg.Guid ? ".jpg" : ".bmp"));
 					Manager.RaiseGetSnapshotArrived(snapshot);
+				}
 			}
 		}
 
@@ -185,7 +192,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 		}
 
 		/// <summary>
-		/// GET /image_area; raises ImageAreaArrived. A refusal fails the worker.
+		/// GET /image_area; raises ImageAreaArrived. A refusal raises ErrorArrived and fails the worker.
 		/// </summary>
 		public class ImageAreaWorker : WorkerThreadBase
 		{
@@ -203,13 +210,13 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 
 			protected override void DoWork()
 			{
-				ReaderMessage area = Manager.Send("GET", "/image_area", mHeaders, (byte[])null);
+				ReaderMessage area = Manager.SendReported("GET", "/image_area", mHeaders, (byte[])null);
 				Manager.RaiseImageAreaArrived(new Snapshot(ToImage(area.Body), null));
 			}
 		}
 
 		/// <summary>
-		/// PUT /image with the file's bytes; a refusal fails the worker.
+		/// PUT /image with the file's bytes; a refusal raises ErrorArrived and fails the worker.
 		/// </summary>
 		public class ImageUploadWorker : WorkerThreadBase
 		{
@@ -225,7 +232,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 			{
 				byte[] image = File.ReadAllBytes(mImageFilePath);
 				ReportProgress(0, image.Length, 0, mImageFilePath);
-				Manager.Send("PUT", "/image", null, image);
+				Manager.SendReported("PUT", "/image", null, image);
 				ReportProgress(0, image.Length, image.Length, mImageFilePath);
 			}
 		}
