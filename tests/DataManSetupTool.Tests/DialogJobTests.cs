@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 
 using Cognex.GalnoRia.DataMan.DataObjects;
@@ -23,27 +22,6 @@ namespace Cognex.GalnoRia.DataMan.Tests
 	public class DialogJobTests
 	{
 		#region Helpers
-		/// <summary>
-		/// Calls one of StartJobTests' helpers (Answer, Activate), which that file keeps private.
-		/// </summary>
-		static object Start(string helper, params object[] args)
-		{
-			return typeof(StartJobTests).GetMethod(helper, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, args);
-		}
-
-		static Timer Answer(string button, List<string> captions)
-		{
-			return (Timer)Start("Answer", button, captions);
-		}
-
-		/// <summary>
-		/// Activates a menu item of the main form, as a click on it does.
-		/// </summary>
-		static void Activate(ReaderSession s, string item)
-		{
-			Start("Activate", ReaderSession.Field(s.Form, item));
-		}
-
 		/// <summary>
 		/// From a timer, answers the next file or folder dialog with the path, as a user types it
 		/// and presses Save or OK (an open dialog first goes to the folder, then opens the file).
@@ -133,9 +111,9 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				((IntegerParameter)s.Manager.SetupContainer.MainSetup.ContentDataObjects["/Graphic/Image quality"]).Value = 66;
 				ReaderSession.PumpUntil(() => s.Manager.AnyParameterChanges);
 				List<string> captions = new List<string>();
-				using (Answer("Yes", captions))
+				using (StartJobTests.Answer("Yes", captions))
 				{
-					Activate(s, "menuButtonItemExit");
+					ResultsJobTests.Activate(s, "menuButtonItemExit");
 					ReaderSession.PumpUntil(() => s.Form.IsDisposed);
 				}
 				UnhandledExceptionHandler.IgnoreExceptions = false;
@@ -153,17 +131,17 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				List<string> captions = new List<string>();
 				File.WriteAllText(Path.Combine(s.Dir, "bad.bin.gz"), "no firmware");
 				using (Pick(Path.Combine(s.Dir, "bad.bin.gz")))
-				using (Answer("OK", captions))
-					Activate(s, "menuButtonItemFirmwareUpdate");
+				using (StartJobTests.Answer("OK", captions))
+					ResultsJobTests.Activate(s, "menuButtonItemFirmwareUpdate");
 				Assert.StartsWith(ErrorCaption, Assert.Single(captions));
 				Assert.True(s.Form.Enabled);
 
 				using (System.IO.Compression.GZipStream z = new System.IO.Compression.GZipStream(File.Create(Path.Combine(s.Dir, "fw.bin.gz")), System.IO.Compression.CompressionMode.Compress))
 					z.Write(new byte[1000], 0, 1000);
 				using (Pick(Path.Combine(s.Dir, "fw.bin.gz")))
-				using (Answer("Close", captions))
+				using (StartJobTests.Answer("Close", captions))
 				using (CloseAfter(30000))
-					Activate(s, "menuButtonItemFirmwareUpdate");
+					ResultsJobTests.Activate(s, "menuButtonItemFirmwareUpdate");
 				// Closed after the reboot and the reconnection.
 				Assert.Contains("rebooting", captions[1]);
 				Assert.True(s.Manager.Connected);
@@ -179,9 +157,9 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				List<string> captions = new List<string>();
 				File.WriteAllText(Path.Combine(s.Dir, "licence.xml"), "<Licenses><LicenseKey>NO-KEY</LicenseKey></Licenses>");
 				using (Pick(Path.Combine(s.Dir, "licence.xml")))
-				using (Answer("OK", captions))
+				using (StartJobTests.Answer("OK", captions))
 				using (CloseAfter(20000))
-					Activate(s, "menuButtonItemUploadLicenseFile");
+					ResultsJobTests.Activate(s, "menuButtonItemUploadLicenseFile");
 				Assert.StartsWith(ErrorCaption, Assert.Single(captions));
 				Assert.True(s.Form.Enabled);
 			}
@@ -200,7 +178,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				ReaderSession.PumpUntil(() => pane.GetPictureBoxImage != null);
 				string file = Path.Combine(s.Dir, "saved.jpg");
 				using (Pick(file))
-					Activate(s, "menuButtonItemSaveImage");
+					ResultsJobTests.Activate(s, "menuButtonItemSaveImage");
 				using (Image saved = Image.FromFile(file))
 					Assert.Equal(pane.GetPictureBoxImage.Size, saved.Size);
 			}
@@ -214,13 +192,13 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				List<string> captions = new List<string>();
 				File.WriteAllText(Path.Combine(s.Dir, "note.txt"), "no image");
 				using (Pick(Path.Combine(s.Dir, "note.txt")))
-				using (Answer("OK", captions))
-					Activate(s, "menuButtonItemLoadImage");
+				using (StartJobTests.Answer("OK", captions))
+					ResultsJobTests.Activate(s, "menuButtonItemLoadImage");
 				Assert.StartsWith(ErrorCaption, Assert.Single(captions));
 				Assert.True(s.Form.Enabled);
 				using (Pick(Picture(s, "2-code128.png", ImageFormat.Bmp)))
 				using (CloseAfter(20000))
-					Activate(s, "menuButtonItemLoadImage");
+					ResultsJobTests.Activate(s, "menuButtonItemLoadImage");
 				ReaderSession.PumpUntil(() => ((StatusBarPanel)ReaderSession.Field(s.Form, "statusBarPanelCode")).Text.Contains("CODE128-123"));
 				Assert.True(s.Form.Enabled);
 			}
@@ -233,7 +211,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			{
 				string qr = Picture(s, "1-qr.png", ImageFormat.Bmp), code128 = Picture(s, "2-code128.png", ImageFormat.Jpeg);
 				using (Pick(s.Dir))
-					Activate(s, "menuButtonItemLoadImages");
+					ResultsJobTests.Activate(s, "menuButtonItemLoadImages");
 				string[] results = File.ReadAllLines(Personal("load_images_result.txt"));
 				Assert.Contains(results, line => line.StartsWith(qr + "; ") && line.EndsWith("; HELLO-QR"));
 				Assert.Contains(results, line => line.StartsWith(code128 + "; ") && line.EndsWith("; CODE128-123"));
@@ -248,7 +226,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				Read(s);
 				string[] before = Directory.GetFiles(Personal(""), "*.jpg");
 				using (CloseAfter(20000))
-					Activate(s, "menuButtonItemGetAndSaveImage");
+					ResultsJobTests.Activate(s, "menuButtonItemGetAndSaveImage");
 				string saved = Assert.Single(Directory.GetFiles(Personal(""), "*.jpg").Except(before));
 				File.Delete(saved);
 				Assert.Matches(@"/\d{4}-\d\d-\d\d_\d\d-\d\d-\d\d-\d{3}\.jpg$", saved);
@@ -263,7 +241,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			{
 				string file = Personal("DeviceInfo.xml");
 				File.Delete(file);
-				Activate(s, "menuButtonItemSaveDeviceInfo");
+				ResultsJobTests.Activate(s, "menuButtonItemSaveDeviceInfo");
 				ReaderSession.PumpUntil(() => File.Exists(file) && new FileInfo(file).Length > 0);
 				Assert.Contains("/Info/Device", File.ReadAllText(file));
 			}
@@ -279,7 +257,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				blank.WaitForFinish();
 				List<string> captions = new List<string>();
 				int ticks = 0;
-				using (Answer("OK", captions))
+				using (StartJobTests.Answer("OK", captions))
 				using (Timer get = new Timer())
 				{
 					get.Interval = 100;
@@ -300,7 +278,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 						}
 					};
 					get.Start();
-					Activate(s, "menuButtonItemImageArea");
+					ResultsJobTests.Activate(s, "menuButtonItemImageArea");
 				}
 				Assert.StartsWith(ErrorCaption, Assert.Single(captions));
 			}
