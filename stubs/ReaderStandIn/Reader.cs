@@ -260,7 +260,7 @@ namespace ReaderStandIn
 			return p == null ? null : p.ItemName(p.Value);
 		}
 
-		/// <summary>While /Decoder/Optimize decoder is on, a good read teaches the learned symbology and info;
+		/// <summary>While /Decoder/Optimize decoder is on, a good read teaches the learned info and symbology;
 		/// while /Decoder/Optimize brightness is on, the image's mean brightness sets the exposure (one step
 		/// per factor 2 from the data file's exposure towards /Camera/Target brightness). Each change is pushed.</summary>
 		void Learn(Read r)
@@ -271,8 +271,8 @@ namespace ReaderStandIn
 				: learned.Items.FirstOrDefault(i => i.GetAttribute("name") == r.Symbology);
 			if (ItemName(main, "/Decoder/Optimize decoder") == "on" && item != null)
 			{
-				Change(learned, item.GetAttribute("value"));
 				Change(main["/Decoder/Learned info"], r.Code.Text.Length + " characters");
+				Change(learned, item.GetAttribute("value"));
 			}
 			Parameter exposure = main["/Camera/Exposure [s]"];
 			if (ItemName(main, "/Decoder/Optimize brightness") == "on" && exposure != null && r.Image != null)

@@ -25,16 +25,21 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J35LearningReadShowsTheLearnedCodeInTheStatusBar()
+		public void J35LearningReadShowsTheLearnedCodeInTheStatusBarAndTip()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
 				StatusBarPanel train = (StatusBarPanel)ReaderSession.Field(s.Form, "statusBarPanelTrain");
 				Assert.Equal(UIResources.GetString("sbUntrained"), train.Text);
 				ResultsPane pane = ResultsJobTests.ShowResults(s);
-				((Button)ReaderSession.Field(pane, "buttonXPLearnCode")).PerformClick();
+				Button learn = (Button)ReaderSession.Field(pane, "buttonXPLearnCode");
+				learn.PerformClick();
 				ResultsJobTests.CtrlT(s);
 				ReaderSession.PumpUntil(() => train.Text == "QR 8 characters");
+				// The second read learns another symbology; the button's tip shows that read's info.
+				ResultsJobTests.CtrlT(s);
+				ToolTip tips = (ToolTip)ReaderSession.Field(pane, "toolTipButtons");
+				ReaderSession.PumpUntil(() => train.Text == "Code 128 11 characters" && tips.GetToolTip(learn) == train.Text);
 			}
 		}
 
