@@ -46,8 +46,9 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 		}
 
 		/// <summary>
-		/// Re-reads the setups from the reader and gives every parameter the reader's value (on the
-		/// UI thread, as values from the device). Runs on a worker thread.
+		/// Re-reads the setups from the reader and gives every parameter the reader's value and every
+		/// setup the reader's name (on the UI thread, as values from the device, not sent back). Runs
+		/// on a worker thread.
 		/// </summary>
 		internal void RefreshSetups()
 		{
@@ -62,6 +63,9 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 					SetupTree target = fresh.Id == 0 ? setupContainer.MainSetup : setupContainer.AdditionalSetups[fresh.Id];
 					if (target == null)
 						continue;
+					target.NameChanged -= new EventHandler(setup_NameChanged);
+					target.Name = fresh.Name;
+					target.NameChanged += new EventHandler(setup_NameChanged);
 					foreach (ContentParameter freshParameter in fresh.ContentDataObjects)
 					{
 						ContentParameter parameter = target.ContentDataObjects[freshParameter.ParameterPathIdentifier];

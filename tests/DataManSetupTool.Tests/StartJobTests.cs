@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
@@ -251,8 +252,15 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			{
 				ImageQuality(s).Value = 63;
 				ReaderSession.Pump(300);
+				// Setup A renamed on the reader: the reset brings its name as a value from the reader.
+				Hashtable setupA = new Hashtable();
+				setupA["Setup"] = 1;
+				s.Manager.Send("PUT", "/setup_name", setupA, "Gate 2");
+				s.Manager.AnyParameterChanges = false;
 				Activate(Item(s, "menuButtonItemDefaultAll"));
 				ReaderSession.PumpUntil(() => ImageQuality(s).Value == 50);
+				ReaderSession.PumpUntil(() => s.Manager.SetupContainer.AdditionalSetups[1].Name == "Gate 2");
+				Assert.False(s.Manager.AnyParameterChanges);
 			}
 		}
 
