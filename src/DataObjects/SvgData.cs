@@ -68,6 +68,7 @@ namespace Cognex.GalnoRia.DataMan.DataObjects
 			XmlReaderSettings settings = new XmlReaderSettings();
 			settings.DtdProcessing = DtdProcessing.Ignore;
 			settings.XmlResolver = null;
+			settings.CheckCharacters = false;  // a code's control characters (GS, RS, EOT) come as character references
 			XmlDocument doc = new XmlDocument();
 			using (XmlReader reader = XmlReader.Create(new StringReader(svgText), settings))
 			{

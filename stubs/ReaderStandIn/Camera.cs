@@ -164,6 +164,7 @@ namespace ReaderStandIn
 			StringBuilder sb = new StringBuilder();
 			XmlWriterSettings ws = new XmlWriterSettings();
 			ws.OmitXmlDeclaration = true;
+			ws.CheckCharacters = false;
 			using (XmlWriter w = XmlWriter.Create(new StringWriter(sb), ws))
 			{
 				w.WriteStartElement("svg", "http://www.w3.org/2000/svg");

@@ -79,12 +79,12 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void SvgNestedGroupsAreParsed()
+		public void SvgNestedGroupsAndControlCharactersAreParsed()
 		{
 			string svg =
 				"<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"640\" height=\"480\">" +
 				"<g stroke=\"#ff8000\"><line x1=\"1\" y1=\"2.5\" x2=\"3\" y2=\"4\"/>" +
-				"<g><text x=\"10\" y=\"20\" font-size=\"12\" font-family=\"Arial\">CODE</text></g></g>" +
+				"<g><text x=\"10\" y=\"20\" font-size=\"12\" font-family=\"Arial\">CODE&#x1E;</text></g></g>" +
 				"<g stroke=\"#00ff00\"/></svg>";
 
 			SvgData data = SvgData.Parse(svg);
@@ -98,7 +98,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			Assert.Equal(4f, g.Lines[0].Y2);
 			SvgGroup sub = g.SubGroups[0];
 			Assert.Equal(0xFF8000, sub.Stroke);
-			Assert.Equal("CODE", sub.Texts[0].Text);
+			Assert.Equal("CODE\u001e", sub.Texts[0].Text);
 			Assert.Equal(12f, sub.Texts[0].Size);
 			Assert.Equal("Arial", sub.Texts[0].Family);
 			Assert.Equal(0x00FF00, data.Groups[1].Stroke);
