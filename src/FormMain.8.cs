@@ -548,6 +548,8 @@ namespace Cognex.GalnoRia.DataMan.UI
 				statusBarPanelStatus.Text = UIResources.GetString( "FormMainDisconnected" );
 				statusBarPanelArrival.Text = "";
 				statusBarPanelCode.Text = "";
+				mCodeStringOrig = "";
+				toolTip1.SetToolTip(statusBar, mCodeStringOrig);
 				waitingInfoTxt = null;
 				statusBarPanelSetup.Text = "";
 				statusBarPanelTrain.Text = "";

@@ -85,7 +85,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 			}
 		}
 		[Fact]
-		public void ZoomAndResultsDockAfterARead()
+		public void ZoomResultsDockAndStatusBarAfterARead()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -102,8 +102,16 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				bool shown = dock.Visible;
 				Activate(s, "menuButtonItemRAResults");
 				Assert.NotEqual(shown, dock.Visible);
-				// The status bar shows the read.
-				Assert.Contains("HELLO-QR", ((StatusBarPanel)ReaderSession.Field(s.Form, "statusBarPanelCode")).Text);
+				// The status bar shows the read until a disconnect, also when it is resized after that.
+				StatusBarPanel code = (StatusBarPanel)ReaderSession.Field(s.Form, "statusBarPanelCode");
+				Assert.Contains("HELLO-QR", code.Text);
+				s.Tree.SelectedNode = s.Tree.Nodes[0];
+				ReaderSession.PumpUntil(() => s.ConnectionPane.Visible);
+				StartJobTests.Click(s.ConnectionPane);
+				ReaderSession.PumpUntil(() => s.ConnectionPane.IsDisconnected());
+				s.Form.Width -= 20;
+				ReaderSession.Pump(300);
+				Assert.Equal("", code.Text);
 			}
 		}
 	}
