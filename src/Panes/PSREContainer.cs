@@ -97,7 +97,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes {
 			this.panelBack.Controls.Add(this.radioButtonPSRE);
 			this.panelBack.Location = new System.Drawing.Point(8, 0);
 			this.panelBack.Name = "panelBack";
-			this.panelBack.Size = new System.Drawing.Size(328, 200);
+			this.panelBack.Size = new System.Drawing.Size(328, 232);
 			this.panelBack.TabIndex = 0;
 			// 
 			// radioButtonBasic
@@ -120,16 +120,16 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes {
 			this.groupBoxPSRE.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.groupBoxPSRE.Location = new System.Drawing.Point(32, 40);
 			this.groupBoxPSRE.Name = "groupBoxPSRE";
-			this.groupBoxPSRE.Size = new System.Drawing.Size(288, 152);
+			this.groupBoxPSRE.Size = new System.Drawing.Size(288, 184);
 			this.groupBoxPSRE.TabIndex = 0;
 			this.groupBoxPSRE.TabStop = false;
 			this.groupBoxPSRE.Text = "Use regular expression formatting";
 			// 
 			// checkBoxDiscardUnmatchedData
 			// 
-			this.checkBoxDiscardUnmatchedData.Location = new System.Drawing.Point(16, 104);
+			this.checkBoxDiscardUnmatchedData.Location = new System.Drawing.Point(16, 144);
 			this.checkBoxDiscardUnmatchedData.Name = "checkBoxDiscardUnmatchedData";
-			this.checkBoxDiscardUnmatchedData.Size = new System.Drawing.Size(256, 32);
+			this.checkBoxDiscardUnmatchedData.Size = new System.Drawing.Size(256, 24);
 			this.checkBoxDiscardUnmatchedData.TabIndex = 5;
 			this.checkBoxDiscardUnmatchedData.CheckedChanged += new System.EventHandler(this.checkBoxDiscardUnmatchedData_CheckedChanged);
 			// 
@@ -180,7 +180,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes {
 			// 
 			this.Controls.Add(this.panelBack);
 			this.Name = "PSREContainer";
-			this.Size = new System.Drawing.Size(344, 208);
+			this.Size = new System.Drawing.Size(344, 240);
 			this.VisibleChanged += new System.EventHandler(this.PSREContainer_VisibleChanged);
 			this.panelBack.ResumeLayout(false);
 			this.groupBoxPSRE.ResumeLayout(false);

@@ -174,28 +174,28 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
       this.psreContainerQR.Location = new System.Drawing.Point(72, 64);
       this.psreContainerQR.Name = "psreContainerQR";
       this.helpProvider1.SetShowHelp(this.psreContainerQR, true);
-      this.psreContainerQR.Size = new System.Drawing.Size(352, 208);
+      this.psreContainerQR.Size = new System.Drawing.Size(352, 240);
       this.psreContainerQR.TabIndex = 8;
       // 
       // psreContainer1D
       // 
       this.psreContainer1D.Location = new System.Drawing.Point(72, 64);
       this.psreContainer1D.Name = "psreContainer1D";
-      this.psreContainer1D.Size = new System.Drawing.Size(352, 208);
+      this.psreContainer1D.Size = new System.Drawing.Size(352, 240);
       this.psreContainer1D.TabIndex = 7;
       // 
       // psreContainerDM
       // 
       this.psreContainerDM.Location = new System.Drawing.Point(72, 64);
       this.psreContainerDM.Name = "psreContainerDM";
-      this.psreContainerDM.Size = new System.Drawing.Size(352, 208);
+      this.psreContainerDM.Size = new System.Drawing.Size(352, 240);
       this.psreContainerDM.TabIndex = 6;
       // 
       // psreContainerDecoder
       // 
       this.psreContainerDecoder.Location = new System.Drawing.Point(72, 64);
       this.psreContainerDecoder.Name = "psreContainerDecoder";
-      this.psreContainerDecoder.Size = new System.Drawing.Size(352, 208);
+      this.psreContainerDecoder.Size = new System.Drawing.Size(352, 240);
       this.psreContainerDecoder.TabIndex = 9;
       // 
       // panelSetups

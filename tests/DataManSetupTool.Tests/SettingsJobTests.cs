@@ -422,6 +422,9 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				PSREContainer dm = Get<PSREContainer>(OpenDialog<PSREDialog>(s), "psreContainerDM");
 				Assert.True(Get<RadioButton>(dm, "radioButtonBasic").Checked);
 
+				// The Output string box is not covered, and the container shows the whole group.
+				Assert.False(Get<CheckBox>(dm, "checkBoxDiscardUnmatchedData").Bounds.IntersectsWith(Get<TextBox>(dm, "textBoxSubstitutePattern").Bounds));
+				Assert.True(Get<Panel>(dm, "panelBack").Top + Get<GroupBox>(dm, "groupBoxPSRE").Bottom <= dm.Height);
 				Get<RadioButton>(dm, "radioButtonPSRE").Checked = true;
 				TextBox match = Get<TextBox>(dm, "textBoxMatchPattern");
 				match.Text = "(.*)";
