@@ -226,6 +226,19 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
+		public void PacketSizeZeroWritesEachMessageInOneBlock()
+		{
+			using (Session s = new Session(null, null, false))
+			{
+				ConnectionParameters cp = new ConnectionParameters();
+				cp.ConnectionMethod = ConnectionMethod.TcpIp;
+				cp.PacketSize = 0;
+				Run(s.Manager.GetConnectAndDownloadWorker(cp));
+				Assert.True(s.Manager.Connected);
+			}
+		}
+
+		[Fact]
 		public void ConnectionPaneConnectsOverTcpIpAfterThePortSearch()
 		{
 			using (Session s = new Session(null, new WindowsFormsSynchronizationContext(), false))

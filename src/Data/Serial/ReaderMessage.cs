@@ -94,7 +94,7 @@ namespace Cognex.GalnoRia.DataMan.Data.Serial
 		#region Methods
 		/// <summary>
 		/// Writes the message to the stream with its Content-Length header, in blocks of at most
-		/// packetSize bytes.
+		/// packetSize bytes (in one block when packetSize is 0 or less).
 		/// </summary>
 		public void Write(Stream stream, int packetSize)
 		{
@@ -107,6 +107,8 @@ namespace Cognex.GalnoRia.DataMan.Data.Serial
 			byte[] all = new byte[headBytes.Length + mBody.Length];
 			headBytes.CopyTo(all, 0);
 			mBody.CopyTo(all, headBytes.Length);
+			if (packetSize <= 0)
+				packetSize = all.Length;
 			for (int offset = 0; offset < all.Length; offset += packetSize)
 				stream.Write(all, offset, Math.Min(packetSize, all.Length - offset));
 			stream.Flush();
