@@ -110,9 +110,13 @@ namespace TD.SandBar
 						ToolBar bar = control as ToolBar;
 						anyShown |= bar != null && bar.OwnVisible;
 					}
-					if (!anyShown && Width > 0 && mSideWidth == 0)
+					if (!anyShown && Width > 0)
 					{
-						mSideWidth = Width;
+						// Mono gives an emptied dock its old width back (a window has no zero width); it keeps the first.
+						if (mSideWidth == 0)
+						{
+							mSideWidth = Width;
+						}
 						Width = 0;
 					}
 					else if (anyShown && mSideWidth > 0)

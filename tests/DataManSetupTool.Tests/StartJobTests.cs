@@ -358,6 +358,11 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				Assert.False((bool)Item(s, "menuButtonItemTasks").GetType().GetProperty("Checked").GetValue(Item(s, "menuButtonItemTasks"), null));
 				Assert.Equal(0, dock.Width);
 				Assert.True(pane.PointToScreen(System.Drawing.Point.Empty).X < left);
+				// The empty dock takes no room when its window gets its old width back (Mono, at a connect
+				// after a start with the Tasks hidden).
+				dock.Width = 280;
+				ReaderSession.Pump(300);
+				Assert.Equal(0, dock.Width);
 				Activate(Item(s, "menuButtonItemTasks"));
 				ReaderSession.Pump(300);
 				Assert.True(s.Tree.Visible && dock.Width > 0);
