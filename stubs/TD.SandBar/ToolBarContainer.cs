@@ -2,7 +2,7 @@
 // lays its visible bars out in rows by DockLine (ascending), left to right in the order of their left edges when
 // first laid out (as the designer placed them), each at its preferred size (a MenuBar takes the rest of its row),
 // and takes the height of its rows. A left or right dock gives its visible bars its whole area below a 2-pixel
-// margin. Hiding a dock raises VisibleChanged of its shown bars.
+// margin, and takes no width while it shows no bar. Hiding a dock raises VisibleChanged of its shown bars.
 using System;
 using System.Collections;
 using System.Drawing;
