@@ -348,20 +348,23 @@ namespace Cognex.GalnoRia.DataMan.UI
       // timer, and a long press lets the timer tick.
       if ((e.X > 30 && e.X < 54) && (e.Y > 1 && e.Y < 24))
       {
+        mTriggerButtonPressed = true;
         Trigger(true);
         timerLearnTrigger.Start();
       }
     }
+
+    private bool mTriggerButtonPressed = false;
 
     private void toolBarFile_MouseUp(object sender, MouseEventArgs e)
     {
       if (mInitialized == false) { return; }
       if (mProcessMonitorOn == true) { return; }
 
-      // The same bounds as MouseDown. A release outside them leaves the trigger and the timer
-      // running.
-      if ((e.X > 30 && e.X < 54) && (e.Y > 1 && e.Y < 24))
+      // A press that started on the trigger button is released wherever the mouse goes up.
+      if (mTriggerButtonPressed || ((e.X > 30 && e.X < 54) && (e.Y > 1 && e.Y < 24)))
       {
+        mTriggerButtonPressed = false;
         Trigger(false);
         timerLearnTrigger.Stop();
       }
