@@ -222,11 +222,14 @@ namespace Cognex.GalnoRia.DataMan.UI
 					e.Node.Text
 				}), UIResources.GetString("Error"));
 				int num = 0;
-				while (this.treeViewAdvanced.Nodes[num].Text != this.currentPane.MenuItemName)
+				while (this.treeViewBasic.Nodes.Count > num && this.treeViewBasic.Nodes[num].Text != this.currentPane.MenuItemName)
 				{
 					num++;
 				}
-				this.treeViewAdvanced.SelectedNode = this.treeViewAdvanced.Nodes[num];
+				if (this.treeViewBasic.Nodes.Count > num)
+				{
+					this.treeViewBasic.SelectedNode = this.treeViewBasic.Nodes[num];
+				}
 			}
 		}
 
