@@ -821,20 +821,19 @@ namespace Cognex.GalnoRia.DataMan.UI
                     connectionPane.DoConnectDisconnect();
                     if (System.IO.File.Exists(tmpCfgPath))
                     {
-                        // This waits on the UI thread, pumping messages every 20 ms so connection
-                        // events can set mInitialized. If that flag is never set, the loop never
-                        // ends.
-                        while (!mInitialized)
-                        {
-                            System.Threading.Thread.Sleep(20);
-                            Application.DoEvents();
-                        }
-                        // The configuration saved at suspend is restored only after the device is
+                        // A timer checks every 20 ms whether connection events have set
+                        // mInitialized, so the UI thread keeps running while it waits. The
+                        // configuration saved at suspend is restored only after the device is
                         // initialized again.
-                        openCfgWrkForSuspendResume = mManager.GetOpenConfigWorker(tmpCfgPath);
-                        openCfgWrkForSuspendResume.Completed += new EventHandler(openCfgWrkForSuspendResume_Completed);
+                        if (resumeRestoreTimer != null)
+                            resumeRestoreTimer.Dispose();
+                        resumeRestoreTimer = new System.Windows.Forms.Timer();
+                        resumeRestoreTimer.Interval = 20;
+                        resumeRestoreTimer.Tick += new EventHandler(resumeRestoreTimer_Tick);
+                        resumeRestoreTimer.Start();
 
-                        openCfgWrkForSuspendResume.StartWorker();
+                        Utils.Debug.print(this, 3, "RESUMED");
+                        return;
                     }
                 }
 
@@ -842,6 +841,24 @@ namespace Cognex.GalnoRia.DataMan.UI
 
                 Utils.Debug.print(this, 3, "RESUMED");
             }
+        }
+
+        private System.Windows.Forms.Timer resumeRestoreTimer;
+
+        private void resumeRestoreTimer_Tick(object sender, EventArgs e)
+        {
+            if (!mInitialized)
+                return;
+            resumeRestoreTimer.Stop();
+
+            string tmpCfgPath = Path.Combine(
+                                    Environment.GetFolderPath(Environment.SpecialFolder.Personal), "tmp.cfg");
+            openCfgWrkForSuspendResume = mManager.GetOpenConfigWorker(tmpCfgPath);
+            openCfgWrkForSuspendResume.Completed += new EventHandler(openCfgWrkForSuspendResume_Completed);
+
+            openCfgWrkForSuspendResume.StartWorker();
+
+            mSuspend = false;
         }
     }
 }
