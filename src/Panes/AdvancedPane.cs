@@ -402,8 +402,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 					}
 				}
 
-				// Only the root nodes of each tree are visited here.
-				foreach (TreeNode node in tempView.Nodes)
+				// Every node of each tree, child nodes included, is visited here.
+				foreach (TreeNode node in CollectNodes(tempView.Nodes))
 				{
 					DynamicGuiTreeNode dgNode = node as DynamicGuiTreeNode;
 					if (dgNode != null)
@@ -416,6 +416,17 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// The custom controls are de-initialized before the pages are cleared.
 			tabControl.Controls.Clear();
 			panelRight.Controls.Clear();
+		}
+
+		private ArrayList CollectNodes(TreeNodeCollection nodes)
+		{
+			ArrayList result = new ArrayList();
+			foreach (TreeNode node in nodes)
+			{
+				result.Add(node);
+				result.AddRange(CollectNodes(node.Nodes));
+			}
+			return result;
 		}
 
 		/// <summary>
