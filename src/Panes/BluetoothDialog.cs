@@ -38,6 +38,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
     public BluetoothDialog()
     {
       InitializeComponent();
+			this.VisibleChanged += new System.EventHandler(this.NonprintingCharactersDialog_VisibleChanged);
 
 			// TitleText writes the title label, so the caption and the title are set from one
 			// resource string. Name takes a separate English string.
