@@ -656,6 +656,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 				{
                     radioButtonManual.Checked = true;
                 }
+			}
+			if (Visible) {
 				paramToSubscribe_ValueChanged(this, new ParameterValueChangedEventArgs(false));
 			}
     }
