@@ -420,6 +420,10 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             {
                 if (value != null)
                 {
+                    if (this.mManager != null)
+                    {
+                        UnInit();
+                    }
                     this.mManager = value;
                     if (this.mManager.SetupContainer != null)
                     {
@@ -445,9 +449,13 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 SetupTree currentSetupTree = sender as SetupTree;
                 if (currentSetupTree != null)
                 {
-                    // A setup that was never mapped by Init returns null here, and setting
-                    // properties on that null page would throw.
+                    // A setup that was never mapped by Init returns null here, and its event is
+                    // ignored.
                     TabPage currentPage = (TabPage)this.setupToTabPage[currentSetupTree];
+                    if (currentPage == null)
+                    {
+                        return;
+                    }
                     if (currentSetupTree.NameTranslated != null)
                     {
                         currentPage.ToolTipText = currentSetupTree.NameTranslated;
