@@ -1766,12 +1766,18 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 		}
 
 		/// <summary>
-		/// This runs on a worker thread started from the CCV button and from the on/off handler. It
+		/// This is started on a worker thread from the CCV button and from the on/off handler, and
+		/// then runs on the UI thread. It
 		/// returns at once while the pane is hidden, so no prompt appears for a pane the user is
 		/// not looking at.
 		/// </summary>
 		private void CheckCalibration()
 		{
+			if (this.InvokeRequired)
+			{
+				this.BeginInvoke(new ThreadStart(this.CheckCalibration));
+				return;
+			}
 			if (!this.Visible)
 				return;
 
@@ -1804,7 +1810,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 				{
 					this.alreadyWarnedUncalibrated = true;
 				}
-				// On Yes, Calibrate runs on this same worker thread, so the dialog opens right
+				// On Yes, Calibrate runs on this same UI thread, so the dialog opens right
 				// after the prompt.
 				DialogResult result = MessageBox.Show(this, UIResources.GetString("MessageBoxCalibrate"), UIResources.GetString("Error"), MessageBoxButtons.YesNo);
 				if (result == DialogResult.Yes)
@@ -1830,13 +1836,19 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
 		private void buttonCalibrate_Click(object sender, System.EventArgs e)
 		{
-			// Calibration runs on its own thread, so the click handler returns immediately.
+			// Calibration is handed back to the UI thread from its own thread, so the click
+			// handler returns immediately.
 			Thread thread = new Thread(new ThreadStart(this.Calibrate));
 			thread.Start();
 		}		
 
 		private void Calibrate()
 		{
+			if (this.InvokeRequired)
+			{
+				this.BeginInvoke(new ThreadStart(this.Calibrate));
+				return;
+			}
 			if (codeQualityEnabledParameter == null)
 				return;
 
@@ -1850,7 +1862,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// These strings must match the item descriptions of the mode parameter exactly as
 			// spelled there. Any other value leaves both flags false, and the mode is then not
 			// restored after the dialog.
-			switch (codeQualityModeOrigParameter.ValueDescription)
+			switch (codeQualityModeOrigParameter != null ? codeQualityModeOrigParameter.ValueDescription : null)
 			{
 				case "Contract Compliant Verification":
 					isCCV = true;
