@@ -484,13 +484,12 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 		private void comboBoxCodeType_SelectedIndexChanged(object sender, System.EventArgs e) {
 			int index = comboBoxCodeType.SelectedIndex;
 			// indexToControl only holds entries for sections whose Init succeeded, so an index
-			// with no entry yields null here and dfs.Visible below throws; the combo box items and
-			// the map must stay in step.
+			// with no entry yields null here and no section is shown.
 			DataFormattingSettings dfs = (DataFormattingSettings)indexToControl[index];
 			foreach (DataFormattingSettings dfset in indexToControl.Values) {
 				dfset.Visible = false;
 			}
-			dfs.Visible = true;
+			if (dfs != null) dfs.Visible = true;
 			// All icons are hidden and none is shown again, so the picture boxes stay hidden.
 			for (int i = 0; i < icons.Count; i++) {
 				((PictureBox)icons[i]).Visible = false;
