@@ -239,9 +239,9 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             // before the visible control changes.
             ValidationSettings validationSettings = (ValidationSettings)indexToControl[index];
 
-            // The settings controls share one location and size, so every listed one is hidden
+            // The settings controls share one location and size, so every one is hidden
             // before the selected one is shown.
-            foreach (ValidationSettings v in indexToControl.Values)
+            foreach (ValidationSettings v in new ValidationSettings[] { validationSettingsDataMatrix, validationSettingsQRCode, validationSettingsUPC })
             {
                 v.Visible = false;
             }
@@ -257,10 +257,9 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             }
             set
             {
-                // The upper bound 3 is the number of symbologies, not the number of listed
-                // entries; after a skipped symbology an index can pass this check yet be past the
-                // end of the list.
-                if (0 <= value && value < 3 && comboBoxCodeType.Items.Count > 0)
+                // The upper bound is the number of listed entries, which can be fewer than the
+                // number of symbologies after a skipped one.
+                if (0 <= value && value < comboBoxCodeType.Items.Count && comboBoxCodeType.Items.Count > 0)
                 {
                     comboBoxCodeType.SelectedIndex = value;
                 }
