@@ -472,8 +472,15 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 				return;
 			}
 
-			// Default to radioButtonNone for any unknown value
-			radioButtonNone.Checked = true;
+			// Leave every button unchecked for any other combination
+			radioButtonAll.Checked = false;
+			radioButtonNone.Checked = false;
+			radioButtonNorth.Checked = false;
+			radioButtonEast.Checked = false;
+			radioButtonSouth.Checked = false;
+			radioButtonWest.Checked = false;
+			radioButtonNorthSouth.Checked = false;
+			radioButtonEastWest.Checked = false;
 		}
 
 		private void radioButtonNorth_CheckedChanged(object sender, System.EventArgs e)
