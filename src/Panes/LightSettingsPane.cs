@@ -130,6 +130,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                     // the manager would keep this pane alive and keep calling it.
                     mManager.LiveStreamFrameArrived -= new ManagerBase.LiveStreamFrameHandler(mManager_LiveStreamFrameArrived);
                 }
+                DetachLiveDisplayParameter();
             }
             finally
             {
@@ -334,6 +335,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
             // This stays null when the setup lacks the live image display path, and every later
             // check treats null as "live display off".
+            DetachLiveDisplayParameter();
             liveDisplayEnabledParameter = (BooleanParameter)((ParameterTree)mManager.SetupContainer.MainSetup).ContentDataObjects[liveDisplayEnabledPathId];
 
             if (liveDisplayEnabledParameter != null)
@@ -354,8 +356,17 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 DoLiveStreamFrame();
         }
 
+        private void DetachLiveDisplayParameter()
+        {
+            if (liveDisplayEnabledParameter != null)
+                liveDisplayEnabledParameter.ValueChanged -= new ParameterValueChangedHandler(liveDisplayEnabledParameter_ValueChanged);
+        }
+
         private void UnInit()
         {
+            DetachLiveDisplayParameter();
+            if (mManager.SetupContainer == null)
+                return;
             // Both views are released from the same manager and setup they were initialised with.
             lightSettingsBasic.UnInit(mManager.SetupContainer.MainSetup, mManager);
             lightsettingsAdvanced.UnInit(mManager.SetupContainer.MainSetup, mManager);
