@@ -437,12 +437,11 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes {
 			if(!Visible)
 				return;
 
-			// Both text boxes are checked, so a selection in each is cut, the second replacing the
-			// first on the clipboard.
-			if (textBoxMatchPattern.SelectionLength > 0) {
+			// Only the selection in the text box that has focus is cut.
+			if (textBoxMatchPattern.Focused && textBoxMatchPattern.SelectionLength > 0) {
 				textBoxMatchPattern.Cut();
 			}
-			if (textBoxSubstitutePattern.SelectionLength > 0) {
+			if (textBoxSubstitutePattern.Focused && textBoxSubstitutePattern.SelectionLength > 0) {
 				textBoxSubstitutePattern.Cut();
 			}
 		}
