@@ -267,16 +267,14 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
 			comboBoxCodeType.BeginUpdate();
 			comboBoxCodeType.Items.Clear();
+			mContentParameters.Clear();
 			for (int i = 0; i < containers.Length; i++)
 			{
 				PSREContainer c = containers[i];
 				// A null setup tree or container ends the loop early. Any entries already added
-				// stay in the combo, and EndUpdate is skipped.
+				// stay in the combo.
 				if (se == null || c == null)
-					return;
-				// mContentParameters is cleared on every pass, so after the loop it holds only the
-				// parameters of the last container whose Init succeeded.
-				mContentParameters.Clear();
+					break;
 				if (c.Init(se, xPaths[i], mManager))
 				{
 					int id = 0;
