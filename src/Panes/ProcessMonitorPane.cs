@@ -36,7 +36,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 		/// Holds the six thumbnail boxes, indexed by image slot.
 		/// </summary>
 		private System.Collections.ArrayList pictureBoxes = new ArrayList(6);
-		private Queue mResultsQueue = new Queue();
+		private Queue mResultsQueue = Queue.Synchronized(new Queue());
 
 		private object mResultsQueueLock = new object();
 		private object generalLock = new object();
@@ -1002,7 +1002,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 						ResultsQueue.Clear();
 					}
 
-					DoCode(result);
+					Invoke(new DoCodeDelegate(DoCode), new object[] { result });
 				}
 				else
 				{
@@ -1011,6 +1011,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			}
 		}
 
+		private delegate void DoCodeDelegate(DataManReadResult result);
 		private delegate void DisplayMessageBoxDelegate(Control ctrl, string text);
 		private void DisplayMessageBox(Control ctrl, string text)
 		{
@@ -1056,8 +1057,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 		}
 
 		/// <summary>
-		/// Called from the MainLoop thread. Control updates go through SetText and SelectText,
-		/// which marshal to the GUI thread. Statistics and history change only while logging is on,
+		/// Invoked on the GUI thread by MainLoop, so SetText and SelectText update the controls
+		/// directly. Statistics and history change only while logging is on,
 		/// but images are shown whatever the state.
 		/// </summary>
 		private void DoCode(DataManReadResult result)
