@@ -332,6 +332,11 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes {
 				roiBottomParameter.ValueChanged -= new ParameterValueChangedHandler(roiBottomParameter_ValueChanged);
 			}
 
+			// ROIDialog releases all four containers, also those that Init never gave a manager.
+			if (mManager != null) {
+				mManager.SnapshotArrived -= new SetupToolBusinessLayer.SnapShotHandler(mManager_SnapshotArrived);
+			}
+
 			UnSubscribeDependentParams();
 		}
 		private void UnSubscribeDependentParams()
@@ -639,8 +644,14 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes {
 			Graphics newGraphics = Graphics.FromImage(img2);
 			newGraphics.DrawImage(e.Snapshot.SnapshotImage, 20*img.Width/(pictureBox.Width-40), 20*img.Height/(pictureBox.Height-40), 
 				e.Snapshot.SnapshotImage.Width, e.Snapshot.SnapshotImage.Height);
+			newGraphics.Dispose();
+			img.Dispose();
 
+			Image oldImage = pictureBox.Image;
 			pictureBox.Image = img2;
+			if (oldImage != null) {
+				oldImage.Dispose();
+			}
 		}
 		private void pictureBox_Paint(object sender, PaintEventArgs e)
 		{
@@ -981,10 +992,10 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes {
 		{
 			// This sets the frame to span the full range of each parameter and then sends the
 			// values at once.
-			textBoxLeft.Text   = roiLeftParameter.Min.ToString();
-			textBoxTop.Text    = roiTopParameter.Min.ToString();
-			textBoxRight.Text  = roiRightParameter.Max.ToString();
-			textBoxBottom.Text = roiBottomParameter.Max.ToString();
+			if (roiLeftParameter != null) textBoxLeft.Text   = roiLeftParameter.Min.ToString();
+			if (roiTopParameter != null) textBoxTop.Text    = roiTopParameter.Min.ToString();
+			if (roiRightParameter != null) textBoxRight.Text  = roiRightParameter.Max.ToString();
+			if (roiBottomParameter != null) textBoxBottom.Text = roiBottomParameter.Max.ToString();
 			EnsureTransmitParams();
 		}
 	}
