@@ -375,6 +375,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 					if(this.panelBack.Controls.Contains(this.roiContainerMainSetup)) 
 					{
 						this.panelBack.Controls.Remove(this.roiContainerMainSetup);
+						this.tabPageMainSetup.Controls.Add(this.roiContainerMainSetup);
 					}
 
 					TabPage tabPage = this.tabpagesList[i];
