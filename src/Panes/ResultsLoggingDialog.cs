@@ -1050,6 +1050,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             if (this.checkBoxSaveCodeQuality.Checked)
             {
               StreamWriter file = null;
+              Bitmap image = null;
               DataManReadResult readResult = mLastCode;
               try
               {
@@ -1069,7 +1070,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
                 // Drawing is done on a new Bitmap, so the overlay never changes the snapshot image
                 // itself.
-                Bitmap image = new System.Drawing.Bitmap(e.Snapshot.SnapshotImage);
+                image = new System.Drawing.Bitmap(e.Snapshot.SnapshotImage);
 
                 // The overlay is drawn only when the user has not disabled it and the snapshot
                 // carries SVG data.
@@ -1080,10 +1081,12 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                   {
                     //KTT114: Saving and displaying Hotkey Report with Overlay if Overlay graphics exist:
 
-                    Graphics graphics = Graphics.FromImage(image);
-                    foreach (SvgGroup group in data.Groups)
+                    using (Graphics graphics = Graphics.FromImage(image))
                     {
-                      PaintGroups(group, graphics, data, image);
+                      foreach (SvgGroup group in data.Groups)
+                      {
+                        PaintGroups(group, graphics, data, image);
+                      }
                     }
                   }
                 }
@@ -1605,6 +1608,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
               {
                 if (file != null)
                   file.Close();
+                if (image != null)
+                  image.Dispose();
               }
             }
           }
@@ -1650,6 +1655,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 String folderPath = this.textBoxSaveCodeQualityPath.Text;
                 if (!Directory.Exists(folderPath))
                 {
+                  mLastCode = e.Result;
                   return;
                 }
 
