@@ -301,6 +301,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                     mManager.SnapshotCanceled -= new System.EventHandler(mManager_SnapshotCanceled);
                     mManager.PresentationSvgArrived -= new SnapShotHandler(mManager_PresentationSvgArrived);
                     mManager.IncomingDataProgressChanged -= new Cognex.GalnoRia.DataMan.DataObjects.ProgressReportHandler(mManager_IncomingDataProgressChanged);
+                    UnInit();
                 }
 
             }
@@ -1299,6 +1300,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                     mManager.SnapshotCanceled -= new System.EventHandler(mManager_SnapshotCanceled);
                     mManager.PresentationSvgArrived -= new SnapShotHandler(mManager_PresentationSvgArrived);
                     mManager.IncomingDataProgressChanged -= new Cognex.GalnoRia.DataMan.DataObjects.ProgressReportHandler(mManager_IncomingDataProgressChanged);
+                    UnInit();
                 }
 
                 if (value != null)
