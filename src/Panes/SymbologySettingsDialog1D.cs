@@ -332,10 +332,13 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             }
             set
             {
-                // A non-null Manager is stored, but Init runs only once it has a SetupContainer. A
-                // null value calls UnInit against the previous manager, which stays stored.
+                // A non-null Manager is stored after UnInit against the previous one, but Init runs
+                // only once it has a SetupContainer. A null value calls UnInit against the previous
+                // manager, which stays stored.
                 if (value != null)
                 {
+                    if (this.mManager != null)
+                        UnInit();
                     this.mManager = value;
 
                     if (Manager.SetupContainer != null)
