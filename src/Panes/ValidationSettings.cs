@@ -203,28 +203,28 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			if (!Visible)
 				return;
 
-			// Every box with a selection is cut, not only the focused one.
-			if (textBoxExpectedDodEid.SelectionLength > 0)
+			// Only the focused box with a selection is cut.
+			if (textBoxExpectedDodEid.Focused && textBoxExpectedDodEid.SelectionLength > 0)
 			{
 				textBoxExpectedDodEid.Cut();
 			}
 
-			if (textBoxExpectedDodPn.SelectionLength > 0)
+			if (textBoxExpectedDodPn.Focused && textBoxExpectedDodPn.SelectionLength > 0)
 			{
 				textBoxExpectedDodPn.Cut();
 			}
 
-			if (textBoxPattern.SelectionLength > 0)
+			if (textBoxPattern.Focused && textBoxPattern.SelectionLength > 0)
 			{
 				textBoxPattern.Cut();
 			}
 
-			if (textBoxMSVMatchString.SelectionLength > 0)
+			if (textBoxMSVMatchString.Focused && textBoxMSVMatchString.SelectionLength > 0)
 			{
 				textBoxMSVMatchString.Cut();
 			}
 
-			if (textBoxMSVStartPosition.SelectionLength > 0)
+			if (textBoxMSVStartPosition.Focused && textBoxMSVStartPosition.SelectionLength > 0)
 			{
 				textBoxMSVStartPosition.Cut();
 			}
