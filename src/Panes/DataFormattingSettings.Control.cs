@@ -1654,11 +1654,11 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			if(!Visible)
 			{ return; }
 
-			if (textBoxLeadingText.SelectionLength>0)
+			if (textBoxLeadingText.Focused && textBoxLeadingText.SelectionLength>0)
 				textBoxLeadingText.Cut();
-			if (textBoxTrailingText.SelectionLength>0)
+			if (textBoxTrailingText.Focused && textBoxTrailingText.SelectionLength>0)
 				textBoxTrailingText.Cut();
-			if (textBoxData.SelectionLength>0)
+			if (textBoxData.Focused && textBoxData.SelectionLength>0)
 				textBoxData.Cut();
 		}
 
