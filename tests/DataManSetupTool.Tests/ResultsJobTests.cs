@@ -82,6 +82,15 @@ namespace Cognex.GalnoRia.DataMan.Tests
 						g.CopyFromScreen(box.PointToScreen(new Point(1, 1)), Point.Empty, shot.Size);
 					Assert.Equal(Color.White.ToArgb(), shot.GetPixel(1, 1).ToArgb());
 				}
+				// The toolbar's trigger button, released off the button, lets go of the trigger, so the next press reads.
+				Label code = (Label)ReaderSession.Field(pane, "labelCode");
+				Control toolBar = (Control)ReaderSession.Field(s.Form, "toolBarFile");
+				Call(s.Form, "toolBarFile_MouseDown", toolBar, new MouseEventArgs(MouseButtons.Left, 1, 40, 10, 0));
+				ReaderSession.PumpUntil(() => code.Text == "CODE128-123");
+				Call(s.Form, "toolBarFile_MouseUp", toolBar, new MouseEventArgs(MouseButtons.Left, 1, 200, 10, 0));
+				Call(s.Form, "toolBarFile_MouseDown", toolBar, new MouseEventArgs(MouseButtons.Left, 1, 40, 10, 0));
+				ReaderSession.PumpUntil(() => code.Text == "DATAMATRIX-42");
+				Call(s.Form, "toolBarFile_MouseUp", toolBar, new MouseEventArgs(MouseButtons.Left, 1, 40, 10, 0));
 			}
 		}
 		[Fact]
