@@ -5,7 +5,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
     /// <summary>
     /// The control-to-parameter handlers of outputs 2 to 6 and the check box handlers of output 7,
-    /// the same as those of outputs 0 and 1 (SystemSettingsOutput.csu.cs): each event check box
+    /// the same as those of outputs 0 and 1 (SystemSettingsOutput.ValueHandlers.cs): each event check box
     /// writes the "Used" or "Unused" item, the Open button writes "Open" or "Closed", and the
     /// pulse width is committed on Enter and on Leave and reverts to the parameter's text when it
     /// is refused.
@@ -412,7 +412,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             }
         }
 
-        //Out7 (its action and pulse width handlers are in SystemSettingsOutput.4.cs)
+        //Out7 (its action and pulse width handlers are in SystemSettingsOutput.Out7AndClipboard.cs)
         private void checkBoxOut7_ResForExtIllu_CheckedChanged(object sender, EventArgs e)
         {
             out7_ResForExtIlluParameter.Value = checkBoxOut7_ResForExtIllu.Checked;
