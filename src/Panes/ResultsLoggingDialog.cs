@@ -553,7 +553,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
           new ParameterValueChangedHandler(enabledLicensesParameter_ValueChanged);
       }
       deviceIdParameter = (DisplayParameter)mManager.SetupContainer.MainSetup.ContentDataObjects[deviceIdPathId];
-      // KTT107: check type of barcode reader to hide controls for failed images and code in image about not wanted types
+      // check type of barcode reader to hide controls for failed images and code in image about not wanted types
       if (deviceIdParameter != null && deviceIdParameter.Value.Equals("14")) {
         panelBufferedImages.Visible = true;
         panelFailedImages.Visible = true;
@@ -1079,7 +1079,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                   SvgData data = e.Snapshot.SvgData;
                   if (data != null)
                   {
-                    //KTT114: Saving and displaying Hotkey Report with Overlay if Overlay graphics exist:
+                    //Saving and displaying Hotkey Report with Overlay if Overlay graphics exist:
 
                     using (Graphics graphics = Graphics.FromImage(image))
                     {
