@@ -83,8 +83,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
                 if (this.mManager.SetupContainer.AdditionalSetups != null)
                 {
-                    // This reads AdditionalSetups indices 1 to 3, which are not the same positions
-                    // Init uses (indices 0 to 2 after the main setup).
+                    // AdditionalSetups is keyed by setup number, so 1 to 3 are the setups that Init
+                    // lists after the main setup.
                     if (this.mManager.SetupContainer.AdditionalSetups[1] != null)
                     {
                         this.Setup_NameChanged(this.mManager.SetupContainer.AdditionalSetups[1], EventArgs.Empty);
