@@ -104,7 +104,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		#endregion
 
 		[Fact]
-		public void J14ExitWithChangesAppliesAndDisconnectsOnYes()
+		public void ExitWithChangesAppliesAndDisconnectsOnYes()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -124,7 +124,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J16FirmwareUpdateRebootsAndShowsARefusal()
+		public void FirmwareUpdateRebootsAndShowsARefusal()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -150,7 +150,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J17LicenceKeyRefusalIsShown()
+		public void LicenceKeyRefusalIsShown()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -166,7 +166,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J18SaveImageWritesTheDisplayedImage()
+		public void SaveImageWritesTheDisplayedImage()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -185,7 +185,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J19LoadImageDecodesItAndShowsARefusal()
+		public void LoadImageDecodesItAndShowsARefusal()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -205,7 +205,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J20LoadImagesWritesEachCodeToTheResultFile()
+		public void LoadImagesWritesEachCodeToTheResultFile()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -219,7 +219,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J21GetAndSaveImageWritesItToPersonal()
+		public void GetAndSaveImageWritesItToPersonal()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -235,7 +235,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J24SaveDeviceInfoWritesDeviceInfoXml()
+		public void SaveDeviceInfoWritesDeviceInfoXml()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -248,7 +248,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J26ImageAreaOnTheCodeAfterANoReadIsRefused()
+		public void ImageAreaOnTheCodeAfterANoReadIsRefused()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{

@@ -8,7 +8,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 {
 	/// <summary>
 	/// Reads validated and formatted by the reader as the validation and formatting panes set it up
-	/// (jobs J55, J58, J60, J72); the stand-in's sample images come in turn: QR "HELLO-QR", Code 128
+	/// (validation, formatting, substitution, results dock); the stand-in's sample images come in turn: QR "HELLO-QR", Code 128
 	/// "CODE128-123", Data Matrix "DATAMATRIX-42".
 	/// </summary>
 	public class FormattingJobTests : IDisposable
@@ -21,7 +21,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J55PatternValidationShowsValidAndInvalidReadsInResultsDock()
+		public void PatternValidationShowsValidAndInvalidReadsInResultsDock()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -49,7 +49,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J58TestShowsTheTokensOfTheLastRead()
+		public void TestShowsTheTokensOfTheLastRead()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -76,7 +76,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J60SubstitutionReplacesTheNextRead()
+		public void SubstitutionReplacesTheNextRead()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{

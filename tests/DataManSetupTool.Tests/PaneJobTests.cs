@@ -16,7 +16,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 {
 	/// <summary>
 	/// The Results pane's buttons and dialogs, the live viewer, results logging, the sub-string
-	/// range and the developer tools (J25-J36, J37/J40 viewer, J59, J70), as a user drives them.
+	/// range and the developer tools, as a user drives them.
 	/// </summary>
 	public class PaneJobTests : IDisposable
 	{
@@ -48,7 +48,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J34SetupButtonEnablesThatSetupThenDisablesTheOthers()
+		public void SetupButtonEnablesThatSetupThenDisablesTheOthers()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -60,7 +60,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J32TransferImageOffIsSentAndReadsComeWithoutImage()
+		public void TransferImageOffIsSentAndReadsComeWithoutImage()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -75,7 +75,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J36ImageQualityIsSentFormatStaysBehindItsLicence()
+		public void ImageQualityIsSentFormatStaysBehindItsLicence()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -88,7 +88,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J37J40LiveViewerDrawsTheFrame()
+		public void LiveViewerDrawsTheFrame()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -108,7 +108,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J25AutosaveAllAppendsEachReadToCodesLog()
+		public void AutosaveAllAppendsEachReadToCodesLog()
 		{
 			string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "codes.log");
 			bool had = File.Exists(log);
@@ -126,7 +126,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J27TransmitCommandShowsTheReadersAnswer()
+		public void TransmitCommandShowsTheReadersAnswer()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -145,7 +145,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J30CodeQualityToolbarStaysHiddenWithoutLicence()
+		public void CodeQualityToolbarStaysHiddenWithoutLicence()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -162,7 +162,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J59SubStringRangeKeepsWhatIsTyped()
+		public void SubStringRangeKeepsWhatIsTyped()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -183,7 +183,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J70ResultsLoggingSavesImagesInsideTheChosenFolders()
+		public void ResultsLoggingSavesImagesInsideTheChosenFolders()
 		{
 			string images = Path.Combine(Path.GetTempPath(), "PaneJobTests-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(images);

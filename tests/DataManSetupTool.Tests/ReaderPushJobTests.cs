@@ -14,7 +14,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 	public class ReaderPushJobTests
 	{
 		[Fact]
-		public void J33LiveDisplayShowsTheCamerasFrames()
+		public void LiveDisplayShowsTheCamerasFrames()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -25,7 +25,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J35LearningReadShowsTheLearnedCodeInTheStatusBarAndTip()
+		public void LearningReadShowsTheLearnedCodeInTheStatusBarAndTip()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -44,7 +44,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J37SetupNameSurvivesAReconnect()
+		public void SetupNameSurvivesAReconnect()
 		{
 			using (ReaderSession s = new ReaderSession())
 			using (SettingsJobTests settings = new SettingsJobTests())
@@ -65,7 +65,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J71ReadsKeptInImageSlotsShowTheirThumbnails()
+		public void ReadsKeptInImageSlotsShowTheirThumbnails()
 		{
 			using (ReaderSession s = new ReaderSession("--device-id 14"))
 			using (SettingsJobTests settings = new SettingsJobTests())

@@ -17,7 +17,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J72ResultsDockOpensAtItsWidthWithThePane()
+		public void ResultsDockOpensAtItsWidthWithThePane()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -36,7 +36,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J77ViewMenuTicksFollowThePanels()
+		public void ViewMenuTicksFollowThePanels()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{

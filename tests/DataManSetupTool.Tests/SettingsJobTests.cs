@@ -14,7 +14,7 @@ using Xunit;
 namespace Cognex.GalnoRia.DataMan.Tests
 {
 	/// <summary>
-	/// The settings panes and their child dialogs (jobs J37-J71), opened from the task trees of a
+	/// The settings panes and their child dialogs, opened from the task trees of a
 	/// connected main form; edits are checked in the reader stand-in's configuration.
 	/// </summary>
 	public class SettingsJobTests : IDisposable
@@ -171,7 +171,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		#endregion
 
 		[Fact]
-		public void J37SetupEnabledIsShownAndSent()
+		public void SetupEnabledIsShownAndSent()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -186,7 +186,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J38CameraManualModeIsSentAndEnablesGain()
+		public void CameraManualModeIsSentAndEnablesGain()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -203,7 +203,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J39RoiTextIsSentBadTextRevertsFullImageResets()
+		public void RoiTextIsSentBadTextRevertsFullImageResets()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -225,7 +225,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J40LightBasicTimeoutIsSentBadTextRevertsExternalNeedsOut1()
+		public void LightBasicTimeoutIsSentBadTextRevertsExternalNeedsOut1()
 		{
 			using (ReaderSession s = new ReaderSession("--device-id 14"))
 			{
@@ -246,7 +246,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J40LightAdvancedIntensityIsSent()
+		public void LightAdvancedIntensityIsSent()
 		{
 			using (ReaderSession s = new ReaderSession("--device-id 14"))
 			{
@@ -264,7 +264,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J41ResetSetupBringsTheDefaultsBack()
+		public void ResetSetupBringsTheDefaultsBack()
 		{
 			using (ReaderSession s = new ReaderSession("--device-id 14"))
 			{
@@ -283,7 +283,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J42TickingA1DSymbologyTurnsOn1DDecoding()
+		public void TickingA1DSymbologyTurnsOn1DDecoding()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -302,7 +302,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 
 		/// <summary>
 		/// A check box or radio button of a child dialog shows the reader's value, and checking or
-		/// unchecking it reaches the reader (J43-J54 symbology dialogs, J62, J63, J68, J69).
+		/// unchecking it reaches the reader (the symbology dialogs and others).
 		/// </summary>
 		[Theory]
 		[InlineData(typeof(DataMatrixDialog), "radioButtonExtended", "/Data Matrix/Decoder/Decoding strategy", "1")]
@@ -339,7 +339,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J51UpcSupplementalsComboIsSent()
+		public void UpcSupplementalsComboIsSent()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -354,7 +354,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J55PatternValidationIsSentAndEnablesThePatternBox()
+		public void PatternValidationIsSentAndEnablesThePatternBox()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -374,7 +374,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J56CodeQualityPaneOnlyWithAllPanesAndEnableIsSent()
+		public void CodeQualityPaneOnlyWithAllPanesAndEnableIsSent()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -397,7 +397,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J58HeaderIsSentTestWaitsForARead()
+		public void HeaderIsSentTestWaitsForARead()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -415,7 +415,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J60PatternSearchReplaceModeAndPatternAreSent()
+		public void PatternSearchReplaceModeAndPatternAreSent()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -436,7 +436,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J61BaudRateIsShownAndSent()
+		public void BaudRateIsShownAndSent()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -450,7 +450,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J64PresentationModeAndNoReadStringAreSent()
+		public void PresentationModeAndNoReadStringAreSent()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -468,7 +468,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J65IoModuleShownAndInputActionSent()
+		public void IoModuleShownAndInputActionSent()
 		{
 			using (ReaderSession s = new ReaderSession("--device-id 14"))
 			{
@@ -482,7 +482,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J66EveryOutputSendsItsEventAndPulseWidth()
+		public void EveryOutputSendsItsEventAndPulseWidth()
 		{
 			using (ReaderSession s = new ReaderSession("--device-id 14"))
 			{
@@ -507,7 +507,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J67NoTimeoutIsSentAndDisablesTheTrackBar()
+		public void NoTimeoutIsSentAndDisablesTheTrackBar()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -524,7 +524,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J71ProcessMonitorStartsCountsAndStops()
+		public void ProcessMonitorStartsCountsAndStops()
 		{
 			using (ReaderSession s = new ReaderSession("--device-id 14"))
 			{

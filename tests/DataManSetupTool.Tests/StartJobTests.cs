@@ -110,7 +110,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		#endregion
 
 		[Fact]
-		public void J02AllPanesAndOwnDeveloperKey()
+		public void AllPanesAndOwnDeveloperKey()
 		{
 			using (ReaderSession s = new ReaderSession(connect: false))
 			{
@@ -129,7 +129,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J04ScanPortsListsThePortsAgain()
+		public void ScanPortsListsThePortsAgain()
 		{
 			using (ReaderSession s = new ReaderSession(connect: false))
 			{
@@ -145,7 +145,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J05CancelWhileConnectingEndsDisconnected()
+		public void CancelWhileConnectingEndsDisconnected()
 		{
 			using (ReaderSession s = new ReaderSession(connect: false))
 			{
@@ -167,7 +167,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J06DisconnectWithChangesAppliesOnYes()
+		public void DisconnectWithChangesAppliesOnYes()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -187,7 +187,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J07ConnectionOptionsStayShownAndTheTypeIsKept()
+		public void ConnectionOptionsStayShownAndTheTypeIsKept()
 		{
 			using (ReaderSession s = new ReaderSession(connect: false))
 			{
@@ -216,7 +216,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J08LostConnectionIsReportedAndPanesGo()
+		public void LostConnectionIsReportedAndPanesGo()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -232,7 +232,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J11SaveSettingsStoresTheValuesOnTheReader()
+		public void SaveSettingsStoresTheValuesOnTheReader()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -246,7 +246,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J12ResetDeviceBringsBackTheDefaults()
+		public void ResetDeviceBringsBackTheDefaults()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -265,7 +265,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J13PrintCodeShowsTheReadersCode()
+		public void PrintCodeShowsTheReadersCode()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -294,7 +294,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J14ExitWithChangesCanBeCancelled()
+		public void ExitWithChangesCanBeCancelled()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -311,7 +311,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J75J84NavigatingShowsThePaneAndItsHelpPage()
+		public void NavigatingShowsThePaneAndItsHelpPage()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -329,7 +329,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J76AdvancedViewAddsTheDialogs()
+		public void AdvancedViewAddsTheDialogs()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -346,7 +346,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J77HidingTheTasksGivesTheRoomToThePane()
+		public void HidingTheTasksGivesTheRoomToThePane()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -370,7 +370,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J79CopyTakesTheSelectedText()
+		public void CopyTakesTheSelectedText()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -394,7 +394,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J80J87HiddenMenusStayHidden()
+		public void HiddenMenusStayHidden()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -405,7 +405,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J81J82DeveloperModeAndSecretView()
+		public void DeveloperModeAndSecretView()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
@@ -429,7 +429,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J83WindowLayoutIsRemembered()
+		public void WindowLayoutIsRemembered()
 		{
 			System.Drawing.Size size = new System.Drawing.Size(900, 700);
 			using (ReaderSession s = new ReaderSession(connect: false))
@@ -447,7 +447,7 @@ namespace Cognex.GalnoRia.DataMan.Tests
 		}
 
 		[Fact]
-		public void J85J86SystemInfoAndAboutShowTheVersions()
+		public void SystemInfoAndAboutShowTheVersions()
 		{
 			using (ReaderSession s = new ReaderSession())
 			{
