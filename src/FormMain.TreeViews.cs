@@ -22,15 +22,12 @@ namespace Cognex.GalnoRia.DataMan.UI
 		{
 			foreach (TreeNode node in this.treeViewBasic.Nodes)
 			{
-				if (node.Text != DataMan.UI.Resources.UIResources.GetString("ResultsPaneName") && node.Text != DataMan.UI.Resources.UIResources.GetString("LightAndCameraSettingsPaneName"))	
+				if (node.Text != UIResources.GetString("ResultsPaneName") && node.Text != UIResources.GetString("LightAndCameraSettingsPaneName"))	
 				{
 					node.ForeColor = color;
 					if (this.panesInitialised)
 					{
-						// Each pass works on a copy of the pane values.
-						PaneBase[] array = new PaneBase[this.panes.Values.Count];
-						this.panes.Values.CopyTo(array, 0);
-						foreach (PaneBase paneBase in array)
+						foreach (PaneBase paneBase in this.panes.Values)
 						{
 							if (paneBase != null && paneBase.MenuItemName.Equals(node.Text) && !paneBase.Active)
 							{
@@ -42,7 +39,7 @@ namespace Cognex.GalnoRia.DataMan.UI
 			}
 			foreach (ButtonItem buttonItem in this.toolBarTasks.Items)
 			{
-				if (buttonItem.ToolTipText != DataMan.UI.Resources.UIResources.GetString("ResultsPaneName") && buttonItem.ToolTipText != DataMan.UI.Resources.UIResources.GetString("LightAndCameraSettingsPaneName"))	
+				if (buttonItem.ToolTipText != UIResources.GetString("ResultsPaneName") && buttonItem.ToolTipText != UIResources.GetString("LightAndCameraSettingsPaneName"))	
 				{
 					if (color == Color.Gray)
 					{
@@ -54,9 +51,7 @@ namespace Cognex.GalnoRia.DataMan.UI
 					}
 					if (this.panesInitialised)
 					{
-						PaneBase[] array = new PaneBase[this.panes.Values.Count];
-						this.panes.Values.CopyTo(array, 0);
-						foreach (PaneBase paneBase in array)
+						foreach (PaneBase paneBase in this.panes.Values)
 						{
 							if (paneBase != null && paneBase.MenuItemName.Equals(buttonItem.ToolTipText) && !paneBase.Active)
 							{
@@ -68,7 +63,7 @@ namespace Cognex.GalnoRia.DataMan.UI
 			}
 			foreach (MenuButtonItem menuButtonItem in this.menuBarItemTasks.Items)
 			{
-				if (menuButtonItem.Text != DataMan.UI.Resources.UIResources.GetString("ResultsPaneName") && menuButtonItem.Text != DataMan.UI.Resources.UIResources.GetString("LightAndCameraSettingsPaneName"))	
+				if (menuButtonItem.Text != UIResources.GetString("ResultsPaneName") && menuButtonItem.Text != UIResources.GetString("LightAndCameraSettingsPaneName"))	
 				{
 					if (color == Color.Gray)
 					{
@@ -80,9 +75,7 @@ namespace Cognex.GalnoRia.DataMan.UI
 					}
 					if (this.panesInitialised)
 					{
-						PaneBase[] array = new PaneBase[this.panes.Values.Count];
-						this.panes.Values.CopyTo(array, 0);
-						foreach (PaneBase paneBase in array)
+						foreach (PaneBase paneBase in this.panes.Values)
 						{
 							if (paneBase != null && paneBase.MenuItemName.Equals(menuButtonItem.Text) && !paneBase.Active)
 							{
@@ -92,43 +85,39 @@ namespace Cognex.GalnoRia.DataMan.UI
 					}
 				}
 			}
-			foreach (TreeNode node2 in this.treeViewAdvanced.Nodes)
+			foreach (TreeNode advancedNode in this.treeViewAdvanced.Nodes)
 			{
-				if (node2.Text != DataMan.UI.Resources.UIResources.GetString("ResultsPaneName") && node2.Text != DataMan.UI.Resources.UIResources.GetString("LightAndCameraSettingsPaneName"))	
+				if (advancedNode.Text != UIResources.GetString("ResultsPaneName") && advancedNode.Text != UIResources.GetString("LightAndCameraSettingsPaneName"))	
 				{
-					node2.ForeColor = color;
+					advancedNode.ForeColor = color;
 					if (this.panesInitialised)
 					{
-						PaneBase[] array = new PaneBase[this.panes.Values.Count];
-						this.panes.Values.CopyTo(array, 0);
-						foreach (PaneBase paneBase in array)
+						foreach (PaneBase paneBase in this.panes.Values)
 						{
-							if (paneBase != null && paneBase.MenuItemName.Equals(node2.Text) && !paneBase.Active)
+							if (paneBase != null && paneBase.MenuItemName.Equals(advancedNode.Text) && !paneBase.Active)
 							{
-								node2.ForeColor = Color.Gray;
+								advancedNode.ForeColor = Color.Gray;
 							}
 						}
 					}
 				}
-				foreach (TreeNode node3 in node2.Nodes)
+				foreach (TreeNode dialogNode in advancedNode.Nodes)
 				{
 					// Children of non-exempt parents follow the colour. The ROI dialog node
 					// follows it even under an exempt parent, so ROI is grayed during live mode
 					// while its sibling dialogs are not.
-					if (node2.Text != DataMan.UI.Resources.UIResources.GetString("ResultsPaneName") && node2.Text != DataMan.UI.Resources.UIResources.GetString("LightAndCameraSettingsPaneName") || node3.Text == DataMan.UI.Resources.UIResources.GetString("ROIDialogName"))
+					if (advancedNode.Text != UIResources.GetString("ResultsPaneName") && advancedNode.Text != UIResources.GetString("LightAndCameraSettingsPaneName") || dialogNode.Text == UIResources.GetString("ROIDialogName"))
 					{
-						node3.ForeColor = color;
+						dialogNode.ForeColor = color;
 						if (this.panesInitialised)
 						{
-							PaneBase[] array = new PaneBase[this.panes.Values.Count];
-							this.panes.Values.CopyTo(array, 0);
-							foreach (PaneBase paneBase in array)
+							foreach (PaneBase paneBase in this.panes.Values)
 							{
 								// Child nodes are matched against each pane's dialogs, and a child
 								// whose dialog is inactive stays gray.
-								if (paneBase.Dialogs != null && paneBase.Dialogs.Contains(node3.Text) && !((PaneDialogBase)paneBase.Dialogs[node3.Text]).Active)
+								if (paneBase.Dialogs != null && paneBase.Dialogs.Contains(dialogNode.Text) && !((PaneDialogBase)paneBase.Dialogs[dialogNode.Text]).Active)
 								{
-									node3.ForeColor = Color.Gray;
+									dialogNode.ForeColor = Color.Gray;
 								}
 							}
 						}
@@ -221,14 +210,14 @@ namespace Cognex.GalnoRia.DataMan.UI
 				{
 					e.Node.Text
 				}), UIResources.GetString("Error"));
-				int num = 0;
-				while (this.treeViewBasic.Nodes.Count > num && this.treeViewBasic.Nodes[num].Text != this.currentPane.MenuItemName)
+				int nodeIndex = 0;
+				while (this.treeViewBasic.Nodes.Count > nodeIndex && this.treeViewBasic.Nodes[nodeIndex].Text != this.currentPane.MenuItemName)
 				{
-					num++;
+					nodeIndex++;
 				}
-				if (this.treeViewBasic.Nodes.Count > num)
+				if (this.treeViewBasic.Nodes.Count > nodeIndex)
 				{
-					this.treeViewBasic.SelectedNode = this.treeViewBasic.Nodes[num];
+					this.treeViewBasic.SelectedNode = this.treeViewBasic.Nodes[nodeIndex];
 				}
 			}
 		}
@@ -274,17 +263,17 @@ namespace Cognex.GalnoRia.DataMan.UI
 					e.Cancel = true;
 					// The current pane may be a top-level node or one level down, so both levels
 					// are searched.
-					foreach (TreeNode treeNode2 in this.treeViewAdvanced.Nodes)
+					foreach (TreeNode advancedNode in this.treeViewAdvanced.Nodes)
 					{
-						if (treeNode2.Text.Equals(this.currentPane.Name))
+						if (advancedNode.Text.Equals(this.currentPane.Name))
 						{
-							this.treeViewAdvanced.SelectedNode = treeNode2;
+							this.treeViewAdvanced.SelectedNode = advancedNode;
 						}
-						foreach (TreeNode treeNode3 in treeNode2.Nodes)
+						foreach (TreeNode dialogNode in advancedNode.Nodes)
 						{
-							if (treeNode3.Text.Equals(this.currentPane.Name))
+							if (dialogNode.Text.Equals(this.currentPane.Name))
 							{
-								this.treeViewAdvanced.SelectedNode = treeNode3;
+								this.treeViewAdvanced.SelectedNode = dialogNode;
 							}
 						}
 					}
@@ -309,12 +298,12 @@ namespace Cognex.GalnoRia.DataMan.UI
 					{
 						e.Node.Text
 					}), UIResources.GetString("Error"));
-					int num = 0;
-					while (this.treeViewAdvanced.Nodes[num].Text != this.currentPane.MenuItemName)
+					int nodeIndex = 0;
+					while (this.treeViewAdvanced.Nodes[nodeIndex].Text != this.currentPane.MenuItemName)
 					{
-						num++;
+						nodeIndex++;
 					}
-					this.treeViewAdvanced.SelectedNode = this.treeViewAdvanced.Nodes[num];
+					this.treeViewAdvanced.SelectedNode = this.treeViewAdvanced.Nodes[nodeIndex];
 					return;
 				}
 				else
@@ -348,14 +337,14 @@ namespace Cognex.GalnoRia.DataMan.UI
 		/// </summary>
 		private void treeViewBasic_AfterSelect(object sender, TreeViewEventArgs e)
 		{
-			int num = 0;
-			while (this.treeViewBasic.Nodes.Count > num && this.treeViewBasic.Nodes[num].Text != this.currentPane.MenuItemName)
+			int nodeIndex = 0;
+			while (this.treeViewBasic.Nodes.Count > nodeIndex && this.treeViewBasic.Nodes[nodeIndex].Text != this.currentPane.MenuItemName)
 			{
-				num++;
+				nodeIndex++;
 			}
-			if (this.treeViewBasic.Nodes.Count > num)
+			if (this.treeViewBasic.Nodes.Count > nodeIndex)
 			{
-				this.treeViewBasic.SelectedNode = this.treeViewBasic.Nodes[num];
+				this.treeViewBasic.SelectedNode = this.treeViewBasic.Nodes[nodeIndex];
 			}
 		}
 
@@ -365,19 +354,18 @@ namespace Cognex.GalnoRia.DataMan.UI
 			// while their dialog is active.
 			if (this.panes == null || e == null || e.Node == null || e.Node.Parent == null || !this.panes.Contains(e.Node.Parent.Text))
 			{
-				int num = 0;
-				while (this.treeViewAdvanced.Nodes.Count > num && this.treeViewAdvanced.Nodes[num].Text != this.currentPane.MenuItemName)
+				int nodeIndex = 0;
+				while (this.treeViewAdvanced.Nodes.Count > nodeIndex && this.treeViewAdvanced.Nodes[nodeIndex].Text != this.currentPane.MenuItemName)
 				{
-					num++;
+					nodeIndex++;
 				}
-				if (this.treeViewAdvanced.Nodes.Count > num)
+				if (this.treeViewAdvanced.Nodes.Count > nodeIndex)
 				{
-					this.treeViewAdvanced.SelectedNode = this.treeViewAdvanced.Nodes[num];
+					this.treeViewAdvanced.SelectedNode = this.treeViewAdvanced.Nodes[nodeIndex];
 				}
 				return;
 			}
-			Control control = (Control)this.panes[e.Node.Parent.Text];
-			PaneDialogBase paneDialogBase = (PaneDialogBase)((PaneBase)control).Dialogs[e.Node.Text];
+			PaneDialogBase paneDialogBase = (PaneDialogBase)((PaneBase)this.panes[e.Node.Parent.Text]).Dialogs[e.Node.Text];
 			if (!paneDialogBase.Active)
 			{
 				this.treeViewAdvanced.SelectedNode = e.Node.Parent;
@@ -423,26 +411,26 @@ namespace Cognex.GalnoRia.DataMan.UI
 				this.menuButtonItemNoAliveTimeout.Enabled = (this.menuButtonItemLoadImage.Enabled = (this.menuButtonItemDisableGrabber.Enabled = false));
 				this.menuButtonItemSystemInfo.Enabled = false;
 				this.menuButtonItemSaveDeviceInfo.Enabled = false;
-				((AdvancedPane)this.viewModes[DataMan.UI.Resources.UIResources.GetString("MenuButtonItemViewSecret")]).Manager = null;
+				((AdvancedPane)this.viewModes[UIResources.GetString("MenuButtonItemViewSecret")]).Manager = null;
 				this.raResultsPane.Manager = null;
 				// Each cleanup runs only if that pane was created, since dynamic panes may be
 				// absent.
-				if (this.panes.Contains(DataMan.UI.Resources.UIResources.GetString("ResultsPaneName")))
+				if (this.panes.Contains(UIResources.GetString("ResultsPaneName")))
 				{
-					((ResultsPane)this.panes[DataMan.UI.Resources.UIResources.GetString("ResultsPaneName")]).ClearHistory(false);
+					((ResultsPane)this.panes[UIResources.GetString("ResultsPaneName")]).ClearHistory(false);
 					this.raResultsPane.Clear();
 				}
-				if (this.panes.Contains(DataMan.UI.Resources.UIResources.GetString("SetupPaneName")))
+				if (this.panes.Contains(UIResources.GetString("SetupPaneName")))
 				{
-					((SetupSettingsPane)this.panes[DataMan.UI.Resources.UIResources.GetString("SetupPaneName")]).ClearLiveStream();
+					((SetupSettingsPane)this.panes[UIResources.GetString("SetupPaneName")]).ClearLiveStream();
 				}
-				if (this.panes.Contains(DataMan.UI.Resources.UIResources.GetString("LightAndCameraSettingsPaneName")))
+				if (this.panes.Contains(UIResources.GetString("LightAndCameraSettingsPaneName")))
 				{
-					((LightSettingsPane)this.panes[DataMan.UI.Resources.UIResources.GetString("LightAndCameraSettingsPaneName")]).ClearLiveStream();
+					((LightSettingsPane)this.panes[UIResources.GetString("LightAndCameraSettingsPaneName")]).ClearLiveStream();
 				}
-				if (this.panes.Contains(DataMan.UI.Resources.UIResources.GetString("DataFormattingPaneName")))
+				if (this.panes.Contains(UIResources.GetString("DataFormattingPaneName")))
 				{
-					((DataFormattingPane)this.panes[DataMan.UI.Resources.UIResources.GetString("DataFormattingPaneName")]).Clear();
+					((DataFormattingPane)this.panes[UIResources.GetString("DataFormattingPaneName")]).Clear();
 				}
 				this.mInitialized = false;
 				this.needToAddBeta = false;
@@ -462,9 +450,9 @@ namespace Cognex.GalnoRia.DataMan.UI
 					paneBase.Manager = null;
 					if (paneBase.Dialogs != null)
 					{
-						if (paneBase.Dialogs.Contains(DataMan.UI.Resources.UIResources.GetString("ResultsLoggingDialogName")))
+						if (paneBase.Dialogs.Contains(UIResources.GetString("ResultsLoggingDialogName")))
 						{
-							((ResultsLoggingDialog)paneBase.Dialogs[DataMan.UI.Resources.UIResources.GetString("ResultsLoggingDialogName")]).Clear();
+							((ResultsLoggingDialog)paneBase.Dialogs[UIResources.GetString("ResultsLoggingDialogName")]).Clear();
 						}
 						foreach (PaneDialogBase paneDialogBase in paneBase.Dialogs.Values)
 						{
