@@ -947,6 +947,11 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             {
                 codeQualityEnabledParameter.ValueChanged -= new ParameterValueChangedHandler(codeQualityEnabledParameter_ValueChanged);
             }
+            if (mManager != null)
+            {
+                mManager.FormattingTestArrived -= new SetupToolBusinessLayer.CodeHandler(mManager_FormattingTestArrived);
+                mManager.CodeReadArrived -= new SetupToolBusinessLayer.CodeHandler(mManager_CodeReadArrived);
+            }
 			// Dependency handlers are removed last, using the same parameter list that Init built.
 			UnSubscribeDependentParams();
 

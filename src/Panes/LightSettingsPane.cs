@@ -457,10 +457,11 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                     return;
                 }
 
-                // Setting null uninitialises the views against the current manager; mManager
-                // itself is kept, so Dispose can still detach the frame handler.
+                // Setting null detaches the frame handler and uninitialises the views against the
+                // current manager; mManager itself is kept.
                 if (this.mManager != null)
                 {
+                    this.mManager.LiveStreamFrameArrived -= new ManagerBase.LiveStreamFrameHandler(mManager_LiveStreamFrameArrived);
                     this.UnInit();
                     return;
                 }

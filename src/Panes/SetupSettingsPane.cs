@@ -587,8 +587,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             set
             {
                 // Setting a manager subscribes to its live frames and builds the tabs only when it
-                // already has a setup container. Setting null unsubscribes the setups through
-                // UnInit and keeps the previous manager referenced.
+                // already has a setup container. Setting null unsubscribes the live frames, and the
+                // setups through UnInit, and keeps the previous manager referenced.
                 if (value != null)
                 {
                     mManager = value;
@@ -598,7 +598,10 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 }
                 else
                     if (mManager != null)
+                    {
+                        mManager.LiveStreamFrameArrived -= new ManagerBase.LiveStreamFrameHandler(this.mManager_LiveStreamFrameArrived);
                         UnInit();
+                    }
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -11,6 +12,7 @@ using Cognex.GalnoRia.DataMan.Data.Serial;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 using Cognex.GalnoRia.DataMan.UI.Panes;
 using Cognex.GalnoRia.DataMan.UI.Resources;
+using Cognex.GalnoRia.DataMan.UIBase;
 using Xunit;
 
 namespace Cognex.GalnoRia.DataMan.Tests
@@ -213,6 +215,27 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				Click(s.ConnectionPane);
 				ReaderSession.PumpUntil(() => s.Tree.Nodes.Count > 1);
 			}
+		}
+
+		[Fact]
+		public void ReconnectSubscribesEachPaneToTheManagerOnce()
+		{
+			// The default model's panes, then the DM100 list with the light settings pane.
+			foreach (string model in new[] { "", "--device-id 14" })
+				using (ReaderSession s = new ReaderSession(model))
+				{
+					Click(s.ConnectionPane);
+					ReaderSession.PumpUntil(() => s.ConnectionPane.IsDisconnected() && s.Tree.Nodes.Count == 1);
+					Click(s.ConnectionPane);
+					ReaderSession.PumpUntil(() => s.Tree.Nodes.Count > 1 && (bool)ReaderSession.Field(s.Form, "panesInitialised"));
+
+					foreach (FieldInfo f in typeof(ManagerBase).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+					{
+						Delegate handlers = f.GetValue(s.Manager) as Delegate;
+						if (handlers != null)
+							Assert.True(handlers.GetInvocationList().Length == handlers.GetInvocationList().Distinct().Count(), f.Name);
+					}
+				}
 		}
 
 		[Fact]
