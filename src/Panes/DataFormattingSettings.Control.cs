@@ -1710,9 +1710,9 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 		{			
 			try
 			{
-				// MarkCompleteTokens can index past either end of the text, for example when the
-				// click lands on whitespace or after the last character. That exception is
-				// swallowed here so a stray click does nothing.
+				// MarkCompleteTokens can index past the end of the text, for example when the
+				// click lands after the last character. That exception is swallowed here so a
+				// stray click does nothing.
 				MarkCompleteTokens();
 			}
 			catch(System.IndexOutOfRangeException) //guard against doubleclick outside of a token (e.g whitespace)
@@ -1729,10 +1729,9 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 		private void MarkCompleteTokens()
 		{
 			// Walks the selection start back to the nearest '<' so a click or shift-selection
-			// always covers whole tokens. If no '<' lies before the caret, the index goes below
-			// zero and indexing throws IndexOutOfRangeException; the MouseUp caller catches that,
-			// but the KeyUp caller does not.
-			while(textBoxData.Text[textBoxData.SelectionStart] != '<')
+			// always covers whole tokens. If no '<' lies before the caret, it stops at the start
+			// of the text.
+			while(textBoxData.SelectionStart > 0 && textBoxData.Text[textBoxData.SelectionStart] != '<')
 			{
 				textBoxData.SelectionStart-=1;
 				textBoxData.SelectionLength+=1;

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 
+using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 using Cognex.GalnoRia.DataMan.UI.Panes;
 using Xunit;
 
@@ -72,6 +73,22 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				TextBox output = SettingsJobTests.Get<TextBox>(qr, "textBoxTest");
 				ReaderSession.PumpUntil(() => output.Text != "");
 				Assert.Equal("QRHELLO-QR", output.Text);
+			}
+		}
+
+		[Fact]
+		public void ClickInLiteralTextBeforeTheFirstTokenSelectsUpToThatToken()
+		{
+			using (ReaderSession s = new ReaderSession())
+			{
+				DataFormattingSettings dm = SettingsJobTests.Get<DataFormattingSettings>(mPanes.OpenPane<DataFormattingPane>(s), "dataFormattingSettingsDataMatrix");
+				((TextParameter)s.Manager.SetupContainer.MainSetup.ContentDataObjects["/Data Matrix/Code parsing/Data formatting"]).Value = "ab<r>";
+				TextBox data = SettingsJobTests.Get<TextBox>(dm, "textBoxData");
+				data.Select(1, 0);
+
+				SettingsJobTests.Call(dm, "textBoxData_MouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+
+				Assert.Equal(data.Text, data.SelectedText);
 			}
 		}
 
