@@ -817,9 +817,9 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 				}
 				else
 				{
-					panelLeadingText.Visible = true;
-					panelData.Visible = true;
-					panelTrailingText.Visible = true;
+					panelLeadingText.Visible = headerParameter != null;
+					panelData.Visible = dataFormattingParameter != null;
+					panelTrailingText.Visible = trailerParameter != null;
 					panelOptions.Visible = true;
 					panelPSREInfo.Visible = false;
 				}
@@ -834,9 +834,9 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 				Visible = true;
 				checkBoxFormattingEnabled.Visible = true;
 				checkBoxFormattingEnabled.Checked = standardParsingParameter.Value;
-				panelLeadingText.Visible = true;
-				panelData.Visible = true;
-				panelTrailingText.Visible = true;
+				panelLeadingText.Visible = headerParameter != null;
+				panelData.Visible = dataFormattingParameter != null;
+				panelTrailingText.Visible = trailerParameter != null;
 				panelOptions.Visible = true;
 				panelPSREInfo.Visible = false;
 				panelData.Enabled = checkBoxFormattingEnabled.Checked;
@@ -1217,9 +1217,9 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			}
 			else
 			{
-				panelLeadingText.Visible = true;
-				panelData.Visible = true;
-				panelTrailingText.Visible = true;
+				panelLeadingText.Visible = headerParameter != null;
+				panelData.Visible = dataFormattingParameter != null;
+				panelTrailingText.Visible = trailerParameter != null;
 				panelOptions.Visible = true;
 				panelPSREInfo.Visible = false;
 			}

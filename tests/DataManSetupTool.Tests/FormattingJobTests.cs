@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.Windows.Forms;
 
+using Cognex.GalnoRia.DataMan.DataObjects;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 using Cognex.GalnoRia.DataMan.UI.Panes;
 using Xunit;
@@ -89,6 +91,27 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				SettingsJobTests.Call(dm, "textBoxData_MouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
 
 				Assert.Equal(data.Text, data.SelectedText);
+			}
+		}
+
+		[Fact]
+		public void SectionWithoutHeaderDataOrTrailerKeepsTheirPanelsHidden()
+		{
+			using (ReaderSession s = new ReaderSession())
+			{
+				DataFormattingSettings dm = SettingsJobTests.Get<DataFormattingSettings>(mPanes.OpenPane<DataFormattingPane>(s), "dataFormattingSettingsDataMatrix");
+				SetupTree main = s.Manager.SetupContainer.MainSetup;
+				Hashtable byPath = (Hashtable)ReaderSession.Field(main.ContentDataObjects, "mByPath");
+				foreach (string missing in new[] { "Header", "Data formatting", "Trailer" })
+					byPath.Remove("/Data Matrix/Code parsing/" + missing);
+				dm.UnInit(null, "/Data Matrix", s.Manager);
+
+				dm.Init(main, "/Data Matrix", s.Manager);
+
+				Assert.True(SettingsJobTests.Get<Panel>(dm, "panelOptions").Visible);
+				Assert.False(SettingsJobTests.Get<Panel>(dm, "panelLeadingText").Visible);
+				Assert.False(SettingsJobTests.Get<Panel>(dm, "panelData").Visible);
+				Assert.False(SettingsJobTests.Get<Panel>(dm, "panelTrailingText").Visible);
 			}
 		}
 
