@@ -199,7 +199,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			cpBT.SerialConnectionToDm7xxx = false;
 			cpBT.PortName = "";
 			cpBT.ForcePacketSizeUsage = false;
-			possibleConnParams.Add(cpBT);
+			// The Bluetooth template goes first, as its button does in possibleConnParamsRB.
+			possibleConnParams.Insert(0, cpBT);
 
 			ConnectionParameters cpSerCon = new ConnectionParameters();
 			cpSerCon.ConnectionMethod = ConnectionMethod.Serial;

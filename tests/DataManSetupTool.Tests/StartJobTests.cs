@@ -214,6 +214,8 @@ namespace Cognex.GalnoRia.DataMan.Tests
 				((CheckBox)ReaderSession.Field(s.ConnectionPane, "checkBoxTcpIp")).Checked = true;
 				Click(s.ConnectionPane);
 				ReaderSession.PumpUntil(() => s.Tree.Nodes.Count > 1);
+				// The cabled reader's template is the one with the fixed speed.
+				Assert.True(s.Manager.ConnectionParameters.FixedSpeed);
 			}
 		}
 
