@@ -359,9 +359,9 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			}
 			set
 			{
-				// Only indexes 0 to 2 are accepted, so Decoder (3) cannot be selected through this
-				// property even in developer mode.
-				if ((-1 < value && value < 3) && comboBoxCodeType.Items.Count > 0)
+				// Only indexes 0 to 2 that the combo holds are accepted, so Decoder (3) cannot be
+				// selected through this property even in developer mode.
+				if ((-1 < value && value < 3) && value < comboBoxCodeType.Items.Count)
 				{
 					comboBoxCodeType.SelectedIndex = value;
 				}
